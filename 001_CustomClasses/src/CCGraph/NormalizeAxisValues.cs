@@ -1,0 +1,95 @@
+using System;
+
+namespace CustomClasses.CCGraph
+{
+    /// <summary>
+    /// Picks a readable axis step and padded limits for a span, in units of the given resolution.
+    /// </summary>
+    public class NormalizeAxisValues
+    {
+        private double RESOLUTION;
+        private double RESOLUTION_Y_MULTIPLY_5;
+        private double trueResolution;
+        private double maxNumberOfDivisions;
+        private double axisSpan;
+        private double axisMin;
+        private double axisMax;
+        private double axisStep;
+        private double temp;
+        private double normal;
+        private double MS_MULTIPLIER = 1000;
+        private NormalizedAxisValues normalizedAxisValues = new NormalizedAxisValues();
+
+        public class NormalizedAxisValues
+        {
+            public double axisMinNormalized;
+            public double axisMaxNormalized;
+
+            public double axisStepNormalized = 0;
+        }
+
+        public NormalizeAxisValues(double axisMin, double axisMax, double resolution, double maxNumberOfDivisions)
+        {
+            this.axisMin = axisMin;
+            this.axisMax = axisMax;
+            this.axisSpan = axisMax - axisMin;
+            this.maxNumberOfDivisions = maxNumberOfDivisions;
+
+            // MS_MULTIPLIER is 1/resolution, so axisStep counts resolution units, RESOLUTION is 1,
+            // and trueResolution equals resolution.
+            MS_MULTIPLIER = 1 / resolution;
+
+            this.axisStep = axisSpan / maxNumberOfDivisions * MS_MULTIPLIER;
+            RESOLUTION = resolution * MS_MULTIPLIER;
+            RESOLUTION_Y_MULTIPLY_5 = resolution * 5;
+            trueResolution = RESOLUTION / MS_MULTIPLIER;
+        }
+
+        public NormalizedAxisValues CalculateNormals()
+        {
+            // Small steps try 1 to 5 times the resolution, taking the first that gives 1 to
+            // maxNumberOfDivisions divisions. E.g. resolution 0.001, span 0.012, 4 divisions:
+            // 0.001 gives 12, 0.002 gives 6, and 0.003 gives 4, so the step is 0.003. If none
+            // fits, it stays at one resolution.
+            if (this.axisStep < 5)
+            {
+               double numberOfDivisions = 0;
+               double normalTest = trueResolution;
+               normalizedAxisValues.axisStepNormalized = trueResolution;
+
+               for (int x = 0; x < 5; x++){
+                   numberOfDivisions = axisSpan / normalTest;
+
+                   if(numberOfDivisions >= 1 && numberOfDivisions <= maxNumberOfDivisions){
+                       normalizedAxisValues.axisStepNormalized = normalTest;
+                       break;
+                   }
+                   else{
+                       normalTest += trueResolution;
+                   }
+               }
+            }
+            else     // Normalize if step size is greater than 5ms resolution
+            {
+                // E.g. resolution 0.001, span 10, 10 divisions: axisStep 1000, 1000/0.005 =
+                // 200000, times 0.005 times 0.001 gives a step of 1.
+                temp = this.axisStep / RESOLUTION_Y_MULTIPLY_5;
+                normal = Math.Truncate(temp);
+                normalizedAxisValues.axisStepNormalized = normal * RESOLUTION_Y_MULTIPLY_5;
+                normalizedAxisValues.axisStepNormalized = normalizedAxisValues.axisStepNormalized / MS_MULTIPLIER;
+            }
+
+            // Truncation is toward zero, then two resolutions of padding are added. E.g. min 0.3,
+            // max 10.3, step 1, resolution 0.001 gives -0.002 and 10.002.
+            temp = axisMin / normalizedAxisValues.axisStepNormalized;
+            normal = Math.Truncate(temp);
+            normalizedAxisValues.axisMinNormalized = (normal * normalizedAxisValues.axisStepNormalized) - (2*trueResolution);
+
+            temp = axisMax / normalizedAxisValues.axisStepNormalized;
+            normal = Math.Truncate(temp);
+            normalizedAxisValues.axisMaxNormalized = (normal * normalizedAxisValues.axisStepNormalized) + (2*trueResolution);
+
+            return normalizedAxisValues;
+        }
+    }
+}
