@@ -8,8 +8,6 @@ namespace MAX34450_60_61_EV_Kit_Software
     public partial class MAX34450EVKit : Form
     {
 
-        private OfflineDevice offline;
-
         /// <summary>
         /// Fills the voltage, current and temperature grids, the power-good delay and the watchdog
         /// controls, either from the device or from stored offline data. cb_Device.SelectedIndex
