@@ -3,6 +3,9 @@ using System.Reflection;
 using System.Windows.Forms;
 using MAX34450_60_61_EV_Kit_Software;
 
+// Windows Forms under Mono takes one thread at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     /// <summary>Opens the main form as the offline start leaves it, and reaches its private members.</summary>

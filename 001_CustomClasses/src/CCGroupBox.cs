@@ -26,8 +26,8 @@ namespace CustomClasses
  
     /// <summary>
     /// The first four values equal the LinearGradientMode values because OnPaint casts this enum
-    /// straight to that type. eNone = 4 has no such counterpart, so it is tested before the cast
-    /// and never reaches the brush.
+    /// straight to that type. eNone = 4 and Vertical_Reverse_Light = 5 have no such counterpart,
+    /// so they are tested before the cast and never reach it.
     /// </summary>
     public enum eGroupBoxGradientMode
     {
@@ -35,13 +35,17 @@ namespace CustomClasses
       eBackwardDiagonal = 3,
       eForwardDiagonal = 2,
       eHorizontal = 0,
-      eVertical = 1
+      eVertical = 1,
+      Vertical = eVertical,
+      Vertical_Reverse_Light = 5
     }
  
     public enum eCaptionStyle
     {
       eBox = 0,
-      eLine = 1
+      eLine = 1,
+      Blue = eBox,
+      Flat = eLine
     }
     private Font mCaptionFont;
  
@@ -460,7 +464,10 @@ namespace CustomClasses
         }
         else
         {
-          using (LinearGradientBrush brshFillMain = new LinearGradientBrush(rMain, this.BackgroundColor, this.BackgroundColorGradient, (LinearGradientMode)BackgroundGradientMode))
+          // Vertical_Reverse_Light runs top to bottom from a lightened BackgroundColorGradient to BackgroundColor.
+          using (LinearGradientBrush brshFillMain = (BackgroundGradientMode == eGroupBoxGradientMode.Vertical_Reverse_Light)
+              ? new LinearGradientBrush(rMain, ControlPaint.Light(this.BackgroundColorGradient), this.BackgroundColor, LinearGradientMode.Vertical)
+              : new LinearGradientBrush(rMain, this.BackgroundColor, this.BackgroundColorGradient, (LinearGradientMode)BackgroundGradientMode))
           {
             e.Graphics.FillPath(brshFillMain, pathMain);
           }

@@ -62,20 +62,19 @@ namespace CustomClasses
                 switch (e.changed)
                 {
                     case _CCGraphSequenceTagTimeBased.eChannelSpecChange.eChange_tOffDelay:
-                        dataGridViewPowerDown.Rows[e.channelSpecs.channelNumber].Cells[cellIndex_TOffDelay].Value = TranslateValueIntoTimeMsString((int)e.channelSpecs.tOffDelay);
+                        dataGridViewPowerDown.Rows[e.channelSpecs.channelNumber].Cells[cellIndex_TOffDelay].Value = TranslateValueIntoTimeMsString(e.channelSpecs.tOffDelay);
                         break;
                     case _CCGraphSequenceTagTimeBased.eChannelSpecChange.eChange_tOnDelay:
-                        dataGridViewPowerUp.Rows[e.channelSpecs.channelNumber].Cells[cellIndex_TOnDelay].Value = TranslateValueIntoTimeMsString((int)e.channelSpecs.tOnDelay);
+                        dataGridViewPowerUp.Rows[e.channelSpecs.channelNumber].Cells[cellIndex_TOnDelay].Value = TranslateValueIntoTimeMsString(e.channelSpecs.tOnDelay);
                         break;
                     case _CCGraphSequenceTagTimeBased.eChannelSpecChange.eChange_tOnMax:
-                        dataGridViewPowerUp.Rows[e.channelSpecs.channelNumber].Cells[cellIndex_TOnMax].Value = TranslateValueIntoTimeMsString((int)e.channelSpecs.tOnMax);
+                        dataGridViewPowerUp.Rows[e.channelSpecs.channelNumber].Cells[cellIndex_TOnMax].Value = TranslateValueIntoTimeMsString(e.channelSpecs.tOnMax);
                         break;
                 }
             }
-            private string TranslateValueIntoTimeMsString(int value)
+            private string TranslateValueIntoTimeMsString(decimal value)
             {
-                float po = (float)((float)value * 0.2f);
-                return String.Format("{0:0.#}mS", po);
+                return String.Format("{0:0.#}mS", value);
             }
 
             private void AfterChannelModeChangeEventHandler(object sender, _CCGraphSequenceTagTimeBased.ChannelModeArgs e)
@@ -117,9 +116,9 @@ namespace CustomClasses
                         dataGridViewPowerDown.Rows[itm.channelNumber].Cells[cellIndex_Group].Value = itm.group;
                     }
 
-                    dataGridViewPowerDown.Rows[itm.channelNumber].Cells[cellIndex_TOffDelay].Value = TranslateValueIntoTimeMsString((int)itm.tOffDelay);
-                    dataGridViewPowerUp.Rows[itm.channelNumber].Cells[cellIndex_TOnDelay].Value = TranslateValueIntoTimeMsString((int)itm.tOnDelay);
-                    dataGridViewPowerUp.Rows[itm.channelNumber].Cells[cellIndex_TOnMax].Value = TranslateValueIntoTimeMsString((int)itm.tOnMax);
+                    dataGridViewPowerDown.Rows[itm.channelNumber].Cells[cellIndex_TOffDelay].Value = TranslateValueIntoTimeMsString(itm.tOffDelay);
+                    dataGridViewPowerUp.Rows[itm.channelNumber].Cells[cellIndex_TOnDelay].Value = TranslateValueIntoTimeMsString(itm.tOnDelay);
+                    dataGridViewPowerUp.Rows[itm.channelNumber].Cells[cellIndex_TOnMax].Value = TranslateValueIntoTimeMsString(itm.tOnMax);
 
                     //if enable = false gray out
 

@@ -729,12 +729,12 @@ namespace MAX34450_60_61_EV_Kit_Software
                 // Tests bit 12 of the word, since the high byte holds bits 15:8. The bit table
                 // labels bit 12 of D1h "SEQ: 0 = PMBus, 1 = Event".
                 if ((nv_log[1] & 0x10) != 0) //NV_LOG_TO_CONFIG
-                    ccSequenceMainFrame1.ChangeGraphMode(CCGraph._CCGraphSequenceTimeBased.eChannelMode.ePowerUp);
+                    ccSequenceMainFrame1.ChangeGraphMode(CustomClasses.CCGraph._CCGraphSequenceTimeBased.eChannelMode.eTimeSlot);
                 else
-                    ccSequenceMainFrame1.ChangeGraphMode(CCGraph._CCGraphSequenceTimeBased.eChannelMode.ePowerUpOKToViewConfig);
+                    ccSequenceMainFrame1.ChangeGraphMode(CustomClasses.CCGraph._CCGraphSequenceTimeBased.eChannelMode.eTimeBased_PowerUp);
             }
             else
-                ccSequenceMainFrame1.ChangeGraphMode(CCGraph._CCGraphSequenceTimeBased.eChannelMode.eSequence);
+                ccSequenceMainFrame1.ChangeGraphMode(CustomClasses.CCGraph._CCGraphSequenceTimeBased.eChannelMode.eTimeBased_PowerDown);
         }
 
         /// <summary>
@@ -909,6 +909,7 @@ namespace MAX34450_60_61_EV_Kit_Software
         /// CRC-16.
         /// </summary>
         const int crc16 = 0xA001;       // crc16
+        static ushort[] crc_tab16 = new ushort[256];
 
         /// <summary>
         /// Fills the 256-entry table with the CRC of each byte value, shifting LSB first. For

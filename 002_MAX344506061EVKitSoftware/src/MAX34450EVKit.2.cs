@@ -42,7 +42,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                       cb_Device.SelectedIndex = 0;
                   }
 
-                  offline.InitializeValues(cb_Device.SelectedIndex);
+                  SelectVariant(cb_Device.SelectedIndex);
                   lbl_EVKitStatus.Text = "EV Kit not Detected!";
                   
              }
@@ -162,7 +162,7 @@ namespace MAX34450_60_61_EV_Kit_Software
 
             switch (e.changed)
             {
-                case CustomClasses.CCGraph._CCGraphSequenceTimeBased.eChannelSpecChange.TIMESLOT:
+                case CustomClasses.CCGraph._CCGraphSequenceTimeBased.eChannelSpecChange.eChange_timeslot:
                     if (online && DS3900H.DS3900HPresent())
                         error |= !DS3900H.I2CPacketRead(slaveAddress, 1, 0xD3, ref data);
                     else
@@ -181,7 +181,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                     // message print the value with two hex digits instead of four.
                     count = 1;
                     break;
-                case CustomClasses.CCGraph._CCGraphSequenceTimeBased.eChannelSpecChange.TOFFDELAY:
+                case CustomClasses.CCGraph._CCGraphSequenceTimeBased.eChannelSpecChange.eChange_tOffDelay:
 
                     // 16-bit delays are sent low byte first: data[0] holds bits 0 to 7 and data[1]
                     // bits 8 to 15. For example, 0x01F4 is sent as F4h and then 01h.
@@ -192,7 +192,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                     rString = "TOFF Delay(64h)";
                     break;
 
-                case CustomClasses.CCGraph._CCGraphSequenceTimeBased.eChannelSpecChange.TONDELAY:
+                case CustomClasses.CCGraph._CCGraphSequenceTimeBased.eChannelSpecChange.eChange_tOnDelay:
                     command = (int)e.channelSpecs.tOnDelay;
                     data[1] = (byte)(command >> 8);
                     data[0] = (byte)(command >> 0);
@@ -200,7 +200,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                     rString = "TON Delay(60h)";
                     break;
 
-                case CustomClasses.CCGraph._CCGraphSequenceTimeBased.eChannelSpecChange.TONMAX:
+                case CustomClasses.CCGraph._CCGraphSequenceTimeBased.eChannelSpecChange.eChange_tOnMax:
                     command = (int)e.channelSpecs.tOnMax;
                     data[1] = (byte)(command >> 8);
                     data[0] = (byte)(command >> 0);
@@ -253,20 +253,21 @@ namespace MAX34450_60_61_EV_Kit_Software
 
             if (rb_PowerUp.Checked)
             {
-                // Bit 4 of the high byte of D1h selects the event-time graph for power-up; when it
-                // is clear, the sequence-time graph is used. Power-down always uses EventTime2.
+                // Bit 4 of the high byte of D1h selects the timeslot (event-based) graph for
+                // power-up; when it is clear, the time-based power-up graph is used. Power-down
+                // always uses the time-based power-down graph.
                 if ((data[1] & 0x10) != 0)
                 {
-                    ccSequenceMainFrame1.ChangeGraphMode(CustomClasses.CCGraph._CCGraphSequenceTimeBased.eChannelMode.EventTime);
+                    ccSequenceMainFrame1.ChangeGraphMode(CustomClasses.CCGraph._CCGraphSequenceTimeBased.eChannelMode.eTimeSlot);
                 }
                 else
                 {
-                    ccSequenceMainFrame1.ChangeGraphMode(CustomClasses.CCGraph._CCGraphSequenceTimeBased.eChannelMode.SeqTime);
+                    ccSequenceMainFrame1.ChangeGraphMode(CustomClasses.CCGraph._CCGraphSequenceTimeBased.eChannelMode.eTimeBased_PowerUp);
                 }
             }
             else
             {
-                ccSequenceMainFrame1.ChangeGraphMode(CustomClasses.CCGraph._CCGraphSequenceTimeBased.eChannelMode.EventTime2);
+                ccSequenceMainFrame1.ChangeGraphMode(CustomClasses.CCGraph._CCGraphSequenceTimeBased.eChannelMode.eTimeBased_PowerDown);
             }
 
             for (int i = 0; i < numChannels; i++)

@@ -111,7 +111,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                         {
                             dgv_MonVolt[e.ColumnIndex, e.RowIndex].ToolTipText = tempNominal.ToString("X4") + "h";
                             txt_Status.Text += String.Format("Device {0}: {1:X}h written to MFR_CHANNEL_NOMINAL(EAh) for Channel {2}\r\n",
-                                device + 1, tempNominal.ToString("X4"), e.RowIndex); //+1 for showing chip number
+                                cb_Device.SelectedIndex + 1, tempNominal.ToString("X4"), e.RowIndex); //+1 for showing chip number
                         }
                     }
                     else

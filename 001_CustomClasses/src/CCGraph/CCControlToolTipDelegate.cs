@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using _CCGraphSequenceTagTimeBased;
+using static CustomClasses.CCGraph._CCGraphSequenceTagTimeBased;
 
 namespace CustomClasses.CCGraph
 {

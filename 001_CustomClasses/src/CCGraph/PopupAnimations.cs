@@ -6,7 +6,7 @@ using System.Drawing.Drawing2D;
 
 
 
-using _CCGraphSequenceTagTimeBased;
+using static CustomClasses.CCGraph._CCGraphSequenceTagTimeBased;
 
 namespace CustomClasses.CCGraph
 {

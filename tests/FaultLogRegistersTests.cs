@@ -1,0 +1,116 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests
+{
+    public class FaultLogRegistersTests
+    {
+        static int StoredNVLogConfig(object form)
+        {
+            var data = new byte[2];
+            FormFixture.Call(FormFixture.Get<object>(form, "offline"), "ReadOfflineData", 0, (byte)0, (byte)0xD8, data);
+            return data[0] | (data[1] << 8);
+        }
+
+        [Fact]
+        public void LogDepthAndOverwriteAreWrittenToD8hAndReadBackByTheTab()
+        {
+            var form = FormFixture.Offline(0);
+            var depth = FormFixture.Get<ComboBox>(form, "cb_LogDepth");
+            var overwrite = FormFixture.Get<CheckBox>(form, "chk_EnableOW");
+            depth.SelectedIndex = 3;
+            overwrite.Checked = true;
+            Assert.Equal(0x0380, StoredNVLogConfig(form) & 0x0380);
+            Assert.Contains("OFFLINE: 0380h written to MFR_NV_LOG_CONFIG(D8h)", FormFixture.Get<TextBox>(form, "txt_Status").Text);
+
+            depth.SelectedIndex = 0;
+            overwrite.Checked = false;
+            FormFixture.Call(form, "ReadTab", "Fault Log");
+            Assert.Equal(0, depth.SelectedIndex);
+            Assert.False(overwrite.Checked);
+        }
+
+        [Fact]
+        public void ForceAndClearActOnceAndKeepTheSettings()
+        {
+            var form = FormFixture.Offline(0);
+            FormFixture.Get<ComboBox>(form, "cb_LogDepth").SelectedIndex = 2;
+            FormFixture.Click(form, "btn_ForceFaultLog_Click");
+            Assert.Equal(0x8100, StoredNVLogConfig(form));
+            FormFixture.Get<CheckBox>(form, "chk_EnableOW").Checked = true;
+            Assert.Equal(0x0300, StoredNVLogConfig(form));
+            FormFixture.Click(form, "btn_ClearFaultLog_Click");
+            Assert.Equal(0x4300, StoredNVLogConfig(form));
+        }
+
+        [Fact]
+        public void DumpWritesTheTableAsShown()
+        {
+            var form = FormFixture.Offline(0);
+            var log = FormFixture.Get<DataGridView>(form, "dgv_FaultLog");
+            log[2, 1].Value = "00AB";
+            string path = Path.GetTempFileName();
+            FormFixture.Call(form, "DumpFaultLog", path);
+            string[] lines = File.ReadAllLines(path);
+            Assert.Equal(log.Rows.Count + 1, lines.Length);
+            Assert.Equal("2,FAULT_LOG_COUNT,00AB,0,", lines[2]);
+        }
+
+        [Fact]
+        public void ReadAllFillsTheValuesOfTheChosenPageOffline()
+        {
+            var form = FormFixture.Offline(0);
+            var registers = FormFixture.Get<DataGridView>(form, "dgv_Registers");
+            var offline = FormFixture.Get<object>(form, "offline");
+            byte page = 3;
+            FormFixture.Call(offline, "SaveToOffline", 0, page, (byte)0x60, 1234L);
+            FormFixture.Get<ComboBox>(form, "cb_SelectPage").SelectedItem = "3";
+            Assert.False((bool)FormFixture.Call(form, "ReadAllRegisters"));
+            Assert.Equal("04D2", Row(registers, "60h"));
+            Assert.Equal("3008", Row(registers, "D1h"));
+            Assert.Equal("00", Row(registers, "01h"));
+            FormFixture.Get<ComboBox>(form, "cb_SelectPage").SelectedItem = "0";
+            FormFixture.Call(form, "ReadAllRegisters");
+            Assert.NotEqual("04D2", Row(registers, "60h"));
+        }
+
+        internal static string Row(DataGridView registers, string code)
+        {
+            foreach (DataGridViewRow row in registers.Rows)
+                if ((string)row.Cells[0].Value == code)
+                    return (string)row.Cells[3].Value;
+            return null;
+        }
+
+        [Fact]
+        public void BadHexIdIsRefusedWithItsMessage()
+        {
+            var form = FormFixture.Offline(0);
+            var ids = FormFixture.Get<DataGridView>(form, "dgv_IDCommands");
+            ids[1, 6].Value = "12G4";
+            FormFixture.Call(form, "dgv_IDCommands_CellEndEdit", ids, new DataGridViewCellEventArgs(1, 6));
+            Assert.Equal("Non-hex character found", ids[1, 6].ErrorText);
+            ids[1, 6].Value = "11223344556677889";
+            FormFixture.Call(form, "dgv_IDCommands_CellEndEdit", ids, new DataGridViewCellEventArgs(1, 6));
+            Assert.Equal("Too many digits", ids[1, 6].ErrorText);
+            ids[1, 6].Value = "1A2B";
+            FormFixture.Call(form, "dgv_IDCommands_CellEndEdit", ids, new DataGridViewCellEventArgs(1, 6));
+            Assert.Equal("", ids[1, 6].ErrorText);
+            Assert.Contains("OFFLINE: Write to", FormFixture.Get<TextBox>(form, "txt_Status").Text);
+        }
+
+        [Fact]
+        public void SaveDataRefusesALockedFile()
+        {
+            var form = FormFixture.Offline(0);
+            string path = Path.GetTempFileName();
+            FormFixture.Get<SaveFileDialog>(form, "saveFileDialog1").FileName = path;
+            Assert.False((bool)FormFixture.Call(form, "IsFileLocked"));
+            using (File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                Assert.True((bool)FormFixture.Call(form, "IsFileLocked"));
+            Assert.Contains("File is in use", FormFixture.Get<TextBox>(form, "txt_Status").Text);
+        }
+    }
+}
