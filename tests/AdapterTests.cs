@@ -16,7 +16,7 @@ namespace Tests
     {
         const string Variable = "DS3900H_REGISTERS";
 
-        static string RegisterFile()
+        internal static string RegisterFile()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "data", "registers.txt")))
@@ -25,7 +25,7 @@ namespace Tests
         }
 
         /// <summary>Creates the form and runs its Load path with the variable set to file (null: unset).</summary>
-        static MAX34450EVKit Start(string file, Action<MAX34450EVKit> beforeLoad = null)
+        internal static MAX34450EVKit Start(string file, Action<MAX34450EVKit> beforeLoad = null)
         {
             string saved = Environment.GetEnvironmentVariable(Variable);
             try
@@ -71,7 +71,7 @@ namespace Tests
             Assert.Equal(new[] { true, false }, Checks(form));
 
             FormFixture.Get<TabControl>(form, "tabControl1").SelectedTab = FormFixture.Get<TabPage>(form, "tabPage1");
-            FormFixture.Call(form, "ReadTab", "Monitoring");
+            FormFixture.Click(form, "tabControl1_SelectedIndexChanged");
             Assert.Equal("3.300", nominal[2, 0].Value);
 
             nominal[2, 0].Value = "1.250";

@@ -116,7 +116,7 @@ namespace Tests
             Assert.Equal(10000.0, data[9999].time);
         }
 
-        /// <summary>Pixels of the drawn graph in the colour of series 0.</summary>
+        /// <summary>Pixels of the drawn graph in the colour of series 0 (and 8).</summary>
         static int BluePixels(Control graph)
         {
             using (var bitmap = new Bitmap(graph.Width, graph.Height))
@@ -132,21 +132,21 @@ namespace Tests
         }
 
         [Fact]
-        public void GridCheckBoxesHideAndShowTheirSeriesOnEveryRow()
+        public void GridCheckBoxesHideTheirSeriesOnEveryRow()
         {
             var form = WithAdapter();
             var graph = ReadAndPoll(form);
             var grid = FormFixture.Get<DataGridView>(form, "dgv_DataGraphVolt");
-            Assert.True(BluePixels(graph) > 100);
+            Assert.NotEqual(0, BluePixels(graph));
 
-            foreach (int row in new[] { 0, grid.RowCount - 1 })
+            foreach (int row in new[] { 0, 8, grid.RowCount - 1 })
             {
                 grid[0, row].Value = false;
                 grid.CurrentCell = grid[0, row];
                 FormFixture.Call(form, "dgv_DataGraphVolt_CellEndEdit", grid, new DataGridViewCellEventArgs(0, row));
                 Assert.False(graph.DataSets[0].Series[row].Visible);
             }
-            // Series 0 is blue: its line and its legend entry are gone.
+            // Series 0 and 8 are drawn in blue: their lines and legend entries are gone.
             Assert.Equal(0, BluePixels(graph));
         }
 

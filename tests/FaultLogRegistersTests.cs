@@ -85,6 +85,27 @@ namespace Tests
         }
 
         [Fact]
+        public void ReadAllAndFlashGoThroughTheAdapterOnline()
+        {
+            var form = AdapterTests.Start(AdapterTests.RegisterFile());
+            var status = FormFixture.Get<TextBox>(form, "txt_Status");
+            FormFixture.Get<ComboBox>(form, "cb_SelectPage").SelectedItem = "0";
+            FormFixture.Click(form, "btn_ReadAll_Click");
+            Assert.Equal("00FA", Row(FormFixture.Get<DataGridView>(form, "dgv_Registers"), "62h"));
+            Assert.EndsWith("Read All Registers Complete\r\n", status.Text);
+            FormFixture.Click(form, "btn_SaveFlash_Click");
+            Assert.EndsWith("Store to Flash Complete\r\n", status.Text);
+            FormFixture.Click(form, "btn_RestoreFlash_Click");
+            Assert.EndsWith("Restore from Flash Complete\r\n", status.Text);
+
+            FormFixture.Set(form, "slaveAddress", (byte)0x24);
+            FormFixture.Click(form, "btn_SaveFlash_Click");
+            Assert.EndsWith("Store to Flash Failed!\r\n", status.Text);
+            FormFixture.Click(form, "btn_RestoreFlash_Click");
+            Assert.EndsWith("Restore from Flash Failed!\r\n", status.Text);
+        }
+
+        [Fact]
         public void BadHexIdIsRefusedWithItsMessage()
         {
             var form = FormFixture.Offline(0);

@@ -147,7 +147,7 @@ namespace Tests
             Assert.True(Get<ToolStripMenuItem>(form, "tsm_MAX34461").Checked);
             Assert.False(Get<ToolStripMenuItem>(form, "tsm_MAX34460").Checked);
             Assert.Equal("STATUS_VOUT Pages 12/13", Get<DataGridView>(form, "dgv_FaultLog")[1, 12].Value);
-            Assert.Equal("500.0", Get<DataGridView>(form, "dgv_Seq")[7, 0].Value);
+            Assert.Equal("500.0", Get<DataGridView>(form, "dgv_Seq")[5, 0].Value);
 
             Click(form, "tsm_MAX34460_Click");
             Assert.Equal("STATUS_MFR_SPECIFIC Pages 0/1", Get<DataGridView>(form, "dgv_FaultLog")[1, 12].Value);

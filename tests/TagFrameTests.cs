@@ -84,7 +84,7 @@ namespace Tests
             {
                 var frame = ShownFrame(form, changes, new List<string>());
 
-                Drag(Graph(frame), Row(Graph(frame), 0, 0)[1], -400);
+                Drag(Graph(frame), Row(Graph(frame), 0, 0)[1], -700);
                 Drag(Graph(frame), Row(Graph(frame), 1, 2)[0], 60);
 
                 var change = Assert.Single(changes);

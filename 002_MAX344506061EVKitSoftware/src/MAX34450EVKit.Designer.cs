@@ -367,7 +367,7 @@ namespace MAX34450_60_61_EV_Kit_Software
             this.dgv_MonVolt.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             this.dgv_MonVolt.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.dgv_MonVolt.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
-            this.dgv_MonVolt.Size = new System.Drawing.Size(1047, 355);
+            this.dgv_MonVolt.Size = new System.Drawing.Size(1047, 273);
             this.dgv_MonVolt.TabIndex = 3;
             this.dgv_MonVolt.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_MonVolt_CellClick);
             this.dgv_MonVolt.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_MonVolt_CellEndEdit);

@@ -220,18 +220,16 @@ namespace CustomClasses.CCGraph
             // move it; the value axis fits the visible series unless the set has a fixed span.
             double xMin = double.MaxValue, xMax = ds.endTime, yMin = double.MaxValue, yMax = double.MinValue;
             foreach (Series s in ds.seriesList)
-            {
-                if (s.Data.Count == 0)
-                    continue;
-                xMin = Math.Min(xMin, s.Data[0].time);
-                xMax = Math.Max(xMax, s.Data[s.Data.Count - 1].time);
-                if (s.Visible)
-                    foreach (DataPoint p in s.Data)
+                foreach (DataPoint p in s.Data)
+                {
+                    xMin = Math.Min(xMin, p.time);
+                    xMax = Math.Max(xMax, p.time);
+                    if (s.Visible)
                     {
                         yMin = Math.Min(yMin, p.value);
                         yMax = Math.Max(yMax, p.value);
                     }
-            }
+                }
             if (xMin > xMax)
                 xMin = xMax = 0;
             if (xMax - xMin < 1)

@@ -51,8 +51,6 @@ namespace CustomClasses.CCGraph
             // 
             // CCSequenceMainFrame
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this._CCGraphSequence1);
             this.Controls.Add(this._CCGraphSequenceGrid1);
             this.Name = "CCSequenceMainFrame";
