@@ -46,6 +46,17 @@ namespace Tests
             Assert.EndsWith("OFFLINE: 04D2h written to TON Delay(60h) for RS2\r\n", Get<TextBox>(form, "txt_Status").Text);
             Call(form, "ReadTab", "Sequencing");
             Assert.Equal("246.8", Get<DataGridView>(form, "dgv_Seq")[5, 2].Value);
+
+            // A slot move keeps the upper bits of D3h (bit 5: secondary group).
+            var offline = Get<object>(form, "offline");
+            byte page = 2;
+            Call(offline, "SaveToOffline", 0, page, (byte)0xD3, 0x21L);
+            spec.slotNumber = 7;
+            Frame(form).NotifyHostOfChange(spec, _CCGraphSequenceTimeBased.eChannelSpecChange.eChange_timeslot);
+            var data = new byte[2];
+            Call(offline, "ReadOfflineData", 0, (byte)2, (byte)0xD3, data);
+            Assert.Equal(0x27, data[0]);
+            Assert.EndsWith("OFFLINE: 27h written to SEQ_TIMESLOT(D3h) for RS2\r\n", Get<TextBox>(form, "txt_Status").Text);
         }
 
         [Fact]

@@ -172,9 +172,9 @@ namespace MAX34450_60_61_EV_Kit_Software
                     // the upper four bits are kept: for example, 0x25 with slot 7 becomes 0x27.
                     // Adding rather than OR-ing assumes slotNumber stays within 0 to 15; a larger
                     // value would carry into the upper bits.
-                    command = e.channelSpecs.slotNumber;
                     data[0] &=0xF0;
                     data[0] +=(byte)(e.channelSpecs.slotNumber);
+                    command = data[0];
                     addr = 0xD3;
                     rString = "SEQ_TIMESLOT(D3h)";
                     // D3h is written as a single byte, so count is 1. That also makes the status
