@@ -7,7 +7,9 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>DS3900H_REGISTERS is process-wide, so these tests run apart from all others.</summary>
+    /// <summary>
+    /// DS3900H_REGISTERS is process-wide, so these tests run apart from all others.
+    /// </summary>
     [CollectionDefinition("Adapter", DisableParallelization = true)]
     public class AdapterCollection { }
 
@@ -24,7 +26,9 @@ namespace Tests
             return Path.Combine(dir, "data", "registers.txt");
         }
 
-        /// <summary>Creates the form and runs its Load path with the variable set to file (null: unset).</summary>
+        /// <summary>
+        /// Creates the form and runs its Load path with the variable set to file (null: unset).
+        /// </summary>
         internal static MAX34450EVKit Start(string file, Action<MAX34450EVKit> beforeLoad = null)
         {
             string saved = Environment.GetEnvironmentVariable(Variable);

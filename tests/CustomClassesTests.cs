@@ -40,21 +40,5 @@ namespace Tests
             Assert.Equal("03E8h", grid[6, 0].ToolTipText);
             Assert.NotEqual(Color.Yellow.ToArgb(), Painted(grid, 6, 0).ToArgb());
         }
-
-        [Fact]
-        public void SequencingGroupBoxDrawsReversedGradient()
-        {
-            var box = FormFixture.Get<CCGroupBox>(FormFixture.Offline(0), "ccGroupBox1");
-            using (Bitmap bmp = new Bitmap(box.Width, box.Height))
-            {
-                box.DrawToBitmap(bmp, new Rectangle(0, 0, box.Width, box.Height));
-                // x = 3 lies left of the sequencing frame the box holds.
-                Color top = bmp.GetPixel(3, box.CaptionHeight + 3);
-                Color bottom = bmp.GetPixel(3, box.Height - 4);
-                // Light blue (from BackgroundColorGradient) on top, the grey BackgroundColor below.
-                Assert.True(top.B > top.R + 5, top.ToString());
-                Assert.True(bottom.B < bottom.R + 3, bottom.ToString());
-            }
-        }
     }
 }

@@ -8,28 +8,31 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The Data Log Graph tab: the data log reads feed the graph, Reset clears it, Save Data writes it.</summary>
+    /// <summary>
+    /// The Data Log Graph tab: the data log reads feed the graph, Reset clears it, Save Data writes
+    /// it.
+    /// </summary>
     [Collection("Adapter")]
     public class DataLogGraphTests
     {
         /// <summary>
-        /// The offline form with the adapter stand-in opened on a chip at 9Ah: rails 0 and 1 at
-        /// 3.302 V and 1.800 V, current 0.500 A and power 50.0 W on page 12, 25.00 °C on page 13.
+        /// The form started on the adapter stand-in with a chip at 9Ah, MAX34450 chosen: rails 0
+        /// and 1 enabled (TON_MAX 50 ms) at 3.302 V and 1.800 V, current 0.500 A and power 50.0 W
+        /// on page 12, 25.00 °C on page 13.
         /// </summary>
         static MAX34450EVKit WithAdapter()
         {
             string file = Path.GetTempFileName();
-            File.WriteAllLines(file, new[] { "9A 00 8B E6 0C", "9A 01 8B 08 07", "9A 0C 8C F4 01", "9A 0C 96 F4 01", "9A 0D 8D C4 09" });
-            string saved = Environment.GetEnvironmentVariable("DS3900H_REGISTERS");
-            Environment.SetEnvironmentVariable("DS3900H_REGISTERS", file);
-            var form = FormFixture.Offline(0);
-            FormFixture.Call(FormFixture.Get<object>(form, "DS3900H"), "OpenDS3900H");
-            Environment.SetEnvironmentVariable("DS3900H_REGISTERS", saved);
-            FormFixture.Set(form, "slaveAddress", (byte)0x9A);
+            File.WriteAllLines(file, new[] { "9A 00 8B E6 0C", "9A 01 8B 08 07", "9A 00 62 FA 00", "9A 01 62 FA 00", "9A 0C 8C F4 01", "9A 0C 96 F4 01", "9A 0D 8D C4 09" });
+            var form = AdapterTests.Start(file);
+            FormFixture.Get<ComboBox>(form, "cb_Device").SelectedIndex = 0;
+            FormFixture.Click(form, "cb_Device_SelectionChangeCommitted");
             return form;
         }
 
-        /// <summary>One Data Log Read (time 0.1 s), then one poll of the status read.</summary>
+        /// <summary>
+        /// One Data Log Read (time 0.1 s), then one poll of the status read.
+        /// </summary>
         static CCScrollingGraph ReadAndPoll(MAX34450EVKit form)
         {
             FormFixture.Click(form, "btn_DataLogRead_Click");
@@ -73,21 +76,7 @@ namespace Tests
             ReadAndPoll(form);
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
             FormFixture.Get<SaveFileDialog>(form, "saveFileDialog1").FileName = file;
-            // The save dialog is modal: a timer, ticking in its message loop, presses its Save button.
-            var accept = new Timer { Interval = 200 };
-            accept.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms)
-                    if (open.Modal && open.AcceptButton != null)
-                    {
-                        accept.Stop();
-                        ((Button)open.AcceptButton).PerformClick();
-                        return;
-                    }
-            };
-            accept.Start();
-            FormFixture.Click(form, "btn_SaveData_Click");
-            accept.Stop();
+            FormFixture.AcceptDialog(form, "btn_SaveData_Click");
 
             string[] lines = File.ReadAllLines(file);
             Assert.Equal("Voltage Data", lines[0]);
@@ -104,6 +93,21 @@ namespace Tests
         }
 
         [Fact]
+        public void SaveDataRefusesALockedFile()
+        {
+            var form = WithAdapter();
+            ReadAndPoll(form);
+            string file = Path.GetTempFileName();
+            var dialog = FormFixture.Get<SaveFileDialog>(form, "saveFileDialog1");
+            dialog.FileName = file;
+            dialog.OverwritePrompt = false;
+            using (File.Open(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                FormFixture.AcceptDialog(form, "btn_SaveData_Click");
+            Assert.Contains("File is in use", FormFixture.Get<TextBox>(form, "txt_Status").Text);
+            Assert.Equal(0, new FileInfo(file).Length);
+        }
+
+        [Fact]
         public void EachSeriesKeepsTheLatest10000Points()
         {
             var graph = new CCScrollingGraph();
@@ -116,7 +120,9 @@ namespace Tests
             Assert.Equal(10000.0, data[9999].time);
         }
 
-        /// <summary>Pixels of the drawn graph in the colour of series 0 (and 8).</summary>
+        /// <summary>
+        /// Pixels of the drawn graph in the colour of series 0 (and 8).
+        /// </summary>
         static int BluePixels(Control graph)
         {
             using (var bitmap = new Bitmap(graph.Width, graph.Height))

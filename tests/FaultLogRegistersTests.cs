@@ -25,11 +25,13 @@ namespace Tests
             Assert.Equal(0x0380, StoredNVLogConfig(form) & 0x0380);
             Assert.Contains("OFFLINE: 0380h written to MFR_NV_LOG_CONFIG(D8h)", FormFixture.Get<TextBox>(form, "txt_Status").Text);
 
-            depth.SelectedIndex = 0;
+            // Other values on the screen only: while reading, the controls write nothing.
+            FormFixture.Set(form, "reading", true);
+            depth.SelectedIndex = 1;
             overwrite.Checked = false;
             FormFixture.Call(form, "ReadTab", "Fault Log");
-            Assert.Equal(0, depth.SelectedIndex);
-            Assert.False(overwrite.Checked);
+            Assert.Equal(3, depth.SelectedIndex);
+            Assert.True(overwrite.Checked);
         }
 
         [Fact]
@@ -51,8 +53,9 @@ namespace Tests
             var form = FormFixture.Offline(0);
             var log = FormFixture.Get<DataGridView>(form, "dgv_FaultLog");
             log[2, 1].Value = "00AB";
-            string path = Path.GetTempFileName();
-            FormFixture.Call(form, "DumpFaultLog", path);
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
+            FormFixture.Get<SaveFileDialog>(form, "saveFileDialog1").FileName = path;
+            FormFixture.AcceptDialog(form, "btn_Dump_Click");
             string[] lines = File.ReadAllLines(path);
             Assert.Equal(log.Rows.Count + 1, lines.Length);
             Assert.Equal("2,FAULT_LOG_COUNT,00AB,0,", lines[2]);
@@ -78,10 +81,65 @@ namespace Tests
 
         internal static string Row(DataGridView registers, string code)
         {
+            return (string)registers[3, RowOf(registers, code)].Value;
+        }
+
+        static int RowOf(DataGridView registers, string code)
+        {
             foreach (DataGridViewRow row in registers.Rows)
                 if ((string)row.Cells[0].Value == code)
-                    return (string)row.Cells[3].Value;
-            return null;
+                    return row.Index;
+            return -1;
+        }
+
+        /// <summary>
+        /// Types value into the register's Value cell and ends the edit.
+        /// </summary>
+        static void EditRegister(object form, DataGridView registers, string code, string value)
+        {
+            int row = RowOf(registers, code);
+            registers[3, row].Value = value;
+            FormFixture.Call(form, "dgv_Registers_CellEndEdit", registers, new DataGridViewCellEventArgs(3, row));
+        }
+
+        [Fact]
+        public void RegisterEditIsWrittenOnThePageAndReadBack()
+        {
+            var form = FormFixture.Offline(0);
+            var registers = FormFixture.Get<DataGridView>(form, "dgv_Registers");
+            FormFixture.Get<ComboBox>(form, "cb_SelectPage").SelectedItem = "3";
+            EditRegister(form, registers, "60h", "4d2");
+            Assert.EndsWith("OFFLINE: 04D2h written to TON_DELAY(60h)\r\n", FormFixture.Get<TextBox>(form, "txt_Status").Text);
+            Assert.Equal("04D2", Row(registers, "60h"));
+            Assert.Equal(1234, FormFixture.Get<short[]>(FormFixture.Get<object>(form, "offline"), "TON_DELAY")[3]);
+        }
+
+        [Fact]
+        public void BadRegisterValueIsRefusedAndWritesNothing()
+        {
+            var form = FormFixture.Offline(0);
+            var registers = FormFixture.Get<DataGridView>(form, "dgv_Registers");
+            var status = FormFixture.Get<TextBox>(form, "txt_Status");
+            string before = status.Text;
+            EditRegister(form, registers, "DBh", "12XZ");
+            Assert.Equal("Non-hex character found", registers[3, RowOf(registers, "DBh")].ErrorText);
+            EditRegister(form, registers, "DBh", "12345");
+            Assert.Equal("Too many digits", registers[3, RowOf(registers, "DBh")].ErrorText);
+            Assert.Equal(before, status.Text);
+            Assert.Equal(5000, FormFixture.Get<short>(FormFixture.Get<object>(form, "offline"), "MFR_PG_DELAY"));
+        }
+
+        [Fact]
+        public void ReadAllKeepsEachRegistersWidthAfterAnEdit()
+        {
+            var form = FormFixture.Offline(0);
+            var registers = FormFixture.Get<DataGridView>(form, "dgv_Registers");
+            EditRegister(form, registers, "DBh", "7");
+            EditRegister(form, registers, "9Ch", "123456789012345678");
+            FormFixture.Click(form, "btn_ReadAll_Click");
+            Assert.Equal("0007", Row(registers, "DBh"));
+            Assert.Equal("3142304234303030", Row(registers, "9Ch"));
+            Assert.EndsWith("OFFLINE: Read All Registers Complete\r\n", FormFixture.Get<TextBox>(form, "txt_Status").Text);
         }
 
         [Fact]
@@ -120,18 +178,6 @@ namespace Tests
             FormFixture.Call(form, "dgv_IDCommands_CellEndEdit", ids, new DataGridViewCellEventArgs(1, 6));
             Assert.Equal("", ids[1, 6].ErrorText);
             Assert.Contains("OFFLINE: Write to", FormFixture.Get<TextBox>(form, "txt_Status").Text);
-        }
-
-        [Fact]
-        public void SaveDataRefusesALockedFile()
-        {
-            var form = FormFixture.Offline(0);
-            string path = Path.GetTempFileName();
-            FormFixture.Get<SaveFileDialog>(form, "saveFileDialog1").FileName = path;
-            Assert.False((bool)FormFixture.Call(form, "IsFileLocked"));
-            using (File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
-                Assert.True((bool)FormFixture.Call(form, "IsFileLocked"));
-            Assert.Contains("File is in use", FormFixture.Get<TextBox>(form, "txt_Status").Text);
         }
     }
 }

@@ -8,7 +8,9 @@ using MAX34450_60_61_EV_Kit_Software;
 
 namespace Tests
 {
-    /// <summary>Opens the main form as the offline start leaves it, and reaches its private members.</summary>
+    /// <summary>
+    /// Opens the main form as the offline start leaves it, and reaches its private members.
+    /// </summary>
     static class FormFixture
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
@@ -36,7 +38,32 @@ namespace Tests
             return o.GetType().GetMethod(name, All).Invoke(o, args);
         }
 
-        /// <summary>Calls a designer-wired handler with a plain EventArgs.</summary>
+        /// <summary>
+        /// Runs a handler that shows a modal file dialog; a timer, ticking in the dialog's message
+        /// loop, presses its accept button.
+        /// </summary>
+        public static void AcceptDialog(object o, string handler)
+        {
+            var accept = new Timer();
+            accept.Interval = 200;
+            accept.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                    if (open.Modal && open.AcceptButton != null)
+                    {
+                        accept.Stop();
+                        ((Button)open.AcceptButton).PerformClick();
+                        return;
+                    }
+            };
+            accept.Start();
+            Click(o, handler);
+            accept.Stop();
+        }
+
+        /// <summary>
+        /// Calls a designer-wired handler with a plain EventArgs.
+        /// </summary>
         public static void Click(object o, string handler)
         {
             Call(o, handler, o, EventArgs.Empty);

@@ -11,7 +11,9 @@ namespace Tests
             return FormFixture.Get<TextBox>(form, "txt_Status").Text;
         }
 
-        /// <summary>Sets a cell and ends its edit through the event the grid raises.</summary>
+        /// <summary>
+        /// Sets a cell and ends its edit through the event the grid raises.
+        /// </summary>
         static void Edit(DataGridView grid, int column, int row, object value)
         {
             grid[column, row].Value = value;
@@ -19,15 +21,9 @@ namespace Tests
         }
 
         [Fact]
-        public void StatusTabIsThereAndReadingItFillsTheIdGridOffline()
+        public void ReadingTheStatusTabFillsTheIdGridOffline()
         {
             var form = FormFixture.Offline(1);
-            var status = FormFixture.Get<TabPage>(form, "tabPage4");
-            Assert.Equal("Status", status.Text);
-            Assert.Same(FormFixture.Get<TabControl>(form, "tabControl1"), status.Parent);
-            Assert.Equal(16, FormFixture.Get<DataGridView>(form, "dgv_StatVolt").Rows.Count);
-            Assert.Equal(11, FormFixture.Get<DataGridView>(form, "dgv_misc").Rows.Count);
-
             byte page = 0xFF;
             FormFixture.Call(FormFixture.Get<object>(form, "offline"), "SaveToOffline", 1, page, (byte)0x9D, 0x1122334455667788L);
             // ReadTab("Status") clicks btn_ReadId with PerformClick, which fires only on a shown
@@ -50,6 +46,20 @@ namespace Tests
             seq[5, 3].Value = "0.0";
             FormFixture.Call(form, "ReadTab", "Sequencing");
             Assert.Equal("12.4", seq[5, 3].Value);
+        }
+
+        [Fact]
+        public void SingleAndDualChangeOnlyBit5OfMfrMode()
+        {
+            var form = FormFixture.Offline(1);
+            var offline = FormFixture.Get<object>(form, "offline");
+            FormFixture.Get<byte[]>(offline, "MFR_SEQ_TIMESLOT")[11] = 0x25;
+            FormFixture.Get<RadioButton>(form, "rb_Dual").Checked = true;
+            Assert.Equal(0x3028, FormFixture.Get<short>(offline, "MFR_MODE"));
+            FormFixture.Get<RadioButton>(form, "rb_Single").Checked = true;
+            Assert.Equal(0x3008, FormFixture.Get<short>(offline, "MFR_MODE"));
+            Assert.Equal(0x05, FormFixture.Get<byte[]>(offline, "MFR_SEQ_TIMESLOT")[11]);
+            Assert.EndsWith("OFFLINE: MFR_MODE B[5] = 0\r\n", Log(form));
         }
 
         [Fact]

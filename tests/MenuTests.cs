@@ -8,7 +8,9 @@ using static Tests.FormFixture;
 
 namespace Tests
 {
-    /// <summary>The menus: project files and report, auto polling, device variant, GUI lock.</summary>
+    /// <summary>
+    /// The menus: project files and report, auto polling, device variant, GUI lock.
+    /// </summary>
     [Collection("Adapter")]
     public class MenuTests
     {
@@ -30,20 +32,15 @@ namespace Tests
             Call(form, "dgv_MonVolt_CellEndEdit", grid, new DataGridViewCellEventArgs(0, 0));
         }
 
-        /// <summary>A form on the adapter stand-in with the sample registers, slave 9Ah.</summary>
+        /// <summary>
+        /// A form started on the adapter stand-in with the sample registers, slave 9Ah.
+        /// </summary>
         static MAX34450EVKit Online()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "stubs", "DS3900HID", "sample-registers.txt")))
                 dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
-            var form = Offline(1);
-            string saved = Environment.GetEnvironmentVariable("DS3900H_REGISTERS");
-            Environment.SetEnvironmentVariable("DS3900H_REGISTERS", Path.Combine(dir, "stubs", "DS3900HID", "sample-registers.txt"));
-            Assert.True((bool)Call(Get<object>(form, "DS3900H"), "OpenDS3900H"));
-            Environment.SetEnvironmentVariable("DS3900H_REGISTERS", saved);
-            Set(form, "online", true);
-            Set(form, "slaveAddress", (byte)0x9A);
-            return form;
+            return AdapterTests.Start(Path.Combine(dir, "stubs", "DS3900HID", "sample-registers.txt"));
         }
 
         [Fact]
@@ -74,6 +71,23 @@ namespace Tests
             Assert.Equal("Core", seq[0, 0].Value);
             Assert.Equal("Core", Get<CCScrollingGraph>(form, "ccScrollingGraph1").DataSets[0].Series[0].Name);
             Assert.Contains("OFFLINE: Project loaded from " + file, Status(form));
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void AFileThatIsNotAProjectIsRefusedAndChangesNothing()
+        {
+            var form = Offline(1);
+            var retry = Get<NumericUpDown>(form, "ud_RetryTime");
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "<?xml version=\"1.0\"?><catalog><book>x</book></catalog>");
+            retry.Value = 20;
+
+            Call(form, "LoadProject", file, true);
+            Assert.EndsWith("Load Project Failed!\r\n", Status(form));
+            Assert.Equal(1, Get<ComboBox>(form, "cb_Device").SelectedIndex);
+            Assert.Equal(20, retry.Value);
+            Assert.False(Get<ToolStripMenuItem>(form, "saveToolStripMenuItem").Enabled);
             File.Delete(file);
         }
 
@@ -151,6 +165,18 @@ namespace Tests
 
             Click(form, "tsm_MAX34460_Click");
             Assert.Equal("STATUS_MFR_SPECIFIC Pages 0/1", Get<DataGridView>(form, "dgv_FaultLog")[1, 12].Value);
+        }
+
+        [Fact]
+        public void DeviceComboChangeGoesThroughTheVariantSwitch()
+        {
+            var form = Offline(2);
+            var device = Get<ComboBox>(form, "cb_Device");
+            device.SelectedIndex = 1;
+            Call(device, "OnSelectionChangeCommitted", EventArgs.Empty);
+            Assert.True(Get<ToolStripMenuItem>(form, "tsm_MAX34460").Checked);
+            Assert.Equal("STATUS_MFR_SPECIFIC Pages 0/1", Get<DataGridView>(form, "dgv_FaultLog")[1, 12].Value);
+            Assert.Contains("OFFLINE: MAX34460 selected", Status(form));
         }
 
         [Fact]

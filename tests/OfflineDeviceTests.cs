@@ -3,7 +3,9 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The offline store as the form uses it when no adapter is present.</summary>
+    /// <summary>
+    /// The offline store as the form uses it when no adapter is present.
+    /// </summary>
     public class OfflineDeviceTests
     {
         static object Store(Form form)
@@ -11,7 +13,9 @@ namespace Tests
             return FormFixture.Get<object>(form, "offline");
         }
 
-        /// <summary>Reads a word from the store; returns the page error.</summary>
+        /// <summary>
+        /// Reads a word from the store; returns the page error.
+        /// </summary>
         static bool Read(Form form, int device, int page, int command, out int word)
         {
             var data = new byte[2];

@@ -17,7 +17,9 @@ namespace Tests
             return Get<List<Tag.SGNode[]>>(graph, "rows").Find(r => r[0].deviceNumber == device && r[0].channel.channelSpecs.channelNumber == channel);
         }
 
-        /// <summary>Presses on the node, moves dx pixels with the left button held and releases.</summary>
+        /// <summary>
+        /// Presses on the node, moves dx pixels with the left button held and releases.
+        /// </summary>
         static void Drag(Tag graph, Tag.SGNode node, int dx)
         {
             int x = node.rect.X + 3, y = node.rect.Y + node.rect.Height / 2;
@@ -28,7 +30,8 @@ namespace Tests
 
         static CCSequenceTagMainFrame ShownFrame(Form form, List<Tag.ChangeChangeArgs> changes, List<string> populated)
         {
-            var frame = new CCSequenceTagMainFrame { Dock = DockStyle.Fill };
+            var frame = new CCSequenceTagMainFrame();
+            frame.Dock = DockStyle.Fill;
             form.ClientSize = new Size(900, 500);
             form.Controls.Add(frame);
             frame.MultipleDevices(new[] { "PSU A", "PSU B" }, new[] { 2, 3 }, new[] { Color.Blue, Color.Orange });

@@ -899,6 +899,8 @@ namespace MAX34450_60_61_EV_Kit_Software
         {
             bool writeCom = false;
             byte[] data = new byte[2];
+            // Each rail's D3h goes through its own buffer, so that data keeps MFR_MODE (D1h).
+            byte[] railData = new byte[2];
             short value1;
             // FFh marks the device-wide MFR_MODE register in the offline model rather than a
             // single rail.
@@ -969,21 +971,21 @@ namespace MAX34450_60_61_EV_Kit_Software
                     {
                         // Each rail is page-selected through register 00h before its D3h is
                         // changed.
-                        data[0] = (byte)i;
-                        writeCom |= !(DS3900H.I2CPacketWrite(slaveAddress, 1, 0x00, data));
-                        writeCom |= !(DS3900H.I2CPacketRead(slaveAddress, 1, 0xD3, ref data));
+                        railData[0] = (byte)i;
+                        writeCom |= !(DS3900H.I2CPacketWrite(slaveAddress, 1, 0x00, railData));
+                        writeCom |= !(DS3900H.I2CPacketRead(slaveAddress, 1, 0xD3, ref railData));
                         // Single sequencing forces every rail into the primary group by clearing
                         // bit 5.
-                        data[0] &= 0xDF;
-                        writeCom |= !(DS3900H.I2CPacketWrite(slaveAddress, 1, 0xD3, data));
+                        railData[0] &= 0xDF;
+                        writeCom |= !(DS3900H.I2CPacketWrite(slaveAddress, 1, 0xD3, railData));
                     }
                     else
                     {
-                        writeCom |= offline.ReadOfflineData(cb_Device.SelectedIndex, (byte)i, 0xD3, ref data);
-                        // data[1] serves as the by-ref row index for the offline save.
-                        data[1] = (byte)i;
-                        data[0] &= 0xDF;
-                        writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref data[1], 0xD3, data[0]);
+                        writeCom |= offline.ReadOfflineData(cb_Device.SelectedIndex, (byte)i, 0xD3, ref railData);
+                        // railData[1] serves as the by-ref row index for the offline save.
+                        railData[1] = (byte)i;
+                        railData[0] &= 0xDF;
+                        writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref railData[1], 0xD3, railData[0]);
                     }
                     #endregion
 

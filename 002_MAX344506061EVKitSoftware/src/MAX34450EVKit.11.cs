@@ -808,7 +808,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                     this.txt_Status.Text = this.txt_Status.Text + "R1 and R2 cannot be 0\r\n";
                 }
                 // The PWM seed scales VFB/VDD to 128 counts, matching the 7-bit DAC field. For
-                // example, 0.8/3.3 gives 31. A nominal VDD of 0 throws DivideByZeroException.
+                // example, 0.8/3.3 gives 31.
                 decimal num7 = 128M * (this.ud_VFB.Value / this.ud_NominalVDD.Value);
                 this.txt_Seed.Text = num7.ToString("F0");
                 this.txt_Rfs.Text = "--";
@@ -830,7 +830,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 {
                     num = this.ud_Vout.Value / ((this.ud_R1.Value * 1000M) + (this.ud_R2.Value * 1000M));
                     // RFS is the ohms value for which 7.75 V divided by RFS equals the needed
-                    // margin current. A margin range of 0 divides by zero.
+                    // margin current.
                     num2 = 7.75M / ((num * this.ud_MarginRange.Value) / 100M);
                     // Values outside 40k–160k are clamped to the limit. The cell turns red so the
                     // user knows the other outputs were computed from the clamped value.

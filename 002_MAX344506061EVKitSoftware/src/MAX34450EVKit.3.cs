@@ -406,6 +406,9 @@ namespace MAX34450_60_61_EV_Kit_Software
                 // in the rows above must keep this exact spelling and case. Any other text leaves
                 // the row editable. This loop must run after every row has been added, because
                 // rows added later are not locked.
+                // The width of each value as built above is the register's byte count; it is kept
+                // in the row's Tag, so that no edit of the value can change it.
+                this.dgv_Registers.Rows[x].Tag = ((string)this.dgv_Registers[3, x].Value).Length / 2;
                 if ((string) this.dgv_Registers[2, x].Value == "Read Only")
                 {
                     this.dgv_Registers.Rows[x].ReadOnly = true;

@@ -406,6 +406,7 @@ namespace MAX34450_60_61_EV_Kit_Software
             this.dgv_Registers.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.dgv_Registers.Size = new System.Drawing.Size(600, 560);
             this.dgv_Registers.TabIndex = 0;
+            this.dgv_Registers.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_Registers_CellEndEdit);
             this.dgv_Registers.SelectionChanged += new System.EventHandler(this.dgv_Registers_SelectionChanged);
             // 
             // Code
@@ -511,6 +512,7 @@ namespace MAX34450_60_61_EV_Kit_Software
             this.cb_Device.Name = "cb_Device";
             this.cb_Device.Size = new System.Drawing.Size(120, 21);
             this.cb_Device.TabIndex = 10;
+            this.cb_Device.SelectionChangeCommitted += new System.EventHandler(this.cb_Device_SelectionChangeCommitted);
             // 
             // label11
             // 

@@ -8,7 +8,8 @@ namespace MAX34450_60_61_EV_Kit_Software
     {
         /// <summary>
         /// Scans the bus: every 8-bit address is probed with a start and the address byte, and each
-        /// one that acknowledges becomes an entry "Slave XXh" under Connection > Select Slave Address.
+        /// one that acknowledges becomes an entry "Slave XXh" under Connection > Select Slave Address,
+        /// checked if it is the current slave address.
         /// </summary>
         private void FindSlaveAddress()
         {
@@ -23,6 +24,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 if (ack)
                 {
                     tsm_SlaveAddresses[slaveCount] = new ToolStripMenuItem("Slave " + address.ToString("X2") + "h");
+                    tsm_SlaveAddresses[slaveCount].Checked = (address == slaveAddress);
                     tsm_SelectDevice.DropDownItems.Add(tsm_SlaveAddresses[slaveCount]);
                     slaveCount++;
                 }
@@ -56,8 +58,6 @@ namespace MAX34450_60_61_EV_Kit_Software
                 return;
             }
             FindSlaveAddress();
-            for (int i = 0; i < slaveCount; i++)
-                tsm_SlaveAddresses[i].Checked = tsm_SlaveAddresses[i].Text.Split(' ', 'h')[1] == slaveAddress.ToString("X2");
             txt_Status.Text += slaveCount + " Slave Address(es) found\r\n";
         }
 

@@ -104,8 +104,17 @@ namespace MAX34450_60_61_EV_Kit_Software
         private void LoadProject(string fileName, bool channels)
         {
             Project project;
-            using (StreamReader sr = new StreamReader(fileName))
-                project = (Project)new XmlSerializer(typeof(Project)).Deserialize(sr);
+            // A file that is not a project is refused before anything changes.
+            try
+            {
+                using (StreamReader sr = new StreamReader(fileName))
+                    project = (Project)new XmlSerializer(typeof(Project)).Deserialize(sr);
+            }
+            catch (InvalidOperationException)
+            {
+                txt_Status.Text += (channels ? "Load Project" : "Load XML") + " Failed!\r\n";
+                return;
+            }
             if (project.Device != cb_Device.SelectedIndex)
                 SelectVariant(project.Device);
             // A rename through the Channel column copies the name to every table and graph.
@@ -172,7 +181,12 @@ namespace MAX34450_60_61_EV_Kit_Software
         private static void AddRegisters(List<ProjectRegister> list, int page, params byte[] commands)
         {
             foreach (byte command in commands)
-                list.Add(new ProjectRegister { Page = (byte)page, Command = command });
+            {
+                ProjectRegister register = new ProjectRegister();
+                register.Page = (byte)page;
+                register.Command = command;
+                list.Add(register);
+            }
         }
 
         /// <summary>
@@ -313,6 +327,15 @@ namespace MAX34450_60_61_EV_Kit_Software
         }
 
         /// <summary>
+        /// A change of the Device combo by hand goes through the same switch as the Device menu.
+        /// </summary>
+        private void cb_Device_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            SelectVariant(cb_Device.SelectedIndex);
+            ReadTab(tabControl1.SelectedTab.Text);
+        }
+
+        /// <summary>
         /// Selects the variant (0 = MAX34450, 1 = MAX34460, 2 = MAX34461), relabels the fault log
         /// and loads the offline defaults when offline.
         /// </summary>
@@ -322,12 +345,9 @@ namespace MAX34450_60_61_EV_Kit_Software
             for (int i = 0; i < items.Length; i++)
                 items[i].Checked = (i == index);
             cb_Device.SelectedIndex = index;
-            // As at load: index 1 hides the POR controls, index 2 shows them.
-            if (index != 0)
-            {
-                lbl_POR.Visible = (index == 2);
-                btn_ReadPOR.Visible = (index == 2);
-            }
+            // Only index 2 shows the POR controls.
+            lbl_POR.Visible = (index == 2);
+            btn_ReadPOR.Visible = (index == 2);
             ChangeFaultLog(index);
             if (!online)
             {

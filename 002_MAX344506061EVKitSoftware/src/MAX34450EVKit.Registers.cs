@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 
@@ -99,24 +100,18 @@ namespace MAX34450_60_61_EV_Kit_Software
         #region Registers tab
         private void btn_ReadAll_Click(object sender, EventArgs e)
         {
-            if (!online)
-                txt_Status.Text += "OFFLINE: ";
-            if (ReadAllRegisters())
-                txt_Status.Text += "Read All Registers Failed!\r\n";
-            else
-                txt_Status.Text += "Read All Registers Complete\r\n";
+            ReadTab("Registers");
         }
 
         /// <summary>
-        /// Reads every register listed in dgv_Registers on the page chosen in cb_SelectPage. The
-        /// width of the value already shown gives the byte count. Returns true on error.
+        /// Reads every register listed in dgv_Registers on the page chosen in cb_SelectPage. Returns
+        /// true on error.
         /// </summary>
         private bool ReadAllRegisters()
         {
             bool error = false;
-            byte[] data = new byte[8];
-            // The page list ends with FFh (all pages); the others are decimal page numbers.
-            byte page = cb_SelectPage.Text == "FFh" ? (byte)0xFF : byte.Parse(cb_SelectPage.Text);
+            byte[] data = new byte[1];
+            byte page = SelectedRegisterPage();
 
             if (online)
             {
@@ -129,22 +124,89 @@ namespace MAX34450_60_61_EV_Kit_Software
                 error |= !DS3900H.I2CPacketWrite(slaveAddress, 1, 0x00, data);
             }
             for (int row = 0; row < dgv_Registers.Rows.Count; row++)
-            {
-                byte command = byte.Parse(((string)dgv_Registers[0, row].Value).TrimEnd('h'),
-                    System.Globalization.NumberStyles.HexNumber);
-                int count = ((string)dgv_Registers[3, row].Value).Length / 2;
-                Array.Clear(data, 0, data.Length);
-                // Offline, a register that the chosen page does not hold reads as zero.
-                if (online)
-                    error |= !DS3900H.I2CPacketRead(slaveAddress, (UInt16)count, command, ref data);
-                else
-                    offline.ReadOfflineData(cb_Device.SelectedIndex, page, command, ref data);
-                ulong value = 0;
-                for (int i = count - 1; i >= 0; i--)
-                    value = (value << 8) | data[i];
-                dgv_Registers[3, row].Value = value.ToString("X" + (count * 2));
-            }
+                error |= ReadRegister(row, page);
             return error;
+        }
+
+        /// <summary>
+        /// The page chosen in cb_SelectPage: the list ends with FFh (all pages); the others are
+        /// decimal page numbers.
+        /// </summary>
+        private byte SelectedRegisterPage()
+        {
+            return cb_SelectPage.Text == "FFh" ? (byte)0xFF : byte.Parse(cb_SelectPage.Text);
+        }
+
+        /// <summary>
+        /// Reads the register of one dgv_Registers row into its Value cell, with the byte count that
+        /// buildTables keeps in the row's Tag. Online, the page must be selected already. Returns
+        /// true on error.
+        /// </summary>
+        private bool ReadRegister(int row, byte page)
+        {
+            bool error = false;
+            byte[] data = new byte[8];
+            byte command = byte.Parse(((string)dgv_Registers[0, row].Value).TrimEnd('h'), NumberStyles.HexNumber);
+            int count = (int)dgv_Registers.Rows[row].Tag;
+
+            // Offline, a register that the chosen page does not hold reads as zero.
+            if (online)
+                error |= !DS3900H.I2CPacketRead(slaveAddress, (UInt16)count, command, ref data);
+            else
+                offline.ReadOfflineData(cb_Device.SelectedIndex, page, command, ref data);
+            ulong value = 0;
+            for (int i = count - 1; i >= 0; i--)
+                value = (value << 8) | data[i];
+            dgv_Registers[3, row].Value = value.ToString("X" + (count * 2));
+            dgv_Registers[3, row].ErrorText = String.Empty;
+            return error;
+        }
+
+        /// <summary>
+        /// An edited Read/Write value is validated against the register's width, written on the page
+        /// chosen in cb_SelectPage and read back. A refused value is marked in its cell, as in
+        /// dgv_IDCommands, and nothing is written.
+        /// </summary>
+        private void dgv_Registers_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            bool error = false;
+            byte[] data = new byte[8];
+            byte page = SelectedRegisterPage();
+            byte command = byte.Parse(((string)dgv_Registers[0, e.RowIndex].Value).TrimEnd('h'), NumberStyles.HexNumber);
+            int count = (int)dgv_Registers.Rows[e.RowIndex].Tag;
+            string cell = (string)dgv_Registers[e.ColumnIndex, e.RowIndex].Value;
+            string validation = ValidateHexValue(cell, (byte)count);
+            string name = String.Format("{0}({1})", dgv_Registers[1, e.RowIndex].Value, dgv_Registers[0, e.RowIndex].Value);
+
+            if (validation != "Valid")
+            {
+                dgv_Registers[e.ColumnIndex, e.RowIndex].ErrorText = validation;
+                return;
+            }
+            dgv_Registers[e.ColumnIndex, e.RowIndex].ErrorText = String.Empty;
+            long value = long.Parse(cell, NumberStyles.HexNumber);
+            if (online)
+            {
+                if (!DS3900H.DS3900HPresent())
+                {
+                    txt_Status.Text += "Device not found.\r\n";
+                    return;
+                }
+                data[0] = page;
+                error |= !DS3900H.I2CPacketWrite(slaveAddress, 1, 0x00, data);
+                for (int i = 0; i < count; i++)
+                    data[i] = (byte)(value >> (8 * i));
+                error |= !DS3900H.I2CPacketWrite(slaveAddress, (UInt16)count, command, data);
+            }
+            else
+                error |= offline.SaveToOffline(cb_Device.SelectedIndex, ref page, command, value);
+            if (!online)
+                txt_Status.Text += "OFFLINE: ";
+            if (error)
+                txt_Status.Text += "Write to " + name + " Failed!\r\n";
+            else
+                txt_Status.Text += String.Format("{0}h written to {1}\r\n", value.ToString("X" + (count * 2)), name);
+            ReadRegister(e.RowIndex, page);
         }
 
         private void btn_SaveFlash_Click(object sender, EventArgs e)

@@ -16,10 +16,18 @@ namespace TagFrameExample
         static void Main()
         {
             Application.EnableVisualStyles();
-            Form form = new Form { Text = "CCSequenceTagMainFrame example", ClientSize = new Size(900, 520) };
-            CCSequenceTagMainFrame frame = new CCSequenceTagMainFrame { Dock = DockStyle.Fill };
-            FlowLayoutPanel bar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 28 };
-            Label status = new Label { Dock = DockStyle.Bottom, Height = 24, Text = "Drag a green or red marker." };
+            Form form = new Form();
+            form.Text = "CCSequenceTagMainFrame example";
+            form.ClientSize = new Size(900, 520);
+            CCSequenceTagMainFrame frame = new CCSequenceTagMainFrame();
+            frame.Dock = DockStyle.Fill;
+            FlowLayoutPanel bar = new FlowLayoutPanel();
+            bar.Dock = DockStyle.Top;
+            bar.Height = 28;
+            Label status = new Label();
+            status.Dock = DockStyle.Bottom;
+            status.Height = 24;
+            status.Text = "Drag a green or red marker.";
             form.Controls.Add(frame);
             form.Controls.Add(bar);
             form.Controls.Add(status);
@@ -45,7 +53,10 @@ namespace TagFrameExample
             for (int i = 0; i < frame.GetNumberOfDevices(); i++)
             {
                 int device = i;
-                CheckBox show = new CheckBox { Text = "Show device " + i, Checked = true, AutoSize = true };
+                CheckBox show = new CheckBox();
+                show.Text = "Show device " + i;
+                show.Checked = true;
+                show.AutoSize = true;
                 show.CheckedChanged += (sender, e) => frame.SetDeviceVisibility(device, show.Checked);
                 bar.Controls.Add(show);
             }

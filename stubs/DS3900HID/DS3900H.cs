@@ -6,7 +6,9 @@
 // File: one register per line, "address page command byte byte ..." in hex, 8-bit address, e.g.
 // "9A 00 8B E8 03" = READ_VOUT 1000 mV on page 0. Text after '#' is a comment. Only the addresses
 // named in the file acknowledge. Page FF lines are device-wide: they answer on every page that has
-// no value of its own. Writes live in memory only.
+// no value of its own, and a command that the file holds only on page FF is device-wide on the chip
+// (as D1h and 02h): a write to it updates that value, whichever page is selected. Writes live in
+// memory only.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -16,9 +18,13 @@ namespace DS3900HID
 {
     public class DS3900H
     {
-        /// <summary>Chip memory, keyed by address, page and command; null while no adapter is open.</summary>
+        /// <summary>
+        /// Chip memory, keyed by address, page and command; null while no adapter is open.
+        /// </summary>
         private Dictionary<int, byte[]> registers;
-        /// <summary>Selected page per acknowledging address.</summary>
+        /// <summary>
+        /// Selected page per acknowledging address.
+        /// </summary>
         private Dictionary<byte, byte> pages;
         private bool[] pins = new bool[256];
         private byte frequency;
@@ -88,7 +94,9 @@ namespace DS3900HID
             return registers != null;
         }
 
-        /// <summary>-1 when no adapter is open; the stand-in has no firmware of its own and reports 0.</summary>
+        /// <summary>
+        /// -1 when no adapter is open; the stand-in has no firmware of its own and reports 0.
+        /// </summary>
         public int GetDS3900HFirmwareVersion()
         {
             return registers != null ? 0 : -1;
@@ -130,7 +138,7 @@ namespace DS3900HID
 
         /// <summary>
         /// Writes count bytes of data to command. PAGE (00h) selects the page; a write with page FFh
-        /// selected replaces that command on every page.
+        /// selected, or to a command held only on page FFh, replaces that command on every page.
         /// </summary>
         public bool I2CPacketWrite(byte address, ushort count, ushort command, byte[] data)
         {
@@ -144,14 +152,20 @@ namespace DS3900HID
                 pages[address] = bytes[0];
                 return true;
             }
-            if (pages[address] == 0xFF)
+            bool deviceWide = registers.ContainsKey(Key(address, 0xFF, (byte)command));
+            for (int page = 0; deviceWide && page < 0xFF; page++)
+                deviceWide = !registers.ContainsKey(Key(address, (byte)page, (byte)command));
+            byte selected = deviceWide ? (byte)0xFF : pages[address];
+            if (selected == 0xFF)
                 for (int page = 0; page < 0xFF; page++)
                     registers.Remove(Key(address, (byte)page, (byte)command));
-            registers[Key(address, pages[address], (byte)command)] = bytes;
+            registers[Key(address, selected, (byte)command)] = bytes;
             return true;
         }
 
-        /// <summary>Fills data[0..count-1] in place with the stored bytes, zero where none are stored.</summary>
+        /// <summary>
+        /// Fills data[0..count-1] in place with the stored bytes, zero where none are stored.
+        /// </summary>
         public bool I2CPacketRead(byte address, ushort count, ushort command, ref byte[] data)
         {
             address &= 0xFE;
@@ -163,7 +177,9 @@ namespace DS3900HID
             return true;
         }
 
-        /// <summary>Start or repeated start: the next byte written is an address.</summary>
+        /// <summary>
+        /// Start or repeated start: the next byte written is an address.
+        /// </summary>
         public bool I2CStart()
         {
             expectAddress = true;
@@ -201,7 +217,9 @@ namespace DS3900HID
             return true;
         }
 
-        /// <summary>Next byte of the selected command's stored bytes, zero past their end.</summary>
+        /// <summary>
+        /// Next byte of the selected command's stored bytes, zero past their end.
+        /// </summary>
         public bool I2CByteRead(ref byte b, bool ack)
         {
             if (registers == null || !acked || !reading)

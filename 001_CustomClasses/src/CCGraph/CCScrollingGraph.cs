@@ -13,8 +13,11 @@ namespace CustomClasses.CCGraph
     {
         public enum LinePattern { Solid, Dash, Dot, DashDot, DashDotDot }
 
-        const int MAX_POINTS = 10000;
-        const int leftMargin = 60, topMargin = 30, rightMargin = 160, bottomMargin = 45;
+        private const int MAX_POINTS = 10000;
+        private const int leftMargin = 60;
+        private const int topMargin = 30;
+        private const int rightMargin = 160;
+        private const int bottomMargin = 45;
         static readonly Color[] seriesColors = { Color.Blue, Color.Red, Color.Green, Color.DarkOrange,
             Color.Purple, Color.Teal, Color.Brown, Color.Magenta };
 
@@ -54,7 +57,9 @@ namespace CustomClasses.CCGraph
         {
             public List<Series> seriesList = new List<Series>();
             public string xAxisUnits, yAxisUnits, yAxisLabel;
-            /// <summary>Fixed Y span {min, max}; null scales Y to the visible data.</summary>
+            /// <summary>
+            /// Fixed Y span {min, max}; null scales Y to the visible data.
+            /// </summary>
             internal double[] yRange;
             internal double[] zoomOutLabels;
             internal int yDivisions = 10;
@@ -62,7 +67,9 @@ namespace CustomClasses.CCGraph
             internal string[] rangeNames;
             internal double[] rangeValues;
             internal int rangeIndex;
-            /// <summary>Time of the last AdvanceGraph; the time axis reaches at least this far.</summary>
+            /// <summary>
+            /// Time of the last AdvanceGraph; the time axis reaches at least this far.
+            /// </summary>
             internal double endTime;
 
             public List<Series> Series
@@ -84,7 +91,9 @@ namespace CustomClasses.CCGraph
             Controls.Add(rangeSelector);
         }
 
-        /// <summary>Appends a data set with one series per name; the sets are numbered in the order added.</summary>
+        /// <summary>
+        /// Appends a data set with one series per name; the sets are numbered in the order added.
+        /// </summary>
         public void AddDataSet(string yAxisLabel, string yAxisUnits, string xAxisUnits, string[] seriesNames)
         {
             DataSet dataSet = new DataSet();
@@ -136,13 +145,17 @@ namespace CustomClasses.CCGraph
             Invalidate();
         }
 
-        /// <summary>Labels whose extent is the Y span of the data set when zoomed all the way out.</summary>
+        /// <summary>
+        /// Labels whose extent is the Y span of the data set when zoomed all the way out.
+        /// </summary>
         public void SetZoomOutAxisYLabels(int dataSet, double[] labels)
         {
             DataSets[dataSet].zoomOutLabels = labels;
         }
 
-        /// <summary>Shows the zoom-out Y span of the data set, or scales Y to its data when it has none.</summary>
+        /// <summary>
+        /// Shows the zoom-out Y span of the data set, or scales Y to its data when it has none.
+        /// </summary>
         public void ZoomAllY(int dataSet)
         {
             DataSet ds = DataSets[dataSet];
@@ -164,14 +177,19 @@ namespace CustomClasses.CCGraph
         public void AddPoint(int dataSet, int series, double time, double value)
         {
             List<DataPoint> data = DataSets[dataSet].seriesList[series].Data;
-            data.Add(new DataPoint() { time = time, value = value });
+            DataPoint point = new DataPoint();
+            point.time = time;
+            point.value = value;
+            data.Add(point);
             if (data.Count > MAX_POINTS)
                 data.RemoveAt(0);
             if (dataSet == visibleDataSet)
                 Invalidate();
         }
 
-        /// <summary>Ends a poll of the data set at the given time and redraws.</summary>
+        /// <summary>
+        /// Ends a poll of the data set at the given time and redraws.
+        /// </summary>
         public void AdvanceGraph(int dataSet, double time)
         {
             DataSets[dataSet].endTime = time;
@@ -255,9 +273,12 @@ namespace CustomClasses.CCGraph
 
             using (Pen gridPen = new Pen(Color.Silver))
             using (Brush textBrush = new SolidBrush(ForeColor))
-            using (StringFormat right = new StringFormat() { Alignment = StringAlignment.Far, LineAlignment = StringAlignment.Center })
-            using (StringFormat center = new StringFormat() { Alignment = StringAlignment.Center })
+            using (StringFormat right = new StringFormat())
+            using (StringFormat center = new StringFormat())
             {
+                right.Alignment = StringAlignment.Far;
+                right.LineAlignment = StringAlignment.Center;
+                center.Alignment = StringAlignment.Center;
                 g.FillRectangle(Brushes.White, plot);
                 for (int k = 0; yMin + k * yStep <= yMax + yStep / 2; k++)
                 {
