@@ -26,6 +26,10 @@ namespace DS3900HID
         /// Selected page per acknowledging address.
         /// </summary>
         private Dictionary<byte, byte> pages;
+        /// <summary>
+        /// Keys (page FFh) of the commands that the file holds only on page FFh.
+        /// </summary>
+        private HashSet<int> deviceWide;
         private bool[] pins = new bool[256];
         private byte frequency;
 
@@ -80,6 +84,13 @@ namespace DS3900HID
                 registers = null;
                 return false;
             }
+            deviceWide = new HashSet<int>();
+            foreach (int key in registers.Keys)
+                if ((key & 0xFF00) == 0xFF00)
+                    deviceWide.Add(key);
+            foreach (int key in registers.Keys)
+                if ((key & 0xFF00) != 0xFF00)
+                    deviceWide.Remove(key | 0xFF00);
             return true;
         }
 
@@ -152,10 +163,7 @@ namespace DS3900HID
                 pages[address] = bytes[0];
                 return true;
             }
-            bool deviceWide = registers.ContainsKey(Key(address, 0xFF, (byte)command));
-            for (int page = 0; deviceWide && page < 0xFF; page++)
-                deviceWide = !registers.ContainsKey(Key(address, (byte)page, (byte)command));
-            byte selected = deviceWide ? (byte)0xFF : pages[address];
+            byte selected = deviceWide.Contains(Key(address, 0xFF, (byte)command)) ? (byte)0xFF : pages[address];
             if (selected == 0xFF)
                 for (int page = 0; page < 0xFF; page++)
                     registers.Remove(Key(address, (byte)page, (byte)command));
