@@ -172,11 +172,18 @@ namespace Tests
         {
             var form = Offline(2);
             var device = Get<ComboBox>(form, "cb_Device");
+            var faultLog = Get<DataGridView>(form, "dgv_FaultLog");
             device.SelectedIndex = 1;
             Call(device, "OnSelectionChangeCommitted", EventArgs.Empty);
             Assert.True(Get<ToolStripMenuItem>(form, "tsm_MAX34460").Checked);
-            Assert.Equal("STATUS_MFR_SPECIFIC Pages 0/1", Get<DataGridView>(form, "dgv_FaultLog")[1, 12].Value);
+            Assert.Equal("STATUS_MFR_SPECIFIC Pages 0/1", faultLog[1, 12].Value);
             Assert.Contains("OFFLINE: MAX34460 selected", Status(form));
+
+            device.SelectedIndex = 2;
+            Call(device, "OnSelectionChangeCommitted", EventArgs.Empty);
+            device.SelectedIndex = 0;
+            Call(device, "OnSelectionChangeCommitted", EventArgs.Empty);
+            Assert.Equal("STATUS_MFR_SPECIFIC Pages 0/1", faultLog[1, 12].Value);
         }
 
         [Fact]

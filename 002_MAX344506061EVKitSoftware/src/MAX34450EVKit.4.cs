@@ -20,10 +20,8 @@ namespace MAX34450_60_61_EV_Kit_Software
             // down, so a change to one block must shift all the rows below it.
             switch(device)
             {
-                // Variant 0 rewrites nothing and keeps whatever labels the grid holds now. If the
-                // grid was last set up for variant 1 or 2, those labels stay.
+                // Variant 0 uses the variant 1 layout, the one the grid is built with.
                 case 0:
-                break;
                 // Variant 1 layout: status words in rows 12 to 23, then five READ_VOUT samples (t
                 // = 0 to 4) for each of pages 0 to 11. That is 12 x 5 = 60 rows, 24 to 83.
                 // Temperatures follow for pages 13 to 17.
