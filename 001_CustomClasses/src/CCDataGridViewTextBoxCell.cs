@@ -53,6 +53,7 @@ namespace CustomClasses
             {
                 graphics.DrawString(s, f, sb, cellBounds, sf);
             }
+            sf.Dispose();
         }
 
         public void WarningText(string text)

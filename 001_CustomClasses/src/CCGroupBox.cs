@@ -545,6 +545,10 @@ namespace CustomClasses
       {
         components.Dispose();
       }
+      if (disposing)
+      {
+        mCaptionFont.Dispose();
+      }
       base.Dispose(disposing);
     }
 

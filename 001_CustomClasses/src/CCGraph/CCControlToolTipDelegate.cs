@@ -135,6 +135,7 @@ namespace CustomClasses.CCGraph
             args.font = this.Font;
             args.parentControl = this.Parent;
             OnToolTip_Load(this, args);
+            g.Dispose();
         }
 
         #endregion

@@ -98,7 +98,7 @@ namespace CustomClasses.CCGraph
             this.Parent.Width = this.Parent.Size.Width;
             this.Parent.Height = this.Parent.Size.Height;
 
-            Rectangle rr = this.Bounds;
+            Rectangle rr = this.ClientRectangle;
             using (var brush = new SolidBrush(Color.FromArgb(224, 237, 250)))
             {
                 g.FillRectangle(brush, rr);

@@ -201,6 +201,7 @@ namespace CustomClasses.CCGraph
             }
 
             sw.ShowDialog();
+            sw.Dispose();
             _CCGraphSequence1.SizeNodes();
         }
 

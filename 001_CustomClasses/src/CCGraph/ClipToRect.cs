@@ -10,15 +10,13 @@ namespace CustomClasses.CCGraph
     {
         public static Rectangle ClipRectToRect(Rectangle rectToClip, Rectangle boundsRect)
         {
-            // E.g. (5,5,20,20) against (0,0,10,10) gives (5,5,5,5): width becomes bounds.Right
-            // minus the original Left.
-            return new Rectangle()
-            {
-                X = rectToClip.X < boundsRect.X ? boundsRect.X : rectToClip.X,
-                Y = rectToClip.Y < boundsRect.Y ? boundsRect.Y : rectToClip.Y,
-                Width = rectToClip.Right > boundsRect.Right ? boundsRect.Right - rectToClip.Left : rectToClip.Width,
-                Height = rectToClip.Bottom > boundsRect.Bottom ? boundsRect.Bottom - rectToClip.Top : rectToClip.Height
-            };
+            // E.g. (5,5,20,20) against (0,0,10,10) gives (5,5,5,5), and (-5,0,20,5) gives
+            // (0,0,10,5): width runs from the clipped Left to the clipped Right.
+            return Rectangle.FromLTRB(
+                rectToClip.X < boundsRect.X ? boundsRect.X : rectToClip.X,
+                rectToClip.Y < boundsRect.Y ? boundsRect.Y : rectToClip.Y,
+                rectToClip.Right > boundsRect.Right ? boundsRect.Right : rectToClip.Right,
+                rectToClip.Bottom > boundsRect.Bottom ? boundsRect.Bottom : rectToClip.Bottom);
         }
 
         public static Point ClipPointToRect(Point pointToClip, Rectangle boundsRect)

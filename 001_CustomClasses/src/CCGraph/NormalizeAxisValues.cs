@@ -41,7 +41,7 @@ namespace CustomClasses.CCGraph
 
             this.axisStep = axisSpan / maxNumberOfDivisions * MS_MULTIPLIER;
             RESOLUTION = resolution * MS_MULTIPLIER;
-            RESOLUTION_Y_MULTIPLY_5 = resolution * 5;
+            RESOLUTION_Y_MULTIPLY_5 = RESOLUTION * 5;
             trueResolution = RESOLUTION / MS_MULTIPLIER;
         }
 
@@ -71,18 +71,19 @@ namespace CustomClasses.CCGraph
             }
             else     // Normalize if step size is greater than 5ms resolution
             {
-                // E.g. resolution 0.001, span 10, 10 divisions: axisStep 1000, 1000/0.005 =
-                // 200000, times 0.005 times 0.001 gives a step of 1.
+                // E.g. resolution 0.001, span 12.34567, 10 divisions: axisStep 1234.567, 1234.567/5
+                // truncates to 246, times 5 times 0.001 gives a step of 1.23.
                 temp = this.axisStep / RESOLUTION_Y_MULTIPLY_5;
                 normal = Math.Truncate(temp);
                 normalizedAxisValues.axisStepNormalized = normal * RESOLUTION_Y_MULTIPLY_5;
                 normalizedAxisValues.axisStepNormalized = normalizedAxisValues.axisStepNormalized / MS_MULTIPLIER;
             }
 
-            // Truncation is toward zero, then two resolutions of padding are added. E.g. min 0.3,
-            // max 10.3, step 1, resolution 0.001 gives -0.002 and 10.002.
+            // The minimum is floored and the maximum truncated to whole steps, then two resolutions
+            // of padding are added. E.g. min -0.3, max 10.3, step 1, resolution 0.001 gives -1.002
+            // and 10.002.
             temp = axisMin / normalizedAxisValues.axisStepNormalized;
-            normal = Math.Truncate(temp);
+            normal = Math.Floor(temp);
             normalizedAxisValues.axisMinNormalized = (normal * normalizedAxisValues.axisStepNormalized) - (2*trueResolution);
 
             temp = axisMax / normalizedAxisValues.axisStepNormalized;

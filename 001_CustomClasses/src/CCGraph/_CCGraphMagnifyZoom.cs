@@ -292,7 +292,8 @@ namespace CustomClasses.CCGraph
         public void NudgeLeft(int inc)
         {
             // Reset first. The edge state is set again below only if the cursor is still at or
-            // past the window edge, and that is what keeps incDecTimer running.
+            // past the window edge and the window shifts, and that is what keeps incDecTimer
+            // running.
             cursorPosition = eCursorApproximateLocation.eCenter;
 
             // A step that would go below 0 is dropped whole, so the cursor stays put rather than
@@ -307,22 +308,23 @@ namespace CustomClasses.CCGraph
             // If the far left bound of the actual axis is further to the right than the cursor. Drop Back an inc.
             if (cursor < (axisInfo.axisXMin + 1))
             {
-                // Once the window's left end reaches MIN_X it stops moving, and only the cursor
-                // scrolls.
+                // Once the window's left end reaches MIN_X it stops moving, and the edge state
+                // clears. A step past MIN_X shifts the window only as far as MIN_X.
                 if (axisInfo.axisXMin != MIN_X)
                 {
+                    inc = Math.Min(inc, axisInfo.axisXMin - MIN_X);
                     axisInfo.axisXMin -= inc;
                     axisInfo.axisXMax -= inc;
                     axisInfo.axisXSpan = axisInfo.axisXMax - axisInfo.axisXMin;
-                }
 
-                cursorPosition = eCursorApproximateLocation.eFarLeft;
+                    cursorPosition = eCursorApproximateLocation.eFarLeft;
 
-                nudgeThresholdTimer.Start();
-                if (autoIncDecEnabled)
-                {
-                    incDecTimer.Start();
-                    acceleratorTimer.Start();
+                    nudgeThresholdTimer.Start();
+                    if (autoIncDecEnabled)
+                    {
+                        incDecTimer.Start();
+                        acceleratorTimer.Start();
+                    }
                 }
             }
             else
@@ -348,10 +350,11 @@ namespace CustomClasses.CCGraph
             // If the far right bound of the actual axis is further to the left than the cursor. Move forward an inc.
             if (cursor > axisInfo.axisXMax - 1)
             {
-                // Unlike NudgeLeft, the edge state and timers are set only when the window
-                // actually shifts.
-                if (axisInfo.axisXMin != MAX_X)
+                // As in NudgeLeft, the edge state and timers are set only when the window
+                // actually shifts, and never past MAX_X.
+                if (axisInfo.axisXMax < MAX_X)
                 {
+                    inc = Math.Min(inc, MAX_X - axisInfo.axisXMax);
                     axisInfo.axisXMin += inc;
                     axisInfo.axisXMax += inc;
                     axisInfo.axisXSpan = axisInfo.axisXMax - axisInfo.axisXMin;
@@ -428,7 +431,7 @@ namespace CustomClasses.CCGraph
 
 
 
-            // Create 31 lines starting at the axis minimum.
+            // Create one line per unit of the window, starting at the axis minimum.
             // store these locations.
 
             List<float> axisLines = new List<float>();
@@ -436,7 +439,7 @@ namespace CustomClasses.CCGraph
             float mS_start = (float)axisInfo.axisXMin;
             float mS_incr = 1f;
 
-            for (int j = 0; j < 31; j++)
+            for (int j = 0; j <= axisInfo.axisXSpan; j++)
             {
                 axisLines.Add(mS_start);
                 mS_start += mS_incr;
@@ -452,7 +455,7 @@ namespace CustomClasses.CCGraph
             // Loop through and draw columns 30.
             mS_start = (float)axisInfo.axisXMin;
 
-            for (int i = 0; i < 31; i++)
+            for (int i = 0; i < axisLines.Count; i++)
             {
                 // Should have the delta X of the width of the tab. (Equal distance apart and bands requested.)
 
@@ -541,6 +544,7 @@ namespace CustomClasses.CCGraph
                 Bitmap rImage = RenderLabel((int)mS_start, region);
 
                 g.DrawImage(rImage, (int)region.X, (int)region.Y, region.Width, region.Height);
+                rImage.Dispose();
 
 
                 mS_start += mS_incr;
@@ -604,6 +608,7 @@ namespace CustomClasses.CCGraph
                 string s = string.Format("{0:0.0}mS", (float)(cursor * 0.2));
 
                 g.DrawString(s, cursorFont, sb, region, sf);
+                sf.Dispose();
             }
 
 
@@ -659,7 +664,9 @@ namespace CustomClasses.CCGraph
 
                 // Useful for region selection.
                 Rectangle prcbnd = new Rectangle(-rect.Width / 2, -rect.Height / 2, rect.Width, rect.Height);
+                sf.Dispose();
             }
+            bg.Dispose();
 
             return dBmp;
         }
@@ -760,7 +767,9 @@ namespace CustomClasses.CCGraph
             if (Visible)
             {
                 // Report before hiding so handlers see the final value; hiding ends this
-                // adjustment.
+                // adjustment, and leaving the edge state lets the next incDecTimer tick stop the
+                // edge scroll.
+                cursorPosition = eCursorApproximateLocation.eCenter;
                 ValueChanged(cursor);
                 StateVisibleState(false);
             }

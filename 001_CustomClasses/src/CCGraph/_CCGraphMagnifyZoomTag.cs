@@ -219,9 +219,11 @@ namespace CustomClasses.CCGraph
 
             //timers for edge nudge repetition
             incDecTimer.Elapsed += new ElapsedEventHandler(incDecTimer_Tick);
-            // Enabled = true starts the timer at once, and Elapsed runs on a thread-pool thread,
-            // not the UI thread. Because the cursor starts centred, the first incDec tick stops
-            // all three timers.
+            // The edge timers raise Elapsed on the UI thread, which owns the cursor and window;
+            // until the control has a handle they raise it on a thread-pool thread.
+            incDecTimer.SynchronizingObject = acceleratorTimer.SynchronizingObject = nudgeThresholdTimer.SynchronizingObject = this;
+            // Enabled = true starts the timer at once. Because the cursor starts centred, the
+            // first incDec tick stops all three timers.
             incDecTimer.Enabled = true;
             incDecTimer.Interval = TIMER_INCDEC_MS;
 
@@ -327,8 +329,7 @@ namespace CustomClasses.CCGraph
         //incTime and accel timer,
         //start and they are stopped at center when both off
         private void nudgeThresholdTimer_Tick(object sender, EventArgs e) {
-            // Runs on a thread-pool thread and repeats every 2 s while the cursor stays in an edge
-            // zone.
+            // Runs on the UI thread and repeats every 2 s while the cursor stays in an edge zone.
             autoIncDecEnabled = true;
         }
 
@@ -395,20 +396,21 @@ namespace CustomClasses.CCGraph
                 //move the cursor from beginning of axis, unless no movement possible because there's no space to the left, that is 0
                 if (axisInfo.axisXMin != 0) //if there's room to move the view to the left
                 {
-                    // Shifts the view by the same step, so the cursor stays inside the edge zone
-                    // and the timers keep nudging.
+                    // Shifts the view by the same step, but not past 0, so the cursor stays inside
+                    // the edge zone and the timers keep nudging until the view reaches 0.
+                    inc = Math.Min(inc, axisInfo.axisXMin);
                     axisInfo.axisXMin -= inc;
                     axisInfo.axisXMax -= inc;
                     axisInfo.axisXSpan = axisInfo.axisXMax - axisInfo.axisXMin;
-                }
 
-                // This is the state incDecTimer_Tick keys on to keep repeating.
-                cursorPosition = eCursorApproximateLocation.eFarLeft;
-                nudgeThresholdTimer.Start(); //enable "when to behave" based on this tmr
+                    // This is the state incDecTimer_Tick keys on to keep repeating.
+                    cursorPosition = eCursorApproximateLocation.eFarLeft;
+                    nudgeThresholdTimer.Start(); //enable "when to behave" based on this tmr
 
-                if (autoIncDecEnabled) {
-                    incDecTimer.Start();
-                    acceleratorTimer.Start();
+                    if (autoIncDecEnabled) {
+                        incDecTimer.Start();
+                        acceleratorTimer.Start();
+                    }
                 }
             }
             else {
@@ -435,11 +437,12 @@ namespace CustomClasses.CCGraph
             // 48..52.
             if (cursor > axisInfo.axisXMax - 0.2M) //if smaller than 0.2 from right edge
             {
-                //move the view along the axis, unless no movement possible because the view already starts at MAX_X
-                if (axisInfo.axisXMin != MAX_X) //if there's room to move the view to the right
+                //move the view along the axis, unless no movement possible because the view already ends at MAX_X
+                if (axisInfo.axisXMax < MAX_X) //if there's room to move the view to the right
                 {
                     // Here the edge state and the timers are set only when the view can still
-                    // shift.
+                    // shift, and the view stops at MAX_X.
+                    inc = Math.Min(inc, MAX_X - axisInfo.axisXMax);
                     axisInfo.axisXMin += inc;
                     axisInfo.axisXMax += inc;
                     axisInfo.axisXSpan = axisInfo.axisXMax - axisInfo.axisXMin;
@@ -504,7 +507,7 @@ namespace CustomClasses.CCGraph
             List<decimal> lines = new List<decimal>();
             decimal startAxis = axisInfo.axisXMin;
             decimal incAmount = 0.2M;
-            for (int i = 0; i < 31; i++) {
+            for (int i = 0; i <= axisInfo.axisXSpan / incAmount; i++) {
                 lines.Add(startAxis);
                 startAxis += incAmount;
             }
@@ -516,7 +519,7 @@ namespace CustomClasses.CCGraph
             int lastAPointer,
                 currPointer; //pointers other than currPointer have POINTER to end of gray square for drawing index
 
-            for (int j = 0; j < 31; j++) {
+            for (int j = 0; j < lines.Count; j++) {
                 // Column x relative to the window start, truncated to whole pixels.
                 currPointer = (int) ((lines[j] - axisInfo.axisXMin) * ratio);
                 // Ticks and labels hang from the vertical middle of the axis area.
@@ -565,6 +568,7 @@ namespace CustomClasses.CCGraph
                 var labRect = new Rectangle(currPointer - 20, lastAPointer + (large ? 15 : 5), 50, 70);
                 Bitmap b = RenderLabel(startAxis, labRect);
                 g.DrawImage(b, labRect.X, labRect.Y, labRect.Width, labRect.Height);
+                b.Dispose();
                 startAxis += incAmount;
             }
 
@@ -606,6 +610,7 @@ namespace CustomClasses.CCGraph
                 // One decimal place is enough for 0.2 steps, e.g. 50.4 shows as "50.4mS".
                 string str = $"{(float) cursor:0.0}mS";
                 g.DrawString(str, cursorFont, brush, rect, sf);
+                sf.Dispose();
             }
 
             //timer mag glass image
@@ -645,7 +650,9 @@ namespace CustomClasses.CCGraph
 
                 g.DrawString(str, axisFont, brush, -size.Width / 2, -size.Height / 2);
                 Rectangle stringRect = new Rectangle(-rect.Width / 2, -rect.Height / 2, rect.Width, rect.Height);
+                sf.Dispose();
             }
+            g.Dispose();
             return b;
         }
 
@@ -804,6 +811,15 @@ namespace CustomClasses.CCGraph
         protected override void Dispose(bool disposing) {
             if (disposing && components != null) {
                 components.Dispose();
+            }
+            if (disposing) {
+                incDecTimer.Dispose();
+                nudgeThresholdTimer.Dispose();
+                acceleratorTimer.Dispose();
+                mouseLeftPressedTimer.Dispose();
+                axisFont.Dispose();
+                cursorFont.Dispose();
+                magnifyingGlassImage.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -176,6 +176,7 @@ namespace CustomClasses.CCGraph
 
                 dataGridViewPowerUp.Rows[channel.channelNumber].Cells[cellIndex_Channel].Style = channel.enable ? enableChannelStyle : enableCellStyle;
                 DataGridViewCheckBoxCell ncboCell = dataGridViewPowerUp.Rows[channel.channelNumber].Cells[cellIndex_Global] as DataGridViewCheckBoxCell;
+                dataGridViewPowerUp.Rows[channel.channelNumber].Cells[cellIndex_Global].Style = channel.enable ? enableChannelStyle : enableCellStyle;
                 if (hasGroupColumn)
                 {
                     dataGridViewPowerUp.Rows[channel.channelNumber].Cells[cellIndex_Group].Style = channel.enable ? enableChannelStyle : enableCellStyle;
@@ -512,9 +513,9 @@ namespace CustomClasses.CCGraph
                     extraHeight = 0;
                 }
             }
-            // The last row is reassigned from rowHeight plus whatever the running total left of
-            // graphRect.Height. This needs numberOfChannels of at least one.
-            dataGridViewPowerUp.Rows[numberOfChannels - 1].Height = rowHeight + graphRect.Height - runningWidthIndex;
+            // The last row takes whatever the running total left of graphRect.Height, so the
+            // rows fill it exactly. This needs numberOfChannels of at least one.
+            dataGridViewPowerUp.Rows[numberOfChannels - 1].Height += graphRect.Height - runningWidthIndex;
 
             dataGridViewPowerUp.Invalidate();
         }
@@ -586,9 +587,8 @@ namespace CustomClasses.CCGraph
 
             }
 
-            // The last row is based on the truncated height, not the rounded rowHeight used in the
-            // loop.
-            dataGridViewPowerDown.Rows[numberOfChannels - 1].Height = (int)rowHeightFloat +( graphRect.Height - runningWidthIndex);
+            // The last row takes whatever the running total left of graphRect.Height.
+            dataGridViewPowerDown.Rows[numberOfChannels - 1].Height += graphRect.Height - runningWidthIndex;
 
 
             dataGridViewPowerDown.Invalidate();
@@ -688,10 +688,15 @@ namespace CustomClasses.CCGraph
                         graphics.DrawString(powerDownHeaderLabels[i], headerFont, drawBrush, cellRect, stringFormat);
                     }
 
+                    stringFormat.Dispose();
                     xStart += cellWidthFloat;
                 }
 
             }
+            backBrush.Dispose();
+            cyanBrush.Dispose();
+            blackBrush.Dispose();
+            redBrush.Dispose();
         }
 
 
@@ -821,6 +826,10 @@ namespace CustomClasses.CCGraph
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                headerFont.Dispose();
             }
             base.Dispose(disposing);
         }

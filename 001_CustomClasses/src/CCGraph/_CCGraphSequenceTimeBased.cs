@@ -824,14 +824,14 @@ namespace CustomClasses.CCGraph
                         int num;
                         int num2;
                         // gridLines holds numberOfChannels - 1 divider positions and is indexed
-                        // from 0, so this loop needs at least two channels. The first box starts
-                        // at 0 and the last one runs to the right edge.
+                        // from 0. The first box starts at 0 and the last one runs to the right
+                        // edge; a single box does both.
                         for (int i = num2 = num = 0; i < this.numberOfChannels; i++)
                         {
                             if (i == 0)
                             {
                                 num = 0;
-                                num2 = gridLines[0];
+                                num2 = (this.numberOfChannels > 1) ? gridLines[0] : (rect.Right - 1);
                             }
                             else
                             {
@@ -1055,6 +1055,7 @@ namespace CustomClasses.CCGraph
                     }
                     string s = string.Format("{0:0.###}{1}", list[index], "mS");
                     graphics.DrawString(s, this.axisFont, brush3, (RectangleF) layoutRectangle, format);
+                    format.Dispose();
                 }
             }
         }

@@ -447,10 +447,9 @@ namespace CustomClasses.CCGraph
 
             int i;
 
-            // One column per 40 px of plot width. Only the integer part is tested for oddness, so
-            // a fractional count keeps its fraction: 300 px gives 7.5, whose integer part 7 is
-            // odd, so it becomes 8.5.
-            float majorXDivisions = graph_wid / 40.0f;
+            // One column per whole 40 px of plot width, made even: 300 px gives 7, which becomes
+            // 8.
+            float majorXDivisions = (int)(graph_wid / 40.0f);
 
             // make majorDivisions even
             if (((int)majorXDivisions & 0x01) == 1)
@@ -540,13 +539,14 @@ namespace CustomClasses.CCGraph
                     string s = string.Format("{0:0.00}", xList[i]);
                     graphics.DrawString(s, axisFont, brush, rectText, format); 
                 }
+                format.Dispose();
             }
             #endregion
 
             #region y_axis
-            // One grid line per 30 px of height, not rounded. A 220 px plot gives 7.33, so the
-            // loop below runs for i = 0..8 in steps of about 0.341.
-            float majorYDivisions = graph_hgt / 30.0f;
+            // One grid line per whole 30 px of height. A 220 px plot gives 7, so the loop below
+            // runs for i = 0..7 and the last line is the axis maximum.
+            float majorYDivisions = (int)(graph_hgt / 30.0f);
 
 
             // create Y delta's
@@ -594,6 +594,7 @@ namespace CustomClasses.CCGraph
                     string s = string.Format("{0:0.00}", dyList[i]);
                     graphics.DrawString(s, axisFont, brush, rectText, format); 
                 }
+                format.Dispose();
             }
             #endregion
 
