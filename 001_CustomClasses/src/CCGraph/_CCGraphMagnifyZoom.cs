@@ -452,7 +452,7 @@ namespace CustomClasses.CCGraph
 
             
 
-            // Loop through and draw columns 30.
+            // Loop through and draw one column per line.
             mS_start = (float)axisInfo.axisXMin;
 
             for (int i = 0; i < axisLines.Count; i++)
