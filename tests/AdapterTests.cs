@@ -92,6 +92,20 @@ namespace Tests
         }
 
         [Fact]
+        public void SequencingEnableWritesTonMaxFFFFhToDisableAnd7FFFhToEnable()
+        {
+            var form = Start(RegisterFile());
+            var seq = FormFixture.Get<DataGridView>(form, "dgv_Seq");
+            foreach (var enable in new[] { false, true })
+            {
+                seq[1, 0].Value = enable;
+                FormFixture.Call(form, "dgv_Seq_CellEndEdit", seq, new DataGridViewCellEventArgs(1, 0));
+                FormFixture.Call(form, "ReadTab", "Sequencing");
+                Assert.Equal(enable ? "7FFFh" : "FFFFh", seq[6, 0].ToolTipText);
+            }
+        }
+
+        [Fact]
         public void WithoutTheVariableTheStartIsOffline()
         {
             var form = Start(null, f => FormFixture.Get<Form>(f, "selectDevice").Shown += (s, e) => ((Form)s).Close());

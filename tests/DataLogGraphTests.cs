@@ -73,7 +73,8 @@ namespace Tests
         public void SaveDataWritesTheLoggedPointsAsCsv()
         {
             var form = WithAdapter();
-            ReadAndPoll(form);
+            // A third sample that failed after the first temperature sensor.
+            ReadAndPoll(form).AddPoint(1, 0, 0.2, 25);
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
             FormFixture.Get<SaveFileDialog>(form, "saveFileDialog1").FileName = file;
             FormFixture.AcceptDialog(form, "btn_SaveData_Click");
@@ -87,6 +88,7 @@ namespace Tests
             Assert.Equal("Temperature Data", lines[6]);
             Assert.StartsWith("Internal,,", lines[7]);
             Assert.StartsWith("0.1,25,", lines[9]);
+            Assert.StartsWith("0.2,25,,,,,", lines[11]);
             Assert.Contains("Current Data", lines);
             Assert.Contains("Time(s),Power(W),", lines);
             Assert.Contains("Save Data Log Complete", FormFixture.Get<TextBox>(form, "txt_Status").Text);

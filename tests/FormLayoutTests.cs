@@ -46,6 +46,8 @@ namespace Tests
             seq[5, 3].Value = "0.0";
             FormFixture.Call(form, "ReadTab", "Sequencing");
             Assert.Equal("12.4", seq[5, 3].Value);
+            Edit(seq, 5, 3, "");
+            Assert.Equal("Empty Value", seq[5, 3].ErrorText);
         }
 
         [Fact]

@@ -97,7 +97,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                             // The Output Type cell is refreshed from the new D2h byte so the grid
                             // matches the register.
                             dgv_Seq[2, e.RowIndex].Value = PSENConfig(data[0]);
-                            writeCom |= !(DS3900H.I2CPacketWrite(slaveAddress, 2, 0x62, data));
+                            writeCom |= !(DS3900H.I2CPacketWrite(slaveAddress, 2, 0x62, new byte[] { (byte)value1, (byte)(value1 >> 8) }));
                         }
                         else
                         {
@@ -152,7 +152,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                         data[0] |= 0x81;
                         writeCom |= !(DS3900H.I2CPacketWrite(slaveAddress, 1, 0xD2, data));
                         dgv_Seq[2, e.RowIndex].Value = PSENConfig(data[0]);
-                        writeCom |= !(DS3900H.I2CPacketWrite(slaveAddress, 2, 0x62, data));
+                        writeCom |= !(DS3900H.I2CPacketWrite(slaveAddress, 2, 0x62, new byte[] { (byte)value1, (byte)(value1 >> 8) }));
                     }
                     else
                     {

@@ -430,7 +430,7 @@ namespace MAX34450_60_61_EV_Kit_Software
             bool decimalPoint = false;
             bool negativeSign = false;
 
-            if (value == null)
+            if (string.IsNullOrEmpty(value))
             {
                 returnValue = "Empty Value";
             }
@@ -505,7 +505,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                         // part. For example, 1.2345 V becomes 1234.5, which is rejected, while
                         // 1.234 becomes 1234, which is accepted.
                         temp *= 1000m;
-                        if (temp != (int)temp)
+                        if (temp != decimal.Truncate(temp))
                         {
                             returnValue = "Resolution is too small (1 mV min)";
                         }
@@ -520,7 +520,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                             returnValue = "Sense Resistor must be between 32.767mΩ and 0mΩ";
                         }
                         temp *= 10;
-                        if (temp != (int)temp)
+                        if (temp != decimal.Truncate(temp))
                         {
                             returnValue = "Resolution is too small (0.001mΩ  min)";
                         }
@@ -531,7 +531,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                         {
                             returnValue = "DAC Value must be between -64 and 63";
                         }
-                        if (temp != (int)temp)
+                        if (temp != decimal.Truncate(temp))
                         {
                             returnValue = "Resolution is too small (1 min)";
                         }
@@ -543,7 +543,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                             returnValue = "Temperature must be between -327.68°C and 327.67°C";
                         }
                         temp *= 100m;
-                        if (temp != (int)temp)
+                        if (temp != decimal.Truncate(temp))
                         {
                             returnValue = "Resolution is too small (0.01°C min)";
                         }
@@ -557,7 +557,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                         // A step of 0.2 ms means five counts per millisecond. For example, 1.2 ms
                         // gives 6, which is accepted, and 1.1 ms gives 5.5, which is rejected.
                         temp *= 5;
-                        if (temp != (int)temp)
+                        if (temp != decimal.Truncate(temp))
                         {
                             returnValue = "Resolution is too small (0.2ms min)";
                         }
@@ -587,7 +587,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                             returnValue = "Power must be between 3276.7W and 0W";
                         }
                         temp *= 10m;
-                        if (temp != (int)temp)
+                        if (temp != decimal.Truncate(temp))
                         {
                             returnValue = "Resolution is too small (0.1W min)";
                         }
@@ -738,14 +738,12 @@ namespace MAX34450_60_61_EV_Kit_Software
                 {
                     time = pollCount / 10.0;
                 }
-                // The point is added before the error check, so a failed read still plots a value
-                // taken from a stale buffer.
-                ccScrollingGraph1.AddPoint(0, (int)i, (double)time, (double)data);
 
                 if (returnValue)
                 {
                     return (true);
                 }
+                ccScrollingGraph1.AddPoint(0, (int)i, (double)time, (double)data);
 
                 if (data < minVolt[i])
                 {
@@ -1081,8 +1079,9 @@ namespace MAX34450_60_61_EV_Kit_Software
                         {
                             count = numChannels;
                         }
-                        // The row count comes from series 0 of each dataset, so every series in
-                        // the set is expected to hold at least that many points.
+                        // The row count comes from series 0 of each dataset. A series with fewer
+                        // points (a sample that failed partway) gets empty cells on the rows past
+                        // its last point.
                         int dataCount = ccScrollingGraph1.DataSets[graph].Series[0].Data.Count;
                         xUnits = ccScrollingGraph1.DataSets[graph].xAxisUnits;
                         yUnits = ccScrollingGraph1.DataSets[graph].yAxisUnits;
@@ -1103,6 +1102,11 @@ namespace MAX34450_60_61_EV_Kit_Software
                         {
                             for (int i = 0; i < count; i++)
                             {
+                                if (j >= ccScrollingGraph1.DataSets[graph].Series[i].Data.Count)
+                                {
+                                    sw.Write(",,");
+                                    continue;
+                                }
                                 sw.Write(ccScrollingGraph1.DataSets[graph].Series[i].Data[j].time + ",");
                                 sw.Write(ccScrollingGraph1.DataSets[graph].Series[i].Data[j].value + ",");
                             }
