@@ -295,7 +295,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 {
                     // Operation (01h) is only sent to live hardware. Offline, the margin choice
                     // stays only in the cell.
-                    if (!DS3900H.DS3900HPresent())
+                    if (!this.online || !DS3900H.DS3900HPresent())
                     {
                         return;
                     }
@@ -921,10 +921,11 @@ namespace MAX34450_60_61_EV_Kit_Software
                         localStatus |= !DS3900H.I2CByteRead(ref rtcByte, true);
                         twoByteValue += (rtcByte << 0x18) + (thirdByte << 0x10);
                     }
-                    // On a failure the transaction ends without a NACK or Stop, so the bus is left
+                    // On a failure the transaction is ended with a Stop, so the bus is not left
                     // mid-read.
                     if (localStatus)
                     {
+                        DS3900H.I2CStop();
                         this.txt_Status.Text = this.txt_Status.Text + "Read Fault Log(DCh) Failed!\r\n";
                         this.btn_RDFaultLog.Enabled = true;
                         return;

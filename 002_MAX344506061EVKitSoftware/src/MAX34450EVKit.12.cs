@@ -551,9 +551,14 @@ namespace MAX34450_60_61_EV_Kit_Software
                 txt_Status.Text += "Device not found.\r\n";
                 return;
             }
-            // The failure flag is OR-ed after each transfer. The writes are still attempted after
-            // a failed read, and any single failure reports the whole reset as failed.
+            // The failure flag is OR-ed after each transfer. No write is attempted after a failed
+            // read, and any single failure reports the whole reset as failed.
             b |= !DS3900H.I2CPacketRead(slaveAddress, 2, 0xD1, ref tmp);
+            if (b)
+            {
+                txt_Status.Text += "Soft Reset failed!\r\n";
+                return;
+            }
             // tmp[1] is the high byte of the word, so 0x08 here is bit 11 of the register.
             tmp[1] |= 0x08;
             b |= !DS3900H.I2CPacketWrite(slaveAddress, 2, 0xD1, tmp);
@@ -690,16 +695,16 @@ namespace MAX34450_60_61_EV_Kit_Software
                 return;
             }
             b |= !DS3900H.FrequencyGet(ref val);
-            // The control is updated before the result is checked. When the read value differs
+            // The control is updated only after a successful read. When the read value differs
             // from the current one, setting Value raises ud_SetFreq_ValueChanged, which writes
             // that value back to the adapter and logs it. A value outside the control's Minimum
             // and Maximum throws.
-            ud_SetFreq.Value = val;
             if (b)
             {
                 txt_Status.Text += "Frequency Read Failed\r\n";
                 return;
             }
+            ud_SetFreq.Value = val;
             txt_Status.Text += String.Format("Frequency Read: {0}h\r\n", val.ToString("X2"));
         }
 
@@ -726,6 +731,11 @@ namespace MAX34450_60_61_EV_Kit_Software
                 b |= offline.ReadOfflineData(cb_Device.SelectedIndex, 0, 0xD1, ref nv_log);
             if (rb_PowerUp.Checked)
             {
+                if (b)
+                {
+                    txt_Status.Text += "Read MFR_MODE(D1h) Failed!\r\n";
+                    return;
+                }
                 // Tests bit 12 of the word, since the high byte holds bits 15:8. The bit table
                 // labels bit 12 of D1h "SEQ: 0 = PMBus, 1 = Event".
                 if ((nv_log[1] & 0x10) != 0) //NV_LOG_TO_CONFIG

@@ -65,9 +65,10 @@ namespace MAX34450_60_61_EV_Kit_Software
                   (long)((long)bData[2] << 16) +
                   (long)((long)bData[1] << 8) +
                   (long)bData[0];
-            if (online && DS3900H.DS3900HPresent())
+            // Nothing is written after a failed CRC or MFR_DATE read.
+            if (!bError && online && DS3900H.DS3900HPresent())
                 bError |= !DS3900H.I2CPacketWrite(slaveAddress, 8, 0x9D, bData);
-            else
+            else if (!bError)
                 bError |= offline.SaveToOffline(cb_Device.SelectedIndex, ref bPage, 0x9D, lData);
 
             if (!online)
@@ -204,7 +205,7 @@ namespace MAX34450_60_61_EV_Kit_Software
             bool bError = false;
             Byte[] bData = new Byte[4];
             // FFh is the byte written to register 00h before the read from 80h. If no adapter is
-            // present, it stays in bData[0], and the label then reports a POR.
+            // present, nothing is read and the read is reported as failed.
             bData[0] = 0xFF;
             
             if (DS3900H.DS3900HPresent())
@@ -212,8 +213,12 @@ namespace MAX34450_60_61_EV_Kit_Software
                 bError |= !DS3900H.I2CPacketWrite(slaveAddress, 1, 0x00, bData);
                 bError |= !DS3900H.I2CPacketRead(slaveAddress, 1, 0x80, ref bData);
             }
+            else
+                bError = true;
             // Bit 20h of the byte read from 80h decides the POR label.
-            if ((bData[0] & 0x20) == 0x20)
+            if (bError)
+                txt_Status.Text += "Read POR Failed!\r\n";
+            else if ((bData[0] & 0x20) == 0x20)
                 lbl_POR.Text = "POR Has Occurred";
             else
                 lbl_POR.Text = "POR Has Not Occurred";

@@ -485,9 +485,8 @@ namespace MAX34450_60_61_EV_Kit_Software
                     if (!autoChecked)
                     {
                         // When no address was pre-checked, the first enabled address that is in
-                        // KnownSlaves is chosen. Unlike the load path, the inner break does not
-                        // end the outer loop, so a later enabled known address can also be
-                        // checked, and its model and power status read.
+                        // KnownSlaves is chosen. As in the load path, setting i to slaveCount ends
+                        // the outer loop too.
                         for (i = 0; i < slaveCount; i++)
                         {
                             if (tsm_SlaveAddresses[i].Enabled)
@@ -504,6 +503,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                                         txt_Status.Text += "Slave Address changed to " + slaveAddress.ToString("X2") + "h\r\n";
                                         ReadModelNumber();
                                         ReadPowerStatus();
+                                        i = slaveCount;
                                         break;
                                     }
                                 }

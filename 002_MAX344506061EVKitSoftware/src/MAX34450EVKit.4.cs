@@ -239,7 +239,9 @@ namespace MAX34450_60_61_EV_Kit_Software
                     dgv_FaultLog[1,75].Value = "READ_VOUT t = 1 Page 15";
                     dgv_FaultLog[1,76].Value = "READ_VOUT t = 2 Page 15";
                     dgv_FaultLog[1,77].Value = "RESERVED (0000h)";
+                    dgv_FaultLog[3,77].Value = "0000h";
                     dgv_FaultLog[1,78].Value = "RESERVED (0000h)";
+                    dgv_FaultLog[3,78].Value = "0000h";
                     dgv_FaultLog[1,79].Value = "MFR_VOUT_PEAK Page 0";
                     dgv_FaultLog[1,80].Value = "MFR_VOUT_PEAK Page 1";
                     dgv_FaultLog[1,81].Value = "MFR_VOUT_PEAK Page 2";

@@ -351,8 +351,8 @@ namespace MAX34450_60_61_EV_Kit_Software
                 ((DataGridView)dgv_MonCurrent)[2, 0].ToolTipText = sData.ToString("X4") + "h";
                 ((DataGridView)dgv_MonCurrent)[4, 0].Value = (sData / 1000M).ToString("F3");
                 // A negative raw limit is shown as the enable box cleared and the limit cell
-                // greyed and locked. A zero or positive limit sets the box and unlocks the cell.
-                // The else branch does not reset the background colour.
+                // greyed and locked. A zero or positive limit sets the box and unlocks and
+                // ungreys the cell.
                 if (sData < 0)
                 {
                     ((DataGridView)dgv_MonCurrent)[2, 0].Value = false;
@@ -362,6 +362,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 else
                 {
                     ((DataGridView)dgv_MonCurrent)[2, 0].Value = true;
+                    ((DataGridView)dgv_MonCurrent)[4, 0].Style.BackColor = Color.Empty;
                     ((DataGridView)dgv_MonCurrent)[4, 0].ReadOnly = false;
                 }
 

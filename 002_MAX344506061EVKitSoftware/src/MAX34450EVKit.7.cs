@@ -516,9 +516,9 @@ namespace MAX34450_60_61_EV_Kit_Software
             // Read current MFR_MODE (D1h), set bit 0 of the low byte to clear the alarm and keep the other bits
             i2cerr |= (!DS3900H.I2CPacketRead(slaveAddress, 0x02, 0xD1, ref buffer));
             // Only bit 0 of the low byte changes. The read-modify-write keeps the rest of MFR_MODE
-            // as the device had it.
+            // as the device had it, and is not written after a failed read.
             buffer[0] |= 0x01;
-            i2cerr |= (!DS3900H.I2CPacketWrite(slaveAddress, 0x02, 0xD1, buffer));
+            if (!i2cerr) { i2cerr |= (!DS3900H.I2CPacketWrite(slaveAddress, 0x02, 0xD1, buffer)); }
 
             if (i2cerr)
             {
@@ -705,6 +705,7 @@ namespace MAX34450_60_61_EV_Kit_Software
             
             // Read MFR_MODE (D1h), then set, clear and set again bit 2 of the high byte
             i2cerr |= (!DS3900H.I2CPacketRead(slaveAddress, 0x02, 0xD1, ref buffer));
+            if (i2cerr) { txt_Status.Text += "Device LOCK Failed!\r\n"; return; }
             buffer[1] |= 0x04;
             i2cerr |= (!DS3900H.I2CPacketWrite(slaveAddress, 0x02, 0xD1, buffer));
             buffer[1] &= 0xFB;
