@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using MaximCustomControls;
+using CustomClasses;
 using DS3900HID;
 
 namespace MAX34450_60_61_EV_Kit_Software
