@@ -25,12 +25,12 @@ namespace CustomClasses.CCGraph
         private const int TIME_RESOLUTION = 1;
         private const int CHANNEL_T_MIN = 0;
         /// <summary>
-        /// 0x7fff is the cap that AdjustPointAbsolute and AdjustPointRelative apply as literals.
+        /// Largest channel time that AdjustPointAbsolute and AdjustPointRelative allow.
         /// </summary>
         private const int CHANNEL_T_MAX = 0x7fff;
         private const int graphAreaLeftMargin = 0;
         /// <summary>
-        /// 0x39 is 57, the same top offset the paint code uses as 57f.
+        /// Height of the header strip above the plot; the channel rows start here.
         /// </summary>
         private const int graphAreaTopMargin = 0x39;
         private const int graphAreaRightMargin = 0;
@@ -40,7 +40,7 @@ namespace CustomClasses.CCGraph
         private const int graphGridRightMargin = 0;
         private const int graphGridBottomMargin = 0x19;
         /// <summary>
-        /// The same divisor appears as a literal in the relative MoveChannelPoint.
+        /// A relative move of one step is the power-up span divided by this.
         /// </summary>
         private const float MOVECHANNELPOINT_ADJUSTDIVISOR = 50f;
         private const string MOUSE_OBJECT_ZOOMOUT = "zoomout";
@@ -136,13 +136,12 @@ namespace CustomClasses.CCGraph
             format.LineAlignment = StringAlignment.Center;
             if (this.showXAxis)
             {
-                Brush brush;
                 // The label goes in the bottom 20 px of the rect passed in.
                 Rectangle layoutRectangle = new Rectangle(frameRec.Left, frameRec.Height - 20, frameRec.Width, 20);
                 format.FormatFlags = StringFormatFlags.DirectionRightToLeft;
-                using (brush = new SolidBrush(this.axisLabelColor))
+                using (Brush brush = new SolidBrush(this.axisLabelColor))
                 {
-                    graphics.DrawString(this.xAxisLabel, this.axisFont, brush, (RectangleF) layoutRectangle, format);
+                    graphics.DrawString(this.xAxisLabel, this.axisFont, brush, layoutRectangle, format);
                 }
             }
         }
@@ -221,18 +220,18 @@ namespace CustomClasses.CCGraph
             manifestResourceStream = executingAssembly.GetManifestResourceStream("CustomClasses.Resources.ccmagnifyingglass_all_glow.png");
             this.ccmagnifyingglass_all_glow = Image.FromStream(manifestResourceStream);
             // These names must match the strings used with SetMouseObjectRect in OnPaint.
-            MouseObject obj2 = this.mouseObjectManager.Add(new MouseObject("zoomout"));
-            obj2.mouseEnterImage = this.ccmagnifyingglass_minus_glow;
-            obj2.mouseLeaveImage = this.ccmagnifyingglass_minus;
-            obj2.OnMouseClick += new MouseObjectEventHandler(this.mouseObject_OnMouseClick_ZoomOut);
-            obj2 = this.mouseObjectManager.Add(new MouseObject("zoomin"));
-            obj2.mouseEnterImage = this.ccmagnifyingglass_plus_glow;
-            obj2.mouseLeaveImage = this.ccmagnifyingglass_plus;
-            obj2.OnMouseClick += new MouseObjectEventHandler(this.mouseObject_OnMouseClick_ZoomIn);
-            obj2 = this.mouseObjectManager.Add(new MouseObject("zoomall"));
-            obj2.mouseEnterImage = this.ccmagnifyingglass_all_glow;
-            obj2.mouseLeaveImage = this.ccmagnifyingglass_all;
-            obj2.OnMouseClick += new MouseObjectEventHandler(this.mouseObject_OnMouseClick_ZoomAll);
+            MouseObject mouseObject = this.mouseObjectManager.Add(new MouseObject(MOUSE_OBJECT_ZOOMOUT));
+            mouseObject.mouseEnterImage = this.ccmagnifyingglass_minus_glow;
+            mouseObject.mouseLeaveImage = this.ccmagnifyingglass_minus;
+            mouseObject.OnMouseClick += new MouseObjectEventHandler(this.mouseObject_OnMouseClick_ZoomOut);
+            mouseObject = this.mouseObjectManager.Add(new MouseObject(MOUSE_OBJECT_ZOOMIN));
+            mouseObject.mouseEnterImage = this.ccmagnifyingglass_plus_glow;
+            mouseObject.mouseLeaveImage = this.ccmagnifyingglass_plus;
+            mouseObject.OnMouseClick += new MouseObjectEventHandler(this.mouseObject_OnMouseClick_ZoomIn);
+            mouseObject = this.mouseObjectManager.Add(new MouseObject(MOUSE_OBJECT_ZOOMALL));
+            mouseObject.mouseEnterImage = this.ccmagnifyingglass_all_glow;
+            mouseObject.mouseLeaveImage = this.ccmagnifyingglass_all;
+            mouseObject.OnMouseClick += new MouseObjectEventHandler(this.mouseObject_OnMouseClick_ZoomAll);
             this.toolTip = new _CCPopup(this.controlToolTip = new CCControlToolTip());
             // AutoClose is off, so this control closes both popups itself in MouseDown, MouseMove
             // and MouseLeave.
@@ -323,7 +322,7 @@ namespace CustomClasses.CCGraph
             // The drag window becomes active only after the mouse moves 5 px
             // (MOUSEWINDOW_DRAGTHRESHOLD) from the press, so a plain click never zooms. While the
             // button is held, Start is called again on every move with the same start X.
-            if (this.dragWindow.possibleStart && (Math.Abs((int) (this.dragWindow.possibleMouseDownXStart - e.Location.X)) >= 5))
+            if (this.dragWindow.possibleStart && (Math.Abs(this.dragWindow.possibleMouseDownXStart - e.Location.X) >= MOUSEWINDOW_DRAGTHRESHOLD))
             {
                 this.dragWindow.Start(this.dragWindow.possibleMouseDownXStart);
             }
@@ -351,16 +350,16 @@ namespace CustomClasses.CCGraph
                 }
                 else
                 {
-                    MouseArea area2 = this.mouseGrabManager.MouseTrack(e.Location, this.channelManager.channelMode);
-                    switch (area2.eMouseArea)
+                    MouseArea area = this.mouseGrabManager.MouseTrack(e.Location, this.channelManager.channelMode);
+                    switch (area.eMouseArea)
                     {
                         case eMouseIn_Area.eMouseIn_tOnDelay:
                         case eMouseIn_Area.eMouseIn_tOnMax:
                         case eMouseIn_Area.eMouseIn_tOffDelay:
                         {
                             this.Cursor = Cursors.Hand;
-                            this.controlToolTip.SetLabels(area2.ChannelName(), area2.ParameterName(), area2.ParameterColor(), area2.ParameterValue());
-                            Rectangle bounds = new Rectangle(area2.rect.X + 20, area2.rect.Y - 50, area2.rect.Height, area2.rect.Width);
+                            this.controlToolTip.SetLabels(area.ChannelName(), area.ParameterName(), area.ParameterColor(), area.ParameterValue());
+                            Rectangle bounds = new Rectangle(area.rect.X + 20, area.rect.Y - 50, area.rect.Height, area.rect.Width);
                             this.toolTip.Show(this, bounds);
                             this.toolTipMoveTimeSlot.CloseIt();
                             return;
@@ -369,8 +368,8 @@ namespace CustomClasses.CCGraph
                             if (this.channelManager.channelMode == eChannelMode.eTimeSlot)
                             {
                                 this.Cursor = Cursors.VSplit;
-                                Rectangle rectangle3 = new Rectangle(area2.rect.X + 20, area2.rect.Y - 50, area2.rect.Height, area2.rect.Width);
-                                this.toolTipMoveTimeSlot.Show(this, rectangle3);
+                                Rectangle bounds = new Rectangle(area.rect.X + 20, area.rect.Y - 50, area.rect.Height, area.rect.Width);
+                                this.toolTipMoveTimeSlot.Show(this, bounds);
                             }
                             this.toolTip.CloseIt();
                             return;
@@ -430,10 +429,10 @@ namespace CustomClasses.CCGraph
             }
             if (this.mouseGrabManager.IsMouseDraggingObject)
             {
-                MouseGrabManager.MouseObject obj2 = this.mouseGrabManager.EndDragging();
-                if (obj2 != null)
+                MouseGrabManager.MouseObject droppedObject = this.mouseGrabManager.EndDragging();
+                if (droppedObject != null)
                 {
-                    this.SetPendingHostChange(obj2.channel.channelSpecs, eChannelSpecChange.eChange_timeslot);
+                    this.SetPendingHostChange(droppedObject.channel.channelSpecs, eChannelSpecChange.eChange_timeslot);
                     this.parentControl.NotifyHostOfChange(this.pendingChannelSpec, this.pendingChanged);
                     this.pendingChangeToHost = false;
                 }
@@ -607,15 +606,15 @@ namespace CustomClasses.CCGraph
         {
             if (mouseGrabPoint.pointSelected != -1)
             {
-                float num = 1f;
+                float sign = 1f;
                 if (direction == eMovePoint_Direction.eLeft)
                 {
-                    num = -1f;
+                    sign = -1f;
                 }
                 // The step size is a fiftieth of the power-up span in every mode. Example: a span
                 // of 1000 and 3 steps to the right move the point by 60. The span reads the cached
                 // axis fields, as AxisXSpan does.
-                int adjustValue = (int) (((steps * num) * this.channelManager.axisInfoPowerUp.AxisXSpan) / 50f);
+                int adjustValue = (int) (((steps * sign) * this.channelManager.axisInfoPowerUp.AxisXSpan) / MOVECHANNELPOINT_ADJUSTDIVISOR);
                 mouseGrabPoint.channel.AdjustPointRelative(mouseGrabPoint.pointSelected, adjustValue);
                 base.Refresh();
             }
@@ -635,60 +634,60 @@ namespace CustomClasses.CCGraph
                     change = eChannelSpecChange.eChange_tOffDelay;
                 }
                 this.SetPendingHostChange(mouseGrabPoint.channel.channelSpecs, change);
-                float num = 0f;
-                float num2 = 0f;
+                float axisValue = 0f;
+                float pixelsPerUnit = 0f;
                 Channel channel = mouseGrabPoint.channel;
                 if (this.channelManager.channelMode != eChannelMode.eTimeSlot)
                 {
-                    int num3 = 0;
-                    int num4 = -2;
+                    int tOnMaxOffset = 0;
+                    int hitOffset = -2;
                     if (change == eChannelSpecChange.eChange_tOnMax)
                     {
-                        num3 = this.ELBOW_PIXEL_WIDTH_X - 7;
+                        tOnMaxOffset = this.ELBOW_PIXEL_WIDTH_X - 7;
                     }
-                    num2 = channel.graphDiminsions.Width / ((float) (channel.axisRangeMax - channel.axisRangeMin));
+                    pixelsPerUnit = channel.graphDiminsions.Width / ((float) (channel.axisRangeMax - channel.axisRangeMin));
                     if (mouseX < channel.graphDiminsions.X)
                     {
-                        num = channel.axisRangeMin;
+                        axisValue = channel.axisRangeMin;
                     }
                     else if (mouseX > (channel.graphDiminsions.X + channel.graphDiminsions.Width))
                     {
-                        num = channel.axisRangeMax;
+                        axisValue = channel.axisRangeMax;
                     }
                     else
                     {
                         // Converts the mouse X to an axis value using the geometry the last
                         // DrawChannel call stored on the channel, so a channel can only be dragged
-                        // after it has been painted. num4 shifts the hit 2 px right, and for
-                        // tOnMax num3 pulls it back ELBOW_PIXEL_WIDTH_X - 7 = 3 px. Example: X =
-                        // 0, width 500 and range 0..1000 give num2 = 0.5 px per unit, so mouseX
-                        // 100 yields (100 + 2) / 0.5 = 204 for tOnDelay and (100 - 3 + 2) / 0.5 =
-                        // 198 for tOnMax.
-                        num = channel.axisRangeMin + ((((mouseX - num3) - num4) - channel.graphDiminsions.X) / num2);
+                        // after it has been painted. hitOffset shifts the hit 2 px right, and for
+                        // tOnMax tOnMaxOffset pulls it back ELBOW_PIXEL_WIDTH_X - 7 = 3 px.
+                        // Example: X = 0, width 500 and range 0..1000 give pixelsPerUnit = 0.5, so
+                        // mouseX 100 yields (100 + 2) / 0.5 = 204 for tOnDelay and
+                        // (100 - 3 + 2) / 0.5 = 198 for tOnMax.
+                        axisValue = channel.axisRangeMin + ((((mouseX - tOnMaxOffset) - hitOffset) - channel.graphDiminsions.X) / pixelsPerUnit);
                     }
-                    mouseGrabPoint.channel.AdjustPointAbsolute(mouseGrabPoint.pointSelected, (int) num);
+                    mouseGrabPoint.channel.AdjustPointAbsolute(mouseGrabPoint.pointSelected, (int) axisValue);
                 }
                 else
                 {
-                    int num5 = 0;
+                    int tOnMaxOffset = 0;
                     if (change == eChannelSpecChange.eChange_tOnMax)
                     {
-                        num5 = this.ELBOW_PIXEL_WIDTH_X - 7;
+                        tOnMaxOffset = this.ELBOW_PIXEL_WIDTH_X - 7;
                     }
-                    num2 = channel.graphDiminsions.Width / ((float) (0xfffe - channel.axisRangeMin));
+                    pixelsPerUnit = channel.graphDiminsions.Width / ((float) (0xfffe - channel.axisRangeMin));
                     if (mouseX < channel.graphDiminsions.X)
                     {
-                        num = channel.axisRangeMin;
+                        axisValue = channel.axisRangeMin;
                     }
                     else if (mouseX > (channel.graphDiminsions.X + channel.graphDiminsions.Width))
                     {
-                        num = 0xfffe;
+                        axisValue = 0xfffe;
                     }
                     else
                     {
-                        num = channel.axisRangeMin + ((((mouseX - num5) - -1) - channel.graphDiminsions.X) / num2);
+                        axisValue = channel.axisRangeMin + ((((mouseX - tOnMaxOffset) - -1) - channel.graphDiminsions.X) / pixelsPerUnit);
                     }
-                    mouseGrabPoint.channel.AdjustPointAbsolute(mouseGrabPoint.pointSelected, (int) num);
+                    mouseGrabPoint.channel.AdjustPointAbsolute(mouseGrabPoint.pointSelected, (int) axisValue);
                 }
                 base.Refresh();
             }
@@ -732,21 +731,20 @@ namespace CustomClasses.CCGraph
         {
             Graphics graphics = e.Graphics;
             graphics.SmoothingMode = SmoothingMode.AntiAlias;
-            // rect2 is the plot area between the 0x39 px header and the 0x19 px footer, and
-            // frameRect is the footer strip under it.
-            Rectangle graphRect = new Rectangle(0, 0, base.Bounds.Width, (base.Bounds.Height - 0x19) - 0x39);
-            Rectangle rect2 = new Rectangle(0, 0x39, base.Bounds.Width, (base.Bounds.Height - 0x19) - 0x39);
-            Rectangle frameRect = Rectangle.FromLTRB(rect2.Left, rect2.Bottom, rect2.Right, base.Bounds.Bottom);
+            // graphRect is the plot area between the header and the bottom margin, and frameRect
+            // is the footer strip under it.
+            Rectangle graphRect = new Rectangle(0, graphAreaTopMargin, base.Bounds.Width, (base.Bounds.Height - graphAreaBottomMargin) - graphAreaTopMargin);
+            Rectangle frameRect = Rectangle.FromLTRB(graphRect.Left, graphRect.Bottom, graphRect.Right, base.Bounds.Bottom);
             if ((this.channelManager.channelMode == eChannelMode.eTimeBased_PowerUp) || (this.channelManager.channelMode == eChannelMode.eTimeBased_PowerDown))
             {
-                this.DrawAxisLabels(graphics, rect2);
-                this.DrawAxis(graphics, rect2, frameRect, this.channelManager.channelMode);
+                this.DrawAxisLabels(graphics, graphRect);
+                this.DrawAxis(graphics, graphRect, frameRect, this.channelManager.channelMode);
             }
             else
             {
                 using (SolidBrush brush = new SolidBrush(Color.WhiteSmoke))
                 {
-                    graphics.FillRectangle(brush, rect2);
+                    graphics.FillRectangle(brush, graphRect);
                 }
                 using (SolidBrush brush2 = new SolidBrush(Color.WhiteSmoke))
                 {
@@ -756,8 +754,8 @@ namespace CustomClasses.CCGraph
             List<int> gridLines = null;
             if ((this.channelManager.channelMode == eChannelMode.eTimeBased_PowerUp) || (this.channelManager.channelMode == eChannelMode.eTimeBased_PowerDown))
             {
-                this.channelManager.UpdateAxis(rect2);
-                this.PaintTimeBased(graphics, rect2, this.channelManager.channelMode);
+                this.channelManager.UpdateAxis(graphRect);
+                this.PaintTimeBased(graphics, graphRect, this.channelManager.channelMode);
             }
             else
             {
@@ -766,7 +764,7 @@ namespace CustomClasses.CCGraph
                 // mode.
                 this.channelManager.axisInfoPowerUp.SetZoomMode(eAxisZoomMode.eZoomManual);
                 this.channelManager.axisInfoPowerUp.SetManualZoomParameters(0, 0xfffe);
-                gridLines = this.PaintSlotBased(graphics, rect2);
+                gridLines = this.PaintSlotBased(graphics, graphRect);
             }
             // The header is painted after the graph because in timeslot mode it needs the divider
             // positions from PaintSlotBased. In the time-based modes gridLines stays null and is
@@ -778,13 +776,13 @@ namespace CustomClasses.CCGraph
                 // Buttons are 23 px squares starting 92 px from the right edge. zoomall skips one
                 // slot, so it sits at Right - 23 with a gap before it. In timeslot mode the rects
                 // are not updated and the click handlers ignore the buttons.
-                Rectangle rectangle3 = new Rectangle(rect2.Right - 0x5c, 5, 0x17, 0x17);
-                this.mouseObjectManager.SetMouseObjectRect("zoomout", rectangle3);
-                rectangle3.X += 0x17;
-                this.mouseObjectManager.SetMouseObjectRect("zoomin", rectangle3);
-                rectangle3.X += 0x17;
-                rectangle3.X += 0x17;
-                this.mouseObjectManager.SetMouseObjectRect("zoomall", rectangle3);
+                Rectangle buttonRect = new Rectangle(graphRect.Right - 0x5c, 5, 0x17, 0x17);
+                this.mouseObjectManager.SetMouseObjectRect(MOUSE_OBJECT_ZOOMOUT, buttonRect);
+                buttonRect.X += 0x17;
+                this.mouseObjectManager.SetMouseObjectRect(MOUSE_OBJECT_ZOOMIN, buttonRect);
+                buttonRect.X += 0x17;
+                buttonRect.X += 0x17;
+                this.mouseObjectManager.SetMouseObjectRect(MOUSE_OBJECT_ZOOMALL, buttonRect);
                 this.mouseObjectManager.Render(graphics);
             }
         }
@@ -793,15 +791,15 @@ namespace CustomClasses.CCGraph
         {
             // In timeslot mode the 57 px header is split into a 28 px title band and a 28 px band
             // of slot-number boxes.
-            Rectangle rect = new Rectangle(0, 0, base.Bounds.Width, 0x39);
+            Rectangle rect = new Rectangle(0, 0, base.Bounds.Width, graphAreaTopMargin);
             using (Brush brush = new SolidBrush(Color.FromArgb(240, 240, 240)))
             {
                 graphics.FillRectangle(brush, rect);
             }
-            string str = "Time-Based";
+            string title = "Time-Based";
             if (channelMode == eChannelMode.eTimeSlot)
             {
-                str = "Timeslot (Event-Based)";
+                title = "Timeslot (Event-Based)";
                 rect = new Rectangle(0, 0, base.Bounds.Width, 0x1c);
             }
             using (Brush brush2 = new SolidBrush(Color.Black))
@@ -811,7 +809,7 @@ namespace CustomClasses.CCGraph
                     StringFormat format = new StringFormat();
                     format.Alignment = StringAlignment.Center;
                     format.LineAlignment = StringAlignment.Center;
-                    graphics.DrawString(str, this.headerFont, brush2, (RectangleF) rect, format);
+                    graphics.DrawString(title, this.headerFont, brush2, rect, format);
                 }
             }
             if (channelMode == eChannelMode.eTimeSlot)
@@ -821,36 +819,36 @@ namespace CustomClasses.CCGraph
                 {
                     using (Pen pen2 = new Pen(Color.Black))
                     {
-                        int num;
-                        int num2;
+                        int left;
+                        int right;
                         // gridLines holds numberOfChannels - 1 divider positions and is indexed
                         // from 0. The first box starts at 0 and the last one runs to the right
                         // edge; a single box does both.
-                        for (int i = num2 = num = 0; i < this.numberOfChannels; i++)
+                        for (int i = right = left = 0; i < this.numberOfChannels; i++)
                         {
                             if (i == 0)
                             {
-                                num = 0;
-                                num2 = (this.numberOfChannels > 1) ? gridLines[0] : (rect.Right - 1);
+                                left = 0;
+                                right = (this.numberOfChannels > 1) ? gridLines[0] : (rect.Right - 1);
                             }
                             else
                             {
-                                num = gridLines[i - 1];
+                                left = gridLines[i - 1];
                                 if (i < (this.numberOfChannels - 1))
                                 {
-                                    num2 = gridLines[i];
+                                    right = gridLines[i];
                                 }
                                 else
                                 {
-                                    num2 = rect.Right - 1;
+                                    right = rect.Right - 1;
                                 }
                             }
-                            Rectangle rectangle2 = Rectangle.FromLTRB(num, rect.Top + 10, num2, rect.Bottom);
-                            graphics.DrawRectangle(pen2, rectangle2);
+                            Rectangle boxRect = Rectangle.FromLTRB(left, rect.Top + 10, right, rect.Bottom);
+                            graphics.DrawRectangle(pen2, boxRect);
                             StringFormat format2 = new StringFormat();
                             format2.Alignment = StringAlignment.Center;
                             format2.LineAlignment = StringAlignment.Center;
-                            graphics.DrawString(i.ToString("G"), this.headerFont, brush3, (RectangleF) rectangle2, format2);
+                            graphics.DrawString(i.ToString("G"), this.headerFont, brush3, boxRect, format2);
                         }
                     }
                 }
@@ -860,38 +858,38 @@ namespace CustomClasses.CCGraph
         public void PaintTimeBased(Graphics graphics, Rectangle graphRect, eChannelMode channelMode)
         {
             this.channelManager.graphRect = graphRect;
-            int num = 0;
-            int num2 = 0;
+            int extraHeight = 0;
+            int adjustedRowHeight = 0;
             // Every row gets the same float height, and y accumulates as a float. Rows start at
             // 57, the top margin, and the row rects stored here are what hit testing uses until
             // the next paint.
-            float num3 = ((float) ((base.Bounds.Height - 0x19) - 0x39)) / ((float) this.numberOfChannels);
-            int num4 = (base.Bounds.Height - 0x19) - 0x39;
-            float num5 = 57f;
+            float rowHeight = ((float) ((base.Bounds.Height - graphAreaBottomMargin) - graphAreaTopMargin)) / ((float) this.numberOfChannels);
+            int plotHeight = (base.Bounds.Height - graphAreaBottomMargin) - graphAreaTopMargin;
+            float y = graphAreaTopMargin;
             for (int i = 0; i < this.channelManager.channelList.Count; i++)
             {
-                Rectangle rectangle = new Rectangle(0, (int) num5, base.Bounds.Width, (int) num3);
+                Rectangle rowRect = new Rectangle(0, (int) y, base.Bounds.Width, (int) rowHeight);
                 Channel channel = this.channelManager.channelList[i];
                 this.mouseGrabManager.mouseChannelRowList[i].channel = channel;
-                this.mouseGrabManager.mouseChannelRowList[i].rects[0] = rectangle;
-                this.DrawChannel(graphics, channel, false, rectangle, channelMode, channel.channelSpecs.enable);
-                num5 += num3;
-                num2 = ((int) num3) + num;
-                int num7 = num2 + ((this.numberOfChannels - (i + 1)) * (((int) num3) + num));
-                if (num7 > num4)
+                this.mouseGrabManager.mouseChannelRowList[i].rects[0] = rowRect;
+                this.DrawChannel(graphics, channel, false, rowRect, channelMode, channel.channelSpecs.enable);
+                y += rowHeight;
+                adjustedRowHeight = ((int) rowHeight) + extraHeight;
+                int projectedHeight = adjustedRowHeight + ((this.numberOfChannels - (i + 1)) * (((int) rowHeight) + extraHeight));
+                if (projectedHeight > plotHeight)
                 {
-                    num--;
+                    extraHeight--;
                 }
-                if (num7 < num4)
+                if (projectedHeight < plotHeight)
                 {
-                    num++;
+                    extraHeight++;
                 }
-                if (num7 == num4)
+                if (projectedHeight == plotHeight)
                 {
-                    num = 0;
+                    extraHeight = 0;
                 }
             }
-            this.channelManager.channelHeight = num3;
+            this.channelManager.channelHeight = rowHeight;
             if (this.dragWindow.active)
             {
                 this.dragWindow.DrawZoomDragRectangle(graphics, this.ccsemitransparent, graphRect, this.channelManager.axisInfoPowerUp);
@@ -903,18 +901,18 @@ namespace CustomClasses.CCGraph
             this.channelManager.graphRect = graphRect;
             // Each row is split into numberOfChannels equal columns, one per slot. Example: width
             // 600 with 4 channels gives 150 px columns and dividers at 150, 300 and 450.
-            float num = ((float) graphRect.Width) / ((float) this.numberOfChannels);
-            float num2 = ((float) ((base.Bounds.Height - 0x19) - 0x39)) / ((float) this.numberOfChannels);
-            float y = 57f;
+            float columnWidth = ((float) graphRect.Width) / ((float) this.numberOfChannels);
+            float rowHeight = ((float) ((base.Bounds.Height - graphAreaBottomMargin) - graphAreaTopMargin)) / ((float) this.numberOfChannels);
+            float y = graphAreaTopMargin;
             for (int i = 0; i < this.channelManager.channelList.Count; i++)
             {
-                Rectangle rectangle2 = new Rectangle(0, (int) y, base.Bounds.Width, (int) num2);
+                Rectangle rowRect = new Rectangle(0, (int) y, base.Bounds.Width, (int) rowHeight);
                 Channel channel = this.channelManager.channelList[i];
                 this.mouseGrabManager.mouseChannelRowList[i].channel = channel;
-                this.mouseGrabManager.mouseChannelRowList[i].rects[0] = rectangle2;
+                this.mouseGrabManager.mouseChannelRowList[i].rects[0] = rowRect;
                 // The channel is drawn in the column of its slotNumber, not of its list position.
-                float x = num * channel.channelSpecs.slotNumber;
-                Rectangle channelrec = new Rectangle((int) x, (int) y, (int) num, (int) num2);
+                float x = columnWidth * channel.channelSpecs.slotNumber;
+                Rectangle channelrec = new Rectangle((int) x, (int) y, (int) columnWidth, (int) rowHeight);
                 this.DrawChannel(graphics, channel, false, channelrec, this.channelManager.channelMode, channel.channelSpecs.enable);
                 // The cells of other slots in this row are drawn low before the channel's own slot
                 // and high after it. emptyLowLine turns false once the loop passes slotNumber.
@@ -927,23 +925,23 @@ namespace CustomClasses.CCGraph
                     }
                     else
                     {
-                        x = num * j;
-                        channelrec = new Rectangle((int) x, (int) y, (int) num, (int) num2);
+                        x = columnWidth * j;
+                        channelrec = new Rectangle((int) x, (int) y, (int) columnWidth, (int) rowHeight);
                         this.DrawChannel(graphics, null, emptyLowLine, channelrec, this.channelManager.channelMode, channel.channelSpecs.enable);
                     }
                 }
-                y += num2;
+                y += rowHeight;
             }
             List<int> list = new List<int>();
-            y = 57f;
+            y = graphAreaTopMargin;
             for (int k = 1; k < this.numberOfChannels; k++)
             {
                 // The returned list has numberOfChannels - 1 divider X positions.
-                int num6 = (int) (k * num);
-                _CCGraphHelper.DrawVLine(graphics, num6, 57f, ((base.Bounds.Height - 0x19) - 0x39), 1, Color.Black);
-                list.Add(num6);
+                int lineX = (int) (k * columnWidth);
+                _CCGraphHelper.DrawVLine(graphics, lineX, graphAreaTopMargin, ((base.Bounds.Height - graphAreaBottomMargin) - graphAreaTopMargin), 1, Color.Black);
+                list.Add(lineX);
             }
-            this.channelManager.channelHeight = num2;
+            this.channelManager.channelHeight = rowHeight;
             if (this.dragWindow.active)
             {
                 this.dragWindow.DrawZoomDragRectangle(graphics, this.ccsemitransparent, graphRect, this.channelManager.axisInfoPowerUp);
@@ -953,36 +951,36 @@ namespace CustomClasses.CCGraph
 
         private void DrawAxis(Graphics graphics, Rectangle graphRect, Rectangle frameRect, eChannelMode channelMode)
         {
-            int num = 0;
-            double num2 = this.ELBOW_PIXEL_WIDTH_X;
-            double num3 = graphRect.Width - num2;
+            int yOffset = 0;
+            double elbowWidth = this.ELBOW_PIXEL_WIDTH_X;
+            double plotWidth = graphRect.Width - elbowWidth;
             double unitLength = graphRect.Height;
             int left = graphRect.X;
-            int num5 = graphRect.Y;
-            double num6 = 0.0;
-            double num7 = 0.0;
+            int top = graphRect.Y;
+            double axisMin = 0.0;
+            double axisMax = 0.0;
             if (channelMode == eChannelMode.eTimeBased_PowerUp)
             {
                 // Axis units are multiplied by 0.2 for the labels, which carry an "mS" suffix, so
                 // 1000 units show as 200 mS.
-                num6 = this.channelManager.axisInfoPowerUp.AxisXMin * 0.2;
-                num7 = this.channelManager.axisInfoPowerUp.AxisXMax * 0.2;
+                axisMin = this.channelManager.axisInfoPowerUp.AxisXMin * 0.2;
+                axisMax = this.channelManager.axisInfoPowerUp.AxisXMax * 0.2;
             }
             else
             {
-                num6 = this.channelManager.axisInfoPowerDown.AxisXMin * 0.2;
-                num7 = this.channelManager.axisInfoPowerDown.AxisXMax * 0.2;
+                axisMin = this.channelManager.axisInfoPowerDown.AxisXMin * 0.2;
+                axisMax = this.channelManager.axisInfoPowerDown.AxisXMax * 0.2;
             }
-            double num8 = num7 - num6;
+            double axisSpan = axisMax - axisMin;
             // Pixels per displayed mS across the plot width, less the ramp. Example: 0..200 mS
             // over 400 px gives 2 px per mS, so a tick at 50 mS lands at left + 100.
-            double num9 = num3 / num8;
-            NormalizeAxisValues values = new NormalizeAxisValues(num6, num7, 0.1, num3 / 60.0);
+            double pixelsPerMs = plotWidth / axisSpan;
+            NormalizeAxisValues values = new NormalizeAxisValues(axisMin, axisMax, 0.1, plotWidth / 60.0);
             int x = 0;
             int y = 0;
-            NormalizeAxisValues.NormalizedAxisValues values2 = values.CalculateNormals();
+            NormalizeAxisValues.NormalizedAxisValues normals = values.CalculateNormals();
             List<double> list = new List<double>();
-            for (double i = values2.axisMinNormalized; i <= values2.axisMaxNormalized; i += values2.axisStepNormalized)
+            for (double i = normals.axisMinNormalized; i <= normals.axisMaxNormalized; i += normals.axisStepNormalized)
             {
                 list.Add(i);
             }
@@ -996,40 +994,40 @@ namespace CustomClasses.CCGraph
             }
             for (int index = 0; index < list.Count; index++)
             {
-                x = (int) ((list[index] - num6) * num9);
+                x = (int) ((list[index] - axisMin) * pixelsPerMs);
                 y = 0;
                 y = (int) (unitLength - y);
                 x += left;
-                y = (int) ((y + num5) + num);
+                y = (int) ((y + top) + yOffset);
                 if ((x < 0) || (y < 0))
                 {
                     continue;
                 }
-                int num17 = (int) Math.Round((double) (list[index] / values2.axisStepNormalized));
+                int tickIndex = (int) Math.Round(list[index] / normals.axisStepNormalized);
                 int width = 0;
                 // The column colour alternates with the parity of the rounded tick index, so the
                 // bands stay put when the range scrolls.
-                Color color = ((num17 & 1) == 0) ? this.axisXColumn1Color : this.axisXColumn2Color;
+                Color color = ((tickIndex & 1) == 0) ? this.axisXColumn1Color : this.axisXColumn2Color;
                 // The last column runs to the end of the plot. Any column is trimmed at
                 // graphRect.Right.
                 if ((index + 1) > (list.Count - 1))
                 {
-                    width = (int) (num3 - (x - left));
+                    width = (int) (plotWidth - (x - left));
                 }
                 else
                 {
-                    int right = (int) ((list[index + 1] - num6) * num9);
+                    int right = (int) ((list[index + 1] - axisMin) * pixelsPerMs);
                     width = right - (x - left);
                 }
                 if ((x + width) > graphRect.Right)
                 {
                     width -= (x + width) - graphRect.Right;
                 }
-                Rectangle rect = new Rectangle(x, num5, width, (int) unitLength);
-                _CCGraphHelper.DrawVLine(graphics, x, (float) (unitLength + num5), 4f, 2, Color.Black);
+                Rectangle rect = new Rectangle(x, top, width, (int) unitLength);
+                _CCGraphHelper.DrawVLine(graphics, x, (float) (unitLength + top), 4f, 2, Color.Black);
                 using (Pen pen = new Pen(Color.FromArgb(230, 230, 240)))
                 {
-                    graphics.DrawLine(pen, new Point(x, num5), new Point(x, (int) (unitLength + num5)));
+                    graphics.DrawLine(pen, new Point(x, top), new Point(x, (int) (unitLength + top)));
                 }
                 using (SolidBrush brush3 = new SolidBrush(this.axisLabelColor))
                 {
@@ -1038,23 +1036,23 @@ namespace CustomClasses.CCGraph
                     format.LineAlignment = StringAlignment.Center;
                     format.Alignment = StringAlignment.Center;
                     format.LineAlignment = StringAlignment.Center;
-                    int num18 = x - 20;
+                    int labelX = x - 20;
                     // A label that would start left of the control is pinned to 0 and
                     // left-aligned.
-                    if (num18 < 0)
+                    if (labelX < 0)
                     {
-                        num18 = 0;
+                        labelX = 0;
                         format.Alignment = StringAlignment.Near;
                         format.LineAlignment = StringAlignment.Center;
                     }
-                    Rectangle layoutRectangle = new Rectangle(num18, y, 60, 20);
+                    Rectangle layoutRectangle = new Rectangle(labelX, y, 60, 20);
                     // Negative tick values are printed as 0.
                     if (list[index] < 0.0)
                     {
                         list[index] = 0.0;
                     }
                     string s = string.Format("{0:0.###}{1}", list[index], "mS");
-                    graphics.DrawString(s, this.axisFont, brush3, (RectangleF) layoutRectangle, format);
+                    graphics.DrawString(s, this.axisFont, brush3, layoutRectangle, format);
                     format.Dispose();
                 }
             }
@@ -1069,26 +1067,26 @@ namespace CustomClasses.CCGraph
             {
                 width = this.ELBOW_PIXEL_WIDTH_X;
             }
-            float num2 = graphRect.Width - width;
+            float plotWidth = graphRect.Width - width;
             float unitLength = graphRect.Height;
             float left = graphRect.X;
-            float num5 = graphRect.Y;
-            float num6 = this.channelManager.axisInfoPowerUp.AxisXMin;
-            float num7 = this.channelManager.axisInfoPowerUp.AxisXMax;
-            float num8 = num7 - num6;
+            float top = graphRect.Y;
+            float axisMin = this.channelManager.axisInfoPowerUp.AxisXMin;
+            float axisMax = this.channelManager.axisInfoPowerUp.AxisXMax;
+            float axisSpan = axisMax - axisMin;
             if (this.channelManager.channelMode == eChannelMode.eTimeBased_PowerDown)
             {
-                num6 = this.channelManager.axisInfoPowerDown.AxisXMin;
-                num7 = this.channelManager.axisInfoPowerDown.AxisXMax;
-                num8 = num7 - num6;
+                axisMin = this.channelManager.axisInfoPowerDown.AxisXMin;
+                axisMax = this.channelManager.axisInfoPowerDown.AxisXMax;
+                axisSpan = axisMax - axisMin;
             }
             if (this.channelManager.channelMode == eChannelMode.eTimeSlot)
             {
-                num6 = this.channelManager.axisInfoTimeSlot.AxisXMin;
-                num7 = 32767f;
-                num8 = num7 - num6;
+                axisMin = this.channelManager.axisInfoTimeSlot.AxisXMin;
+                axisMax = CHANNEL_T_MAX;
+                axisSpan = axisMax - axisMin;
             }
-            float num9 = num2 / num8;
+            float pixelsPerUnit = plotWidth / axisSpan;
             Color black = Color.Black;
             Color green = Color.Green;
             Color red = Color.Red;
@@ -1106,73 +1104,73 @@ namespace CustomClasses.CCGraph
                 // This geometry and range are what MoveChannelPoint uses to turn mouse X back into
                 // a value.
                 channel.graphDiminsions = graphRect;
-                channel.axisRangeMin = (int) num6;
-                channel.axisRangeMax = (int) num7;
+                channel.axisRangeMin = (int) axisMin;
+                channel.axisRangeMax = (int) axisMax;
                 if (channelMode == eChannelMode.eTimeBased_PowerUp)
                 {
                     // Power-up trace: low until tOnDelay (green), a ramp ELBOW_PIXEL_WIDTH_X px
                     // wide, then high. The red tOnMax marker sits at tOnDelay + tOnMax, shifted
                     // right by the ramp width.
-                    x = (int) ((channel.channelSpecs.tOnDelay - num6) * num9);
+                    x = (int) ((channel.channelSpecs.tOnDelay - axisMin) * pixelsPerUnit);
                     x = (int) (x + left);
-                    pixelPointX_tOnMax = (int) ((channel.tOnMax_Actual - num6) * num9);
+                    pixelPointX_tOnMax = (int) ((channel.tOnMax_Actual - axisMin) * pixelsPerUnit);
                     Console.WriteLine("channel.tOnMax_Actual = " + channel.tOnMax_Actual.ToString());
                     pixelPointX_tOnMax = ((int) (pixelPointX_tOnMax + left)) + this.ELBOW_PIXEL_WIDTH_X;
-                    _CCGraphHelper.DrawVLine(graphics, x, (int) (num5 + 10f), ((int) ((unitLength + num5) - 3f)) - ((int) (num5 + 10f)), 3, green);
+                    _CCGraphHelper.DrawVLine(graphics, x, (int) (top + 10f), ((int) ((unitLength + top) - 3f)) - ((int) (top + 10f)), 3, green);
                     // Hit rects are 6 px wide and centred on each marker. Index 0 is tOnDelay, 1
                     // tOnMax, 2 tOffDelay and 3 the ramp. Rects not set in the current mode keep
                     // their last painted position.
-                    channel.mouseGrabPoint.rects[0] = new Rectangle(x - 3, (int) (num5 + 6f), 6, ((int) ((unitLength + num5) - 3f)) - ((int) (num5 + 6f)));
-                    _CCGraphHelper.DrawVLine(graphics, pixelPointX_tOnMax, (int) (num5 + 6f), ((int) ((unitLength + num5) - 3f)) - ((int) (num5 + 10f)), 3, red);
-                    channel.mouseGrabPoint.rects[1] = new Rectangle(pixelPointX_tOnMax - 3, (int) (num5 + 6f), 6, ((int) ((unitLength + num5) - 3f)) - ((int) (num5 + 6f)));
+                    channel.mouseGrabPoint.rects[0] = new Rectangle(x - 3, (int) (top + 6f), 6, ((int) ((unitLength + top) - 3f)) - ((int) (top + 6f)));
+                    _CCGraphHelper.DrawVLine(graphics, pixelPointX_tOnMax, (int) (top + 6f), ((int) ((unitLength + top) - 3f)) - ((int) (top + 10f)), 3, red);
+                    channel.mouseGrabPoint.rects[1] = new Rectangle(pixelPointX_tOnMax - 3, (int) (top + 6f), 6, ((int) ((unitLength + top) - 3f)) - ((int) (top + 6f)));
                     using (Pen pen = new Pen(black, channel.lineWidth))
                     {
-                        graphics.DrawLine(pen, new Point((int) left, (int) ((unitLength + num5) - 3f)), new Point(x, (int) ((unitLength + num5) - 3f)));
-                        graphics.DrawLine(pen, new Point(x, (int) ((unitLength + num5) - 3f)), new Point(x + this.ELBOW_PIXEL_WIDTH_X, (int) (num5 + 6f)));
-                        channel.mouseGrabPoint.rects[3] = new Rectangle(x, (int) num5, this.ELBOW_PIXEL_WIDTH_X, (int) unitLength);
-                        graphics.DrawLine(pen, new Point(x + this.ELBOW_PIXEL_WIDTH_X, (int) (num5 + 6f)), new Point((int) ((left + num2) + width), (int) (num5 + 6f)));
+                        graphics.DrawLine(pen, new Point((int) left, (int) ((unitLength + top) - 3f)), new Point(x, (int) ((unitLength + top) - 3f)));
+                        graphics.DrawLine(pen, new Point(x, (int) ((unitLength + top) - 3f)), new Point(x + this.ELBOW_PIXEL_WIDTH_X, (int) (top + 6f)));
+                        channel.mouseGrabPoint.rects[3] = new Rectangle(x, (int) top, this.ELBOW_PIXEL_WIDTH_X, (int) unitLength);
+                        graphics.DrawLine(pen, new Point(x + this.ELBOW_PIXEL_WIDTH_X, (int) (top + 6f)), new Point((int) ((left + plotWidth) + width), (int) (top + 6f)));
                     }
                 }
                 else if (channelMode == eChannelMode.eTimeSlot)
                 {
                     // In timeslot mode half of the cell width, less 10 px, spans the whole
-                    // 0..32767 range, and positions are measured from 0 rather than from num6.
+                    // 0..32767 range, and positions are measured from 0 rather than from axisMin.
                     // Example: a 150 px cell gives 70 px, so a tOnDelay of 16383 sits about 35 px
                     // into the cell.
-                    num9 = ((num2 - 10f) / 2f) / (num7 - num6);
-                    x = (int) (channel.channelSpecs.tOnDelay * num9);
+                    pixelsPerUnit = ((plotWidth - 10f) / 2f) / (axisMax - axisMin);
+                    x = (int) (channel.channelSpecs.tOnDelay * pixelsPerUnit);
                     x = (int) (x + left);
-                    pixelPointX_tOnMax = (int) (channel.tOnMax_Actual * num9);
+                    pixelPointX_tOnMax = (int) (channel.tOnMax_Actual * pixelsPerUnit);
                     pixelPointX_tOnMax = ((int) (pixelPointX_tOnMax + left)) + this.ELBOW_PIXEL_WIDTH_X;
                     if (channel.channelSpecs.channelNumber == 0)
                     {
                         Console.WriteLine("timeSlot channel.tOnMax_Actual = " + channel.tOnMax_Actual.ToString() + "   pixelPointX_tOnMax = " + pixelPointX_tOnMax.ToString());
                     }
-                    _CCGraphHelper.DrawVLine(graphics, x, (int) (num5 + 10f), ((int) ((unitLength + num5) - 3f)) - ((int) (num5 + 10f)), 3, green);
-                    channel.mouseGrabPoint.rects[0] = new Rectangle(x - 3, (int) (num5 + 6f), 6, ((int) ((unitLength + num5) - 3f)) - ((int) (num5 + 6f)));
-                    _CCGraphHelper.DrawVLine(graphics, pixelPointX_tOnMax, (int) (num5 + 6f), ((int) ((unitLength + num5) - 3f)) - ((int) (num5 + 10f)), 3, red);
-                    channel.mouseGrabPoint.rects[1] = new Rectangle(pixelPointX_tOnMax - 3, (int) (num5 + 6f), 6, ((int) ((unitLength + num5) - 3f)) - ((int) (num5 + 6f)));
+                    _CCGraphHelper.DrawVLine(graphics, x, (int) (top + 10f), ((int) ((unitLength + top) - 3f)) - ((int) (top + 10f)), 3, green);
+                    channel.mouseGrabPoint.rects[0] = new Rectangle(x - 3, (int) (top + 6f), 6, ((int) ((unitLength + top) - 3f)) - ((int) (top + 6f)));
+                    _CCGraphHelper.DrawVLine(graphics, pixelPointX_tOnMax, (int) (top + 6f), ((int) ((unitLength + top) - 3f)) - ((int) (top + 10f)), 3, red);
+                    channel.mouseGrabPoint.rects[1] = new Rectangle(pixelPointX_tOnMax - 3, (int) (top + 6f), 6, ((int) ((unitLength + top) - 3f)) - ((int) (top + 6f)));
                     using (Pen pen2 = new Pen(black, channel.lineWidth))
                     {
-                        graphics.DrawLine(pen2, new Point((int) left, (int) ((unitLength + num5) - 3f)), new Point(x, (int) ((unitLength + num5) - 3f)));
-                        graphics.DrawLine(pen2, new Point(x, (int) ((unitLength + num5) - 3f)), new Point(x + this.ELBOW_PIXEL_WIDTH_X, (int) (num5 + 6f)));
-                        channel.mouseGrabPoint.rects[3] = new Rectangle(x, (int) num5, this.ELBOW_PIXEL_WIDTH_X, (int) unitLength);
-                        graphics.DrawLine(pen2, new Point(x + this.ELBOW_PIXEL_WIDTH_X, (int) (num5 + 6f)), new Point((int) (left + num2), (int) (num5 + 6f)));
+                        graphics.DrawLine(pen2, new Point((int) left, (int) ((unitLength + top) - 3f)), new Point(x, (int) ((unitLength + top) - 3f)));
+                        graphics.DrawLine(pen2, new Point(x, (int) ((unitLength + top) - 3f)), new Point(x + this.ELBOW_PIXEL_WIDTH_X, (int) (top + 6f)));
+                        channel.mouseGrabPoint.rects[3] = new Rectangle(x, (int) top, this.ELBOW_PIXEL_WIDTH_X, (int) unitLength);
+                        graphics.DrawLine(pen2, new Point(x + this.ELBOW_PIXEL_WIDTH_X, (int) (top + 6f)), new Point((int) (left + plotWidth), (int) (top + 6f)));
                     }
                 }
                 else
                 {
                     // Power-down trace: high until tOffDelay, then a ramp down, then low.
-                    x = (int) ((channel.channelSpecs.tOffDelay - num6) * num9);
+                    x = (int) ((channel.channelSpecs.tOffDelay - axisMin) * pixelsPerUnit);
                     x = (int) (x + left);
-                    _CCGraphHelper.DrawVLine(graphics, x, (int) (num5 + 6f), ((int) ((unitLength + num5) - 3f)) - ((int) (num5 + 10f)), 3, green);
-                    channel.mouseGrabPoint.rects[2] = new Rectangle(x - 3, (int) (num5 + 6f), 6, ((int) ((unitLength + num5) - 3f)) - ((int) (num5 + 6f)));
+                    _CCGraphHelper.DrawVLine(graphics, x, (int) (top + 6f), ((int) ((unitLength + top) - 3f)) - ((int) (top + 10f)), 3, green);
+                    channel.mouseGrabPoint.rects[2] = new Rectangle(x - 3, (int) (top + 6f), 6, ((int) ((unitLength + top) - 3f)) - ((int) (top + 6f)));
                     using (Pen pen3 = new Pen(black, channel.lineWidth))
                     {
-                        graphics.DrawLine(pen3, new Point((int) left, (int) (num5 + 6f)), new Point(x, (int) (num5 + 6f)));
-                        graphics.DrawLine(pen3, new Point(x, (int) (num5 + 6f)), new Point(x + this.ELBOW_PIXEL_WIDTH_X, (int) ((unitLength + num5) - 3f)));
-                        channel.mouseGrabPoint.rects[3] = new Rectangle(x, (int) num5, this.ELBOW_PIXEL_WIDTH_X, (int) unitLength);
-                        graphics.DrawLine(pen3, new Point(x + this.ELBOW_PIXEL_WIDTH_X, (int) ((unitLength + num5) - 3f)), new Point((int) ((left + num2) + width), (int) ((unitLength + num5) - 3f)));
+                        graphics.DrawLine(pen3, new Point((int) left, (int) (top + 6f)), new Point(x, (int) (top + 6f)));
+                        graphics.DrawLine(pen3, new Point(x, (int) (top + 6f)), new Point(x + this.ELBOW_PIXEL_WIDTH_X, (int) ((unitLength + top) - 3f)));
+                        channel.mouseGrabPoint.rects[3] = new Rectangle(x, (int) top, this.ELBOW_PIXEL_WIDTH_X, (int) unitLength);
+                        graphics.DrawLine(pen3, new Point(x + this.ELBOW_PIXEL_WIDTH_X, (int) ((unitLength + top) - 3f)), new Point((int) ((left + plotWidth) + width), (int) ((unitLength + top) - 3f)));
                     }
                 }
             }
@@ -1184,11 +1182,11 @@ namespace CustomClasses.CCGraph
                 {
                     if (emptyLowLine)
                     {
-                        graphics.DrawLine(pen4, new Point((int) left, (int) ((unitLength + num5) - 3f)), new Point((int) (left + num2), (int) ((unitLength + num5) - 3f)));
+                        graphics.DrawLine(pen4, new Point((int) left, (int) ((unitLength + top) - 3f)), new Point((int) (left + plotWidth), (int) ((unitLength + top) - 3f)));
                     }
                     else
                     {
-                        graphics.DrawLine(pen4, new Point((int) left, (int) (num5 + 6f)), new Point((int) (left + num2), (int) (num5 + 6f)));
+                        graphics.DrawLine(pen4, new Point((int) left, (int) (top + 6f)), new Point((int) (left + plotWidth), (int) (top + 6f)));
                     }
                 }
             }
@@ -1307,9 +1305,9 @@ namespace CustomClasses.CCGraph
                     {
                         adjustValue = 0;
                     }
-                    if (adjustValue > 0x7fff)
+                    if (adjustValue > CHANNEL_T_MAX)
                     {
-                        adjustValue = 0x7fff;
+                        adjustValue = CHANNEL_T_MAX;
                     }
                 }
                 else
@@ -1321,9 +1319,9 @@ namespace CustomClasses.CCGraph
                     {
                         adjustValue = this.channelSpecs.tOnDelay;
                     }
-                    if ((adjustValue - this.channelSpecs.tOnDelay) > 0x7fff)
+                    if ((adjustValue - this.channelSpecs.tOnDelay) > CHANNEL_T_MAX)
                     {
-                        adjustValue = 0x7fff + this.channelSpecs.tOnDelay;
+                        adjustValue = CHANNEL_T_MAX + this.channelSpecs.tOnDelay;
                     }
                 }
                 switch (pointIndex)
@@ -1352,10 +1350,10 @@ namespace CustomClasses.CCGraph
                 {
                     case 0:
                     {
-                        int num = this.channelSpecs.tOnDelay + adjustValue;
+                        int newValue = this.channelSpecs.tOnDelay + adjustValue;
                         // An out-of-range result is rejected, not clamped, so the whole step is
                         // dropped. Index 1 moves the duration here, not the absolute end point.
-                        if ((num >= 0) && (num <= 0x7fff))
+                        if ((newValue >= 0) && (newValue <= CHANNEL_T_MAX))
                         {
                             this.channelSpecs.tOnDelay += adjustValue;
                             this.parentControl.OnChannelChanged(this.channelSpecs, _CCGraphSequenceTimeBased.eChannelSpecChange.eChange_tOnDelay);
@@ -1364,8 +1362,8 @@ namespace CustomClasses.CCGraph
                     }
                     case 1:
                     {
-                        int num2 = this.channelSpecs.tOnMax + adjustValue;
-                        if ((num2 >= 0) && (num2 <= 0x7fff))
+                        int newValue = this.channelSpecs.tOnMax + adjustValue;
+                        if ((newValue >= 0) && (newValue <= CHANNEL_T_MAX))
                         {
                             this.channelSpecs.tOnMax += adjustValue;
                             this.parentControl.OnChannelChanged(this.channelSpecs, _CCGraphSequenceTimeBased.eChannelSpecChange.eChange_tOnMax);
@@ -1374,8 +1372,8 @@ namespace CustomClasses.CCGraph
                     }
                     case 2:
                     {
-                        int num3 = this.channelSpecs.tOffDelay + adjustValue;
-                        if ((num3 >= 0) && (num3 <= 0x7fff))
+                        int newValue = this.channelSpecs.tOffDelay + adjustValue;
+                        if ((newValue >= 0) && (newValue <= CHANNEL_T_MAX))
                         {
                             this.channelSpecs.tOffDelay += adjustValue;
                             this.parentControl.OnChannelChanged(this.channelSpecs, _CCGraphSequenceTimeBased.eChannelSpecChange.eChange_tOffDelay);
@@ -1513,7 +1511,7 @@ namespace CustomClasses.CCGraph
                     // Reads the fields cached by the AxisXMin and AxisXMax getters, not the
                     // current zoom parameters. Call those getters first when the mode or manual
                     // parameters have just changed, or the span is stale.
-                    return Math.Abs((int) (this._axisXMax - this._axisXMin));
+                    return Math.Abs(this._axisXMax - this._axisXMin);
                 }
             }
 
@@ -1555,11 +1553,11 @@ namespace CustomClasses.CCGraph
                     // Keeps the centre and shrinks the span to two thirds. Example: 0..65534 has
                     // centre 32767 and new half-span 21844.67, so it becomes 10922..54611. Spans
                     // below 3 are left as they are.
-                    double num = this.AxisXSpan * this.ZOOM_IN_FACTOR;
-                    double num2 = num / 2.0;
-                    double num3 = (this.AxisXSpan / 2.0) + this.AxisXMin;
-                    this.axisManualZoomMinX = (int) (num3 - num2);
-                    this.axisManualZoomMaxX = (int) (num3 + num2);
+                    double newSpan = this.AxisXSpan * this.ZOOM_IN_FACTOR;
+                    double halfSpan = newSpan / 2.0;
+                    double centre = (this.AxisXSpan / 2.0) + this.AxisXMin;
+                    this.axisManualZoomMinX = (int) (centre - halfSpan);
+                    this.axisManualZoomMaxX = (int) (centre + halfSpan);
                     if (this.axisManualZoomMinX < 0)
                     {
                         this.axisManualZoomMinX = 0;
@@ -1576,11 +1574,11 @@ namespace CustomClasses.CCGraph
                 // Keeps the centre and grows the span by a third, then clamps to 0..0xfffe. After
                 // clamping the range is no longer centred. Example: 0..65534 gives -10922..76456,
                 // which is clamped back to 0..65534. A zero span stays zero.
-                double num = this.AxisXSpan * this.ZOOM_OUT_FACTOR;
-                double num2 = num / 2.0;
-                double num3 = (this.AxisXSpan / 2.0) + this.AxisXMin;
-                this.axisManualZoomMinX = (int) (num3 - num2);
-                this.axisManualZoomMaxX = (int) (num3 + num2);
+                double newSpan = this.AxisXSpan * this.ZOOM_OUT_FACTOR;
+                double halfSpan = newSpan / 2.0;
+                double centre = (this.AxisXSpan / 2.0) + this.AxisXMin;
+                this.axisManualZoomMinX = (int) (centre - halfSpan);
+                this.axisManualZoomMaxX = (int) (centre + halfSpan);
                 if (this.axisManualZoomMinX < 0)
                 {
                     this.axisManualZoomMinX = 0;
@@ -1631,8 +1629,8 @@ namespace CustomClasses.CCGraph
             {
                 // With no channels, min stays int.MaxValue and max int.MinValue. Example: channels
                 // with (tOnDelay, tOnMax) of (100, 50) and (20, 10) give 20..150, span 130.
-                this.channelInfo.valueXMin = 0x7fffffff;
-                this.channelInfo.valueXMax = -2147483648;
+                this.channelInfo.valueXMin = int.MaxValue;
+                this.channelInfo.valueXMax = int.MinValue;
                 foreach (_CCGraphSequenceTimeBased.Channel channel in this.channelList)
                 {
                     int timeMax = channel.TimeMax;
@@ -1878,18 +1876,18 @@ namespace CustomClasses.CCGraph
 
             internal _CCGraphSequenceTimeBased.MouseGrabManager.MouseObject EndDragging()
             {
-                _CCGraphSequenceTimeBased.MouseGrabManager.MouseObject obj2 = null;
+                _CCGraphSequenceTimeBased.MouseGrabManager.MouseObject droppedObject = null;
                 if (this.mouseDraggingObjectTarget.objectType == _CCGraphSequenceTimeBased.eMouseIn_Area.eMouseIn_TimeSlot)
                 {
                     // Only the slot number is assigned. Nothing here stops two channels from
                     // holding the same slotNumber.
                     this.mouseDraggingObject.channel.channelSpecs.slotNumber = this.mouseDraggingObjectTarget.timeSlotNumber;
-                    obj2 = this.mouseDraggingObject;
+                    droppedObject = this.mouseDraggingObject;
                 }
                 // Resetting the type ends the drag. null is returned when the drop was not on a
                 // slot.
                 this.mouseDraggingObject.objectType = _CCGraphSequenceTimeBased.eMouseIn_Area.eMouseIn_Unknown;
-                return obj2;
+                return droppedObject;
             }
 
             public void DrawAllGrabRects(Graphics graphics, _CCGraphSequenceTimeBased.eChannelMode channelMode)
@@ -1961,7 +1959,7 @@ namespace CustomClasses.CCGraph
             public _CCGraphSequenceTimeBased.MouseArea MouseTrack(Point point, _CCGraphSequenceTimeBased.eChannelMode channelMode)
             {
                 _CCGraphSequenceTimeBased.MouseArea area = new _CCGraphSequenceTimeBased.MouseArea();
-                _CCGraphSequenceTimeBased.eMouseIn_Area unknown = _CCGraphSequenceTimeBased.eMouseIn_Area.eMouseIn_Unknown;
+                _CCGraphSequenceTimeBased.eMouseIn_Area areaType = _CCGraphSequenceTimeBased.eMouseIn_Area.eMouseIn_Unknown;
                 int num = -1;
                 foreach (_CCGraphSequenceTimeBased.MouseChannelRow row in this.mouseChannelRowList)
                 {
@@ -1975,7 +1973,7 @@ namespace CustomClasses.CCGraph
                     {
                         area.channel = row.channel;
                         area.rect = row.rects[num];
-                        unknown = _CCGraphSequenceTimeBased.eMouseIn_Area.eMouseIn_ChannelRow;
+                        areaType = _CCGraphSequenceTimeBased.eMouseIn_Area.eMouseIn_ChannelRow;
                         // As a side effect mouseInObject records the hovered row, and in timeslot
                         // mode the hovered slot. BeginDragging copies that state.
                         this.mouseInObject.channelRow = row.rowNumber;
@@ -1987,7 +1985,7 @@ namespace CustomClasses.CCGraph
                             if (num != -1)
                             {
                                 area.rect = row.rects[0];
-                                unknown = _CCGraphSequenceTimeBased.eMouseIn_Area.eMouseIn_TimeSlot;
+                                areaType = _CCGraphSequenceTimeBased.eMouseIn_Area.eMouseIn_TimeSlot;
                                 this.mouseInObject.timeSlotNumber = num;
                                 this.mouseInObject.rect = row.timeslotRect;
                             }
@@ -2006,28 +2004,28 @@ namespace CustomClasses.CCGraph
                                     case 0:
                                         if ((channelMode == _CCGraphSequenceTimeBased.eChannelMode.eTimeBased_PowerUp) || (channelMode == _CCGraphSequenceTimeBased.eChannelMode.eTimeSlot))
                                         {
-                                            unknown = _CCGraphSequenceTimeBased.eMouseIn_Area.eMouseIn_tOnDelay;
+                                            areaType = _CCGraphSequenceTimeBased.eMouseIn_Area.eMouseIn_tOnDelay;
                                         }
                                         break;
 
                                     case 1:
                                         if ((channelMode == _CCGraphSequenceTimeBased.eChannelMode.eTimeBased_PowerUp) || (channelMode == _CCGraphSequenceTimeBased.eChannelMode.eTimeSlot))
                                         {
-                                            unknown = _CCGraphSequenceTimeBased.eMouseIn_Area.eMouseIn_tOnMax;
+                                            areaType = _CCGraphSequenceTimeBased.eMouseIn_Area.eMouseIn_tOnMax;
                                         }
                                         break;
 
                                     case 2:
                                         if (channelMode == _CCGraphSequenceTimeBased.eChannelMode.eTimeBased_PowerDown)
                                         {
-                                            unknown = _CCGraphSequenceTimeBased.eMouseIn_Area.eMouseIn_tOffDelay;
+                                            areaType = _CCGraphSequenceTimeBased.eMouseIn_Area.eMouseIn_tOffDelay;
                                         }
                                         break;
 
                                     case 3:
                                         if (channelMode == _CCGraphSequenceTimeBased.eChannelMode.eTimeSlot)
                                         {
-                                            unknown = _CCGraphSequenceTimeBased.eMouseIn_Area.eMouseIn_Elbow;
+                                            areaType = _CCGraphSequenceTimeBased.eMouseIn_Area.eMouseIn_Elbow;
                                         }
                                         break;
                                 }
@@ -2035,8 +2033,8 @@ namespace CustomClasses.CCGraph
                         }
                     }
                 }
-                this.mouseInObject.objectType = unknown;
-                area.eMouseArea = unknown;
+                this.mouseInObject.objectType = areaType;
+                area.eMouseArea = areaType;
                 return area;
             }
 
@@ -2137,7 +2135,7 @@ namespace CustomClasses.CCGraph
                 float num7 = num6 - num5;
                 float num8 = (this.mouseCurrentX < this.mouseDownXStart) ? this.mouseCurrentX : this.mouseDownXStart;
                 float num9 = (this.mouseCurrentX > this.mouseDownXStart) ? this.mouseCurrentX : this.mouseDownXStart;
-                float num10 = Math.Abs((int) (this.mouseCurrentX - this.mouseDownXStart));
+                float num10 = Math.Abs(this.mouseCurrentX - this.mouseDownXStart);
                 Rectangle rect = new Rectangle((int) num8, (int) top, (int) num10, (int) height);
                 float num11 = num8 - left;
                 float num12 = num9 - left;
