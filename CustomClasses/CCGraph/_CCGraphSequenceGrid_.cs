@@ -113,10 +113,9 @@ namespace CustomClasses.CCGraph
         /// </summary>
         private string TranslateValueIntoTimeMsString(int value)
         {
-            float ms = (float) value;
-            float multiplier = (float)value * (float)0.2;
+            float ms = value * 0.2f;
 
-            return string.Format("{0:0.#}mS", multiplier);
+            return string.Format("{0:0.#}mS", ms);
         }
 
         private void AfterChannelModeChangeEventHandler(object sender, _CCGraphSequenceTimeBased.ChannelModeArgs e)
@@ -148,11 +147,11 @@ namespace CustomClasses.CCGraph
 
 
             // These two styles are shared by every cell. Disabled channels are drawn light gray.
-            DataGridViewCellStyle enableChannelStyle = new DataGridViewCellStyle();
-            enableChannelStyle.ForeColor = Color.Black;
+            DataGridViewCellStyle enabledStyle = new DataGridViewCellStyle();
+            enabledStyle.ForeColor = Color.Black;
 
-            DataGridViewCellStyle enableCellStyle = new DataGridViewCellStyle();
-            enableCellStyle.ForeColor = Color.LightGray;
+            DataGridViewCellStyle disabledStyle = new DataGridViewCellStyle();
+            disabledStyle.ForeColor = Color.LightGray;
 
             foreach (_CCGraphSequenceTimeBased.ChannelSpecs channel in e.channelSpecsList)
             {
@@ -174,25 +173,24 @@ namespace CustomClasses.CCGraph
                 dataGridViewPowerUp.Rows[channel.channelNumber].Cells[cellIndex_TOnMax].Value = TranslateValueIntoTimeMsString(channel.tOnMax);
 
 
-                dataGridViewPowerUp.Rows[channel.channelNumber].Cells[cellIndex_Channel].Style = channel.enable ? enableChannelStyle : enableCellStyle;
-                DataGridViewCheckBoxCell ncboCell = dataGridViewPowerUp.Rows[channel.channelNumber].Cells[cellIndex_Global] as DataGridViewCheckBoxCell;
-                dataGridViewPowerUp.Rows[channel.channelNumber].Cells[cellIndex_Global].Style = channel.enable ? enableChannelStyle : enableCellStyle;
+                dataGridViewPowerUp.Rows[channel.channelNumber].Cells[cellIndex_Channel].Style = channel.enable ? enabledStyle : disabledStyle;
+                dataGridViewPowerUp.Rows[channel.channelNumber].Cells[cellIndex_Global].Style = channel.enable ? enabledStyle : disabledStyle;
                 if (hasGroupColumn)
                 {
-                    dataGridViewPowerUp.Rows[channel.channelNumber].Cells[cellIndex_Group].Style = channel.enable ? enableChannelStyle : enableCellStyle;
+                    dataGridViewPowerUp.Rows[channel.channelNumber].Cells[cellIndex_Group].Style = channel.enable ? enabledStyle : disabledStyle;
                 }
-                    dataGridViewPowerUp.Rows[channel.channelNumber].Cells[cellIndex_TOnDelay].Style = channel.enable ? enableChannelStyle : enableCellStyle;
-                    dataGridViewPowerUp.Rows[channel.channelNumber].Cells[cellIndex_TOnMax].Style = channel.enable ? enableChannelStyle : enableCellStyle;
+                    dataGridViewPowerUp.Rows[channel.channelNumber].Cells[cellIndex_TOnDelay].Style = channel.enable ? enabledStyle : disabledStyle;
+                    dataGridViewPowerUp.Rows[channel.channelNumber].Cells[cellIndex_TOnMax].Style = channel.enable ? enabledStyle : disabledStyle;
 
 
-                    dataGridViewPowerDown.Rows[channel.channelNumber].Cells[cellIndex_Channel].Style = channel.enable ? enableChannelStyle : enableCellStyle;
-                    dataGridViewPowerDown.Rows[channel.channelNumber].Cells[cellIndex_Global].Style = channel.enable ? enableChannelStyle : enableCellStyle;
+                    dataGridViewPowerDown.Rows[channel.channelNumber].Cells[cellIndex_Channel].Style = channel.enable ? enabledStyle : disabledStyle;
+                    dataGridViewPowerDown.Rows[channel.channelNumber].Cells[cellIndex_Global].Style = channel.enable ? enabledStyle : disabledStyle;
 
                     if (hasGroupColumn)
                     {
-                        dataGridViewPowerDown.Rows[channel.channelNumber].Cells[cellIndex_Group].Style = channel.enable ? enableChannelStyle : enableCellStyle;
+                        dataGridViewPowerDown.Rows[channel.channelNumber].Cells[cellIndex_Group].Style = channel.enable ? enabledStyle : disabledStyle;
                     }
-                    dataGridViewPowerDown.Rows[channel.channelNumber].Cells[cellIndex_TOnDelay].Style = channel.enable ? enableChannelStyle : enableCellStyle;
+                    dataGridViewPowerDown.Rows[channel.channelNumber].Cells[cellIndex_TOnDelay].Style = channel.enable ? enabledStyle : disabledStyle;
 
             }
 
@@ -624,12 +622,12 @@ namespace CustomClasses.CCGraph
 
 
 
-            SolidBrush cyanBrush = new SolidBrush(Color.Green);
+            SolidBrush greenBrush = new SolidBrush(Color.Green);
             SolidBrush blackBrush = new SolidBrush(Color.Black);
             SolidBrush redBrush = new SolidBrush(Color.Red);
 
 
-            using (Pen blackPen = new Pen(Color.DarkGray))
+            using (Pen darkGrayPen = new Pen(Color.DarkGray))
             {
 
                 // Cells start at fractional offsets (80.6, 161.2 for 403 px / 5) that are
@@ -664,7 +662,7 @@ namespace CustomClasses.CCGraph
                     {
                         if (i == cellIndex_TOnDelay)
                         {
-                            drawBrush = cyanBrush;
+                            drawBrush = greenBrush;
                         }
 
                         if (i == cellIndex_TOnMax)
@@ -682,7 +680,7 @@ namespace CustomClasses.CCGraph
 
                         if (i == cellIndex_TOffDelay)
                         {
-                            drawBrush = cyanBrush;
+                            drawBrush = greenBrush;
                         }
 
                         graphics.DrawString(powerDownHeaderLabels[i], headerFont, drawBrush, cellRect, stringFormat);
@@ -694,7 +692,7 @@ namespace CustomClasses.CCGraph
 
             }
             backBrush.Dispose();
-            cyanBrush.Dispose();
+            greenBrush.Dispose();
             blackBrush.Dispose();
             redBrush.Dispose();
         }
