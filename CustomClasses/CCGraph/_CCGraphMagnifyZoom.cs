@@ -298,7 +298,7 @@ namespace CustomClasses.CCGraph
 
             // A step that would go below 0 is dropped whole, so the cursor stays put rather than
             // landing on 0.
-            if (!(cursor - inc < 0)) // Boundary Condition.
+            if (!(cursor - inc < MIN_X)) // Boundary Condition.
             {
                 cursor -= inc;
             }
@@ -436,8 +436,8 @@ namespace CustomClasses.CCGraph
 
             List<float> axisLines = new List<float>();
 
-            float mS_start = (float)axisInfo.axisXMin;
-            float mS_incr = 1f;
+            float mS_start = axisInfo.axisXMin;
+            float mS_incr = AXIS_STEP;
 
             for (int j = 0; j <= axisInfo.axisXSpan; j++)
             {
@@ -448,12 +448,12 @@ namespace CustomClasses.CCGraph
 
             // Pixels per axis unit. At the designer size of 302 px, graphRect is 242 wide, so a
             // span of 20 gives 12.1 px per unit.
-            float mS2pix = (float)graphRect_Width / (float)axisInfo.axisXSpan;
+            float mS2pix = graphRect_Width / axisInfo.axisXSpan;
 
             
 
             // Loop through and draw one column per line.
-            mS_start = (float)axisInfo.axisXMin;
+            mS_start = axisInfo.axisXMin;
 
             for (int i = 0; i < axisLines.Count; i++)
             {
@@ -480,13 +480,13 @@ namespace CustomClasses.CCGraph
                 }
                 else
                 {
-                    int temp = (int)((axisLines[i + 1] - axisInfo.axisXMin) * mS2pix);
-                    draw_tab_point = (int)(temp - (cx - graphRect_X));
+                    int nextCx = (int)((axisLines[i + 1] - axisInfo.axisXMin) * mS2pix);
+                    draw_tab_point = (int)(nextCx - (cx - graphRect_X));
                 }
 
 
                 Rectangle bandBounds = new Rectangle(
-                (int)cx,
+                cx,
                 (int)graphRect_Y,
                 (int)draw_tab_point,
                 (int)graphRect_Height);
@@ -500,12 +500,12 @@ namespace CustomClasses.CCGraph
 
 
                 // Before we draw make a visible grid for easy reading or seeing.
-                using (Pen magentaPen = new Pen(axisGridColor))
+                using (Pen gridPen = new Pen(axisGridColor))
                 {
-                    g.DrawLine(magentaPen,
-                    new Point((int)cx,
+                    g.DrawLine(gridPen,
+                    new Point(cx,
                               (int)graphRect_Y), // Get from the client location.
-                    new Point((int)cx,
+                    new Point(cx,
                               (int)(graphRect_Height + graphRect_Y))); // Get from the client location.
                 }
 
@@ -528,22 +528,22 @@ namespace CustomClasses.CCGraph
                 if ((int)mS_start % 10 == 0)
                 {
                     made10S = true;
-                    _CCGraphHelper.DrawVLine(g, (int)cx, (int)cy, 15, 4, Color.Black);
+                    _CCGraphHelper.DrawVLine(g, cx, cy, 15, 4, Color.Black);
                 }
                 else
                 {
-                    _CCGraphHelper.DrawVLine(g, (int)cx, (int)cy, 5, 2, Color.Black);
+                    _CCGraphHelper.DrawVLine(g, cx, cy, 5, 2, Color.Black);
                 }
 
 
 
                 // Bang. We're in the tab area. Need to adjust according to row/col position so label printing is relative to the tab.
-                Rectangle region = new Rectangle((int)cx - 20, (int)(cy + (made10S ? 15 : 5)), 50, 70);
+                Rectangle region = new Rectangle(cx - 20, cy + (made10S ? 15 : 5), 50, 70);
                 // Each label is drawn rotated into its own 50x70 bitmap and then copied in; the
                 // region starts 20 px left of the tick.
                 Bitmap rImage = RenderLabel((int)mS_start, region);
 
-                g.DrawImage(rImage, (int)region.X, (int)region.Y, region.Width, region.Height);
+                g.DrawImage(rImage, region.X, region.Y, region.Width, region.Height);
                 rImage.Dispose();
 
 
@@ -646,8 +646,7 @@ namespace CustomClasses.CCGraph
 
 
 
-                float temp = (float)value;
-                string s = string.Format("{0:0.0}mS", (float)(temp * 0.2));
+                string s = string.Format("{0:0.0}mS", (float)(value * 0.2));
 
                 // Rotating by -90 about the bitmap centre makes the text read bottom to top. The
                 // half-size offsets from MeasureString then centre it on that point.
@@ -737,11 +736,11 @@ namespace CustomClasses.CCGraph
                         {
                             if (diff > 0)
                             {
-                                NudgeRight(1);
+                                NudgeRight(AXIS_STEP);
                             }
                             else
                             {
-                                NudgeLeft(1);
+                                NudgeLeft(AXIS_STEP);
                             }
 
                             mouseLastLocation = clientLocation;
