@@ -33,7 +33,7 @@ namespace CustomClasses.CCGraph
 
         //constants
         private const int
-            ZOOM_MAGNIFY_MODE_MS = 1000; //1s wait until icon and zoom appear - reduced to 1s from 2s
+            ZOOM_MAGNIFY_MODE_MS = 1000; //1s wait until icon and zoom appear
 
         /// <summary>
         /// Each tick moves the cursor by 0.2 × accelerator, so with accelerator 1 that is 0.2 per
@@ -285,7 +285,7 @@ namespace CustomClasses.CCGraph
         private void __CCGraphAxisZoom_Load(object sender, EventArgs e) { }
 
         /**
-         * Increases the accelerator of the cursor when near edge of scroller, alas, may never be used ADDED THRESHOLD TO MAKE SURE WE GET ALL THE WAY TO THAT NEAR EDGE CURSOR
+         * Increases the accelerator of the cursor when near edge of scroller
          * */
 
         private void acceleratorTimer_Tick(object sender, EventArgs e) {
@@ -302,10 +302,10 @@ namespace CustomClasses.CCGraph
             //cursor values nudging works left and right OR acceleratin left and right
             if (cursorPosition == eCursorApproximateLocation.eFarLeft) {
                 // With accelerator 4 each tick moves 0.8, which is 80 units per second.
-                NudgeLeft(0.2M * accelerator);
+                NudgeLeft(AXIS_STEP * accelerator);
             }
             else if (cursorPosition == eCursorApproximateLocation.eFarRight) {
-                NudgeRight(0.2M * accelerator);
+                NudgeRight(AXIS_STEP * accelerator);
             }
             else //both off
             {
@@ -384,7 +384,7 @@ namespace CustomClasses.CCGraph
             cursorPosition = eCursorApproximateLocation.eCenter;
 
             //move cursor left as long as we don't reach left edge
-            if (cursor - inc >= 0) {
+            if (cursor - inc >= MIN_X) {
                 // If the step would go below 0 the cursor stays put, e.g. a 1.6 step from 1.0 is
                 // skipped.
                 cursor -= inc;
@@ -394,7 +394,7 @@ namespace CustomClasses.CCGraph
             if (cursor < (axisInfo.axisXMin + 0.2M)) //if smaller than 0.2 from left edge
             {
                 //move the cursor from beginning of axis, unless no movement possible because there's no space to the left, that is 0
-                if (axisInfo.axisXMin != 0) //if there's room to move the view to the left
+                if (axisInfo.axisXMin != MIN_X) //if there's room to move the view to the left
                 {
                     // Shifts the view by the same step, but not past 0, so the cursor stays inside
                     // the edge zone and the timers keep nudging until the view reaches 0.
@@ -506,7 +506,7 @@ namespace CustomClasses.CCGraph
             //determine lines to put down
             List<decimal> lines = new List<decimal>();
             decimal startAxis = axisInfo.axisXMin;
-            decimal incAmount = 0.2M;
+            decimal incAmount = AXIS_STEP;
             for (int i = 0; i <= axisInfo.axisXSpan / incAmount; i++) {
                 lines.Add(startAxis);
                 startAxis += incAmount;
@@ -516,17 +516,17 @@ namespace CustomClasses.CCGraph
             // 60.5 px per unit, so each 0.2 column is about 12 px.
             decimal ratio = gwidth / axisInfo.axisXSpan;
             startAxis = axisInfo.axisXMin;
-            int lastAPointer,
-                currPointer; //pointers other than currPointer have POINTER to end of gray square for drawing index
+            int tickY,
+                currPointer; //currPointer is the column's x, tickY the y the ticks hang from
 
             for (int j = 0; j < lines.Count; j++) {
                 // Column x relative to the window start, truncated to whole pixels.
                 currPointer = (int) ((lines[j] - axisInfo.axisXMin) * ratio);
                 // Ticks and labels hang from the vertical middle of the axis area.
-                lastAPointer = (int) ((gheight / (decimal) 2.0));
+                tickY = (int) ((gheight / (decimal) 2.0));
 
-                currPointer = (int) ((decimal) currPointer + originX);
-                lastAPointer = (int) ((decimal) lastAPointer + originY);
+                currPointer = (int) (currPointer + originX);
+                tickY = (int) (tickY + originY);
                 //get end of gray area
                 int width = 0;
                 // Columns alternate shades by index parity.
@@ -534,22 +534,22 @@ namespace CustomClasses.CCGraph
                 if ((j + 1) > (lines.Count - 1)) //for last index size
                 {
                     // The last column stretches to the right edge of the axis area.
-                    width = (int) (gwidth - ((decimal) currPointer - originX));
+                    width = (int) (gwidth - (currPointer - originX));
                 }
                 else {
                     int nextPointer = (int) ((lines[j + 1] - axisInfo.axisXMin) * ratio);
                     // nextPointer is relative to the axis but currPointer is absolute, so originX
                     // is taken off currPointer before subtracting.
-                    width = (int) ((decimal) nextPointer - ((decimal) currPointer - originX));
+                    width = (int) (nextPointer - (currPointer - originX));
                 }
 
                 var fillRect = new Rectangle(currPointer, (int) originY, width, (int) gheight);
                 using (var brush = new SolidBrush(gray)) {
                     g.FillRectangle(brush, fillRect);
                 }
-                using (var sp = new Pen(axisGridColor)) //grid color
+                using (var gridPen = new Pen(axisGridColor)) //grid color
                 {
-                    g.DrawLine(sp, new Point(currPointer, (int) originY),
+                    g.DrawLine(gridPen, new Point(currPointer, (int) originY),
                                new Point(currPointer, (int) (gheight + originY)));
                 }
 
@@ -558,14 +558,14 @@ namespace CustomClasses.CCGraph
                 // multiple, values such as 50.0 hit 10 exactly and get a tall tick.
                 if (startAxis % 10M == 0) {
                     large = true;
-                    _CCGraphHelper.DrawVLine(g, currPointer, lastAPointer, 15, 4, Color.Black);
+                    _CCGraphHelper.DrawVLine(g, currPointer, tickY, 15, 4, Color.Black);
                 }
                 else {
-                    _CCGraphHelper.DrawVLine(g, currPointer, lastAPointer, 5, 2, Color.Black);
+                    _CCGraphHelper.DrawVLine(g, currPointer, tickY, 5, 2, Color.Black);
                 }
 
                 // The label starts below the tick, offset by the matching tick length of 15 or 5.
-                var labRect = new Rectangle(currPointer - 20, lastAPointer + (large ? 15 : 5), 50, 70);
+                var labRect = new Rectangle(currPointer - 20, tickY + (large ? 15 : 5), 50, 70);
                 Bitmap b = RenderLabel(startAxis, labRect);
                 g.DrawImage(b, labRect.X, labRect.Y, labRect.Width, labRect.Height);
                 b.Dispose();
@@ -581,10 +581,10 @@ namespace CustomClasses.CCGraph
             // Uses the same value-to-pixel mapping as the columns, so the cursor lines up with the
             // grid.
             int cursorXpos = (int) ((cursor - axisInfo.axisXMin) * ratio);
-            cursorXpos = (int) ((decimal) cursorXpos + originX);
+            cursorXpos = (int) (cursorXpos + originX);
 
             //fill from top of grey area to middle with brown cross
-            _CCGraphHelper.DrawVLine(g, cursorXpos, (int) ((decimal) originY + 10M), (float) (gheight / (decimal) 2.0 - 10M),
+            _CCGraphHelper.DrawVLine(g, cursorXpos, (int) (originY + 10M), (float) (gheight / (decimal) 2.0 - 10M),
                                        3, Color.Brown);
             int ly = (int) (originY + (gheight / (decimal) 2.0));
             _CCGraphHelper.DrawLine(g, cursorXpos, ly, cursorXpos - 10, ly - 20, 2, Color.Brown,
@@ -699,10 +699,10 @@ namespace CustomClasses.CCGraph
                         if (Math.Abs(xdiff) >= MOUSE_X_MOVE_THRESHOLD) {
                             //mouse moved in direction
                             if (xdiff > 0) {
-                                NudgeRight(0.2M);
+                                NudgeRight(AXIS_STEP);
                             }
                             else {
-                                NudgeLeft(0.2M);
+                                NudgeLeft(AXIS_STEP);
                             }
 
                             //only update mouse if value was changed
@@ -741,10 +741,6 @@ namespace CustomClasses.CCGraph
         /// </summary>
         public bool hasValueChanged = false;
 
-        //Moved functionality to _click from zoom, and added timer to detect if mouse buttondown for
-        //certain seconds, to pop up the Magnify Glass Icon
-        //and let the mouse drag the cursor to the right position - more natural,
-        //and you could previous just hold mouse down with no indication on screen
         public void _MouseButtonDown(object sender, MouseEventArgs e) {
             // Only records the anchors. The countdown is started by StartTimer.
             mouseLastLocation = e.Location;
