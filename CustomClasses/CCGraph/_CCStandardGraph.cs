@@ -281,10 +281,8 @@ namespace CustomClasses.CCGraph
                 seriesInfo.valueXMax = float.MinValue;
 
                 float value;
-                Series series;
-                foreach(Series s in seriesList)
+                foreach(Series series in seriesList)
                 {
-                    series = s;
                     value = series.MaxX();
                     if( value > seriesInfo.valueXMax)
                         seriesInfo.valueXMax = value;
@@ -298,9 +296,8 @@ namespace CustomClasses.CCGraph
 
                 seriesInfo.valueYMin = float.MaxValue;
                 seriesInfo.valueYMax = float.MinValue;
-                foreach (Series s in seriesList)
+                foreach (Series series in seriesList)
                 {
-                    series = s;
                     value = series.MaxY();
                     if (value > seriesInfo.valueYMax)
                         seriesInfo.valueYMax = value;
@@ -504,11 +501,11 @@ namespace CustomClasses.CCGraph
                 }
                 else
                 {
-                    int tempx;
+                    int nextValxPixel;
                     // Each band's width is the difference of two truncated pixel positions, so
                     // neighbouring bands meet exactly with no gap or overlap.
-                    tempx = (int)((xList[i + 1] - xmin) * x_scale);
-                    width = (int)(tempx - (valxPixel - rect_left));
+                    nextValxPixel = (int)((xList[i + 1] - xmin) * x_scale);
+                    width = (int)(nextValxPixel - (valxPixel - rect_left));
                 }
 
                 // ok, we have enough info for a rectangle
