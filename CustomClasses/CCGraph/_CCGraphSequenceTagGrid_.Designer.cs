@@ -312,7 +312,7 @@ namespace CustomClasses
 
                 dataGridViewPowerUp.Location = notes_container.Location;
                 dataGridViewPowerUp.Size = notes_container.Size;
-                float rowHeightFloat = (float)notes_container.Height / (float)numberOfChannels;
+                float rowHeightFloat = (float)notes_container.Height / numberOfChannels;
                 int rowHeightInt = (int)rowHeightFloat;
 
                 int columnWidth = notes_container.Width / numberOfPowerUpColumns;
@@ -331,12 +331,12 @@ namespace CustomClasses
                 {
                     dataGridViewPowerUp.Rows[i].Height = rowHeightInt + buffer_size;
                     totalToHeight += rowHeightInt + buffer_size;
-                    int tempTotal = totalToHeight + ((numberOfChannels - (i + 1)) * (rowHeightInt + buffer_size));
-                    if (tempTotal > notes_container.Height)
+                    int projectedHeight = totalToHeight + ((numberOfChannels - (i + 1)) * (rowHeightInt + buffer_size));
+                    if (projectedHeight > notes_container.Height)
                         buffer_size -=1;
-                    if (tempTotal < notes_container.Height)
+                    if (projectedHeight < notes_container.Height)
                         buffer_size +=1;
-                    if (tempTotal == notes_container.Height)
+                    if (projectedHeight == notes_container.Height)
                         buffer_size = 0;
                 }
 
@@ -349,10 +349,10 @@ namespace CustomClasses
 
                 dataGridViewPowerDown.Location = notes_container.Location;
                 dataGridViewPowerDown.Size = notes_container.Size;
-                float rowHeightFloat = (float)notes_container.Height / (float)numberOfChannels;
+                float rowHeightFloat = (float)notes_container.Height / numberOfChannels;
 
                 int columnWidth = notes_container.Width / numberOfPowerDownColumns;
-                int rowHeightInt = (int)System.Math.Round((double)rowHeightFloat);
+                int rowHeightInt = (int)System.Math.Round(rowHeightFloat);
                 int totalWidth = 0;
                 for (int i = 0; i < numberOfPowerDownColumns; i++)
                 {
@@ -368,12 +368,12 @@ namespace CustomClasses
                 {
                     dataGridViewPowerDown.Rows[i].Height = rowHeightInt + buffer_size;
                     totalToHeight += rowHeightInt + buffer_size;
-                    int tempTotal = totalToHeight + ((numberOfChannels - (i + 1)) * (rowHeightInt + buffer_size));
-                    if (tempTotal > notes_container.Height)
+                    int projectedHeight = totalToHeight + ((numberOfChannels - (i + 1)) * (rowHeightInt + buffer_size));
+                    if (projectedHeight > notes_container.Height)
                         buffer_size -= 1;
-                    if (tempTotal < notes_container.Height)
+                    if (projectedHeight < notes_container.Height)
                         buffer_size += 1;
-                    if (tempTotal == notes_container.Height)
+                    if (projectedHeight == notes_container.Height)
                         buffer_size = 0;
                 }
 
@@ -402,26 +402,26 @@ namespace CustomClasses
                 }
 
 
-                using (SolidBrush brush = new SolidBrush(Color.Green))
+                using (SolidBrush brushGreen = new SolidBrush(Color.Green))
                 using (SolidBrush brushBlack = new SolidBrush(Color.Black))
                 {
                     using (SolidBrush brushRed = new SolidBrush(Color.Red))
                     using (Pen pen = new Pen(Color.DarkGray))
                     {
-                        int labelWidth = (int)topRect.Width / numberOfColumns;
+                        int labelWidth = topRect.Width / numberOfColumns;
                         float currentX = topRect.X;
                         int currentWidth = 0;
                         for (int i = 0; i < numberOfColumns; i++)
                         {
-                            int wix = (int)labelWidth;
+                            int headerWidth = labelWidth;
                             if (i == numberOfColumns - 1)
                             {
-                                wix = (topRect.Width - (int)(labelWidth * (numberOfColumns - 1))) - 1;
+                                headerWidth = (topRect.Width - labelWidth * (numberOfColumns - 1)) - 1;
                             }
 
-                            headerRectTOn = new Rectangle((int)currentX, topRect.Y + 20, wix, topRect.Height - 1);
+                            headerRectTOn = new Rectangle((int)currentX, topRect.Y + 20, headerWidth, topRect.Height - 1);
 
-                            currentWidth += (int)labelWidth;
+                            currentWidth += labelWidth;
 
 
                             //================================================
@@ -437,7 +437,7 @@ namespace CustomClasses
                                 if (powerUp)
                                 {
                                     if (i == cellIndex_TOnDelay)
-                                        brushLabelColor = brush;
+                                        brushLabelColor = brushGreen;
                                     if (i == cellIndex_TOnMax)
                                         brushLabelColor = brushRed;
                                     graphics.DrawString(powerUpHeaderLabels[i], headerFont, brushLabelColor, headerRectTOn, sf);
@@ -445,7 +445,7 @@ namespace CustomClasses
                                 else
                                 {
                                     if (i == cellIndex_TOffDelay)
-                                        brushLabelColor = brush;
+                                        brushLabelColor = brushGreen;
 
                                     graphics.DrawString(powerDownHeaderLabels[i], headerFont, brushLabelColor, headerRectTOn, sf);
                                 }
