@@ -15,8 +15,8 @@ namespace CustomClasses.CCGraph
         private double axisMin;
         private double axisMax;
         private double axisStep;
-        private double temp;
-        private double normal;
+        private double quotient;
+        private double wholeQuotient;
         private double MS_MULTIPLIER = 1000;
         private NormalizedAxisValues normalizedAxisValues = new NormalizedAxisValues();
 
@@ -73,22 +73,22 @@ namespace CustomClasses.CCGraph
             {
                 // E.g. resolution 0.001, span 12.34567, 10 divisions: axisStep 1234.567, 1234.567/5
                 // truncates to 246, times 5 times 0.001 gives a step of 1.23.
-                temp = this.axisStep / RESOLUTION_Y_MULTIPLY_5;
-                normal = Math.Truncate(temp);
-                normalizedAxisValues.axisStepNormalized = normal * RESOLUTION_Y_MULTIPLY_5;
+                quotient = this.axisStep / RESOLUTION_Y_MULTIPLY_5;
+                wholeQuotient = Math.Truncate(quotient);
+                normalizedAxisValues.axisStepNormalized = wholeQuotient * RESOLUTION_Y_MULTIPLY_5;
                 normalizedAxisValues.axisStepNormalized = normalizedAxisValues.axisStepNormalized / MS_MULTIPLIER;
             }
 
             // The minimum is floored and the maximum truncated to whole steps, then two resolutions
             // of padding are added. E.g. min -0.3, max 10.3, step 1, resolution 0.001 gives -1.002
             // and 10.002.
-            temp = axisMin / normalizedAxisValues.axisStepNormalized;
-            normal = Math.Floor(temp);
-            normalizedAxisValues.axisMinNormalized = (normal * normalizedAxisValues.axisStepNormalized) - (2*trueResolution);
+            quotient = axisMin / normalizedAxisValues.axisStepNormalized;
+            wholeQuotient = Math.Floor(quotient);
+            normalizedAxisValues.axisMinNormalized = (wholeQuotient * normalizedAxisValues.axisStepNormalized) - (2*trueResolution);
 
-            temp = axisMax / normalizedAxisValues.axisStepNormalized;
-            normal = Math.Truncate(temp);
-            normalizedAxisValues.axisMaxNormalized = (normal * normalizedAxisValues.axisStepNormalized) + (2*trueResolution);
+            quotient = axisMax / normalizedAxisValues.axisStepNormalized;
+            wholeQuotient = Math.Truncate(quotient);
+            normalizedAxisValues.axisMaxNormalized = (wholeQuotient * normalizedAxisValues.axisStepNormalized) + (2*trueResolution);
 
             return normalizedAxisValues;
         }
