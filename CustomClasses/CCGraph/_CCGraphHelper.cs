@@ -108,8 +108,7 @@ namespace CustomClasses.CCGraph
         /// </summary>
         internal static List<PointDType> ClipLine(PointDType p0, PointDType p1, Rectangle rect)
         {
-            Rectangle normalRect = new Rectangle(rect.X, rect.Y, rect.Width, rect.Height);
-            return CohenSutherland.CohenSutherlandLineClip(normalRect, p0.InvertY(), p1.InvertY());  
+            return CohenSutherland.CohenSutherlandLineClip(rect, p0.InvertY(), p1.InvertY());  
         }
 
         /// <summary>
