@@ -49,10 +49,10 @@ namespace CustomClasses
             /// <returns>true if the text parses as a number, otherwise false</returns>
             public Boolean ConvertNumber(out decimal value)
             {
-                decimal p;
-                if (Decimal.TryParse(this.textBox1.Text, out p))
+                decimal parsedValue;
+                if (Decimal.TryParse(this.textBox1.Text, out parsedValue))
                 {
-                    value = p;
+                    value = parsedValue;
                     return true;
                 }
                 else
@@ -86,7 +86,7 @@ namespace CustomClasses
 
             private void textBox1_KeyUp(object sender, KeyEventArgs e)
             {
-                if (e.KeyValue == 13)
+                if (e.KeyCode == Keys.Enter)
                 {
                     okBtn_Click(null, null);
                 }
