@@ -35,12 +35,12 @@ namespace CustomClasses
 
             // DrawRectangle spans Width+1 pixels, so shifting by one puts the right and bottom
             // lines on the cell's last pixel.
-            Rectangle r2 = new Rectangle(cellBounds.X - 1, cellBounds.Y - 1,
+            Rectangle borderRect = new Rectangle(cellBounds.X - 1, cellBounds.Y - 1,
                                          cellBounds.Width, cellBounds.Height);
 
             using (Pen borderPen = new Pen(Color.DarkGray))
             {
-                graphics.DrawRectangle(borderPen, r2);
+                graphics.DrawRectangle(borderPen, borderRect);
             }
 
             // Bang Draw Strings in Center
