@@ -50,11 +50,11 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 if ((data[0] & 0x01) != 0)
                 {
-                    ((DataGridView)dgv_MonVolt)[1, i].Value = "OFF";
+                    dgv_MonVolt[1, i].Value = "OFF";
                 }
                 else
                 {
-                    ((DataGridView)dgv_MonVolt)[1, i].Value = "ON";
+                    dgv_MonVolt[1, i].Value = "ON";
                 }
                 if (online && this.DS3900H.DS3900HPresent())
                 {
@@ -68,14 +68,14 @@ namespace MAX34450_60_61_EV_Kit_Software
                 // 80h or above reads as negative. For example, 34h,12h gives 1234h, and FFh,FFh
                 // gives -1.
                 sData = (short)((data[1] << 8) + data[0]);
-                ((DataGridView)dgv_MonVolt)[3, i].ToolTipText = sData.ToString("X4") + "h";
-                ((DataGridView)dgv_MonVolt)[2, i].ToolTipText = sData.ToString("X4") + "h";
+                dgv_MonVolt[3, i].ToolTipText = sData.ToString("X4") + "h";
+                dgv_MonVolt[2, i].ToolTipText = sData.ToString("X4") + "h";
                 // This value is scaled differently from the other voltage fields. It is divided by
                 // 32767, so 7FFFh shows 1.000 and 4000h shows about 0.500. It only fills column 3,
                 // and nominalVoltage is overwritten on the next read before any percentage uses
                 // it.
                 nominalVoltage = sData / 32767M;
-                ((DataGridView)dgv_MonVolt)[3, i].Value = nominalVoltage.ToString("F3");
+                dgv_MonVolt[3, i].Value = nominalVoltage.ToString("F3");
                 if (online && this.DS3900H.DS3900HPresent())
                 {
                     error |= !DS3900H.I2CPacketRead(slaveAddress, 2, 0xEA, ref data);
@@ -89,8 +89,8 @@ namespace MAX34450_60_61_EV_Kit_Software
                 // example, 0CE4h = 3300 gives 3.300. All the percentage columns below are computed
                 // against this value.
                 nominalVoltage = sData / 1000M;
-                ((DataGridView)dgv_MonVolt)[2, i].Value = nominalVoltage.ToString("F3");
-                ((DataGridView)dgv_MonVolt)[2, i].ToolTipText = sData.ToString("X4") + "h";
+                dgv_MonVolt[2, i].Value = nominalVoltage.ToString("F3");
+                dgv_MonVolt[2, i].ToolTipText = sData.ToString("X4") + "h";
                 if (online && this.DS3900H.DS3900HPresent())
                 {
                     error |= !DS3900H.I2CPacketRead(slaveAddress, 2, 0x44, ref data);
@@ -101,18 +101,18 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 sData = (short)((data[1] << 8) + data[0]);
                 decimal UVFault = sData / 1000M;
-                ((DataGridView)dgv_MonVolt)[4, i].ToolTipText = sData.ToString("X4") + "h";
-                ((DataGridView)dgv_MonVolt)[4, i].Value = UVFault.ToString("F3");
+                dgv_MonVolt[4, i].ToolTipText = sData.ToString("X4") + "h";
+                dgv_MonVolt[4, i].Value = UVFault.ToString("F3");
                 // Each percentage is the threshold's deviation from nominal, rounded to whole
                 // percent. For example, 2.970 against 3.300 gives -10%, and 3.630 gives +10%. When
                 // nominal is zero, "0%" is shown instead, which avoids dividing by zero.
                 if (nominalVoltage != 0)
                 {
-                    ((DataGridView)dgv_MonVolt)[5, i].Value = (((UVFault / nominalVoltage) - 1M) * 100M).ToString("F0") + "%";
+                    dgv_MonVolt[5, i].Value = (((UVFault / nominalVoltage) - 1M) * 100M).ToString("F0") + "%";
                 }
                 else
                 {
-                    ((DataGridView)dgv_MonVolt)[5, i].Value = "0%";
+                    dgv_MonVolt[5, i].Value = "0%";
                 }
                 if (online && this.DS3900H.DS3900HPresent())
                 {
@@ -124,15 +124,15 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 sData = (short)((data[1] << 8) + data[0]);
                 decimal UVWarning = sData / 1000M;
-                ((DataGridView)dgv_MonVolt)[6, i].ToolTipText = sData.ToString("X4") + "h";
-                ((DataGridView)dgv_MonVolt)[6, i].Value = UVWarning.ToString("F3");
+                dgv_MonVolt[6, i].ToolTipText = sData.ToString("X4") + "h";
+                dgv_MonVolt[6, i].Value = UVWarning.ToString("F3");
                 if (nominalVoltage != 0)
                 {
-                    ((DataGridView)dgv_MonVolt)[7, i].Value = (((UVWarning / nominalVoltage) - 1M) * 100M).ToString("F0") + "%";
+                    dgv_MonVolt[7, i].Value = (((UVWarning / nominalVoltage) - 1M) * 100M).ToString("F0") + "%";
                 }
                 else
                 {
-                    ((DataGridView)dgv_MonVolt)[7, i].Value = "0%";
+                    dgv_MonVolt[7, i].Value = "0%";
                 }
 
                 CompareValues(dgv_MonVolt, "UV Warn", "UV Fault", 6, 4, i);
@@ -147,15 +147,15 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 sData = (short)((data[1] << 8) + data[0]);
                 decimal OVWarning = sData / 1000M;
-                ((DataGridView)dgv_MonVolt)[8, i].ToolTipText = sData.ToString("X4") + "h";
-                ((DataGridView)dgv_MonVolt)[8, i].Value = OVWarning.ToString("F3");
+                dgv_MonVolt[8, i].ToolTipText = sData.ToString("X4") + "h";
+                dgv_MonVolt[8, i].Value = OVWarning.ToString("F3");
                 if (nominalVoltage != 0)
                 {
-                    ((DataGridView)dgv_MonVolt)[9, i].Value = (((OVWarning / nominalVoltage) - 1M) * 100M).ToString("F0") + "%";
+                    dgv_MonVolt[9, i].Value = (((OVWarning / nominalVoltage) - 1M) * 100M).ToString("F0") + "%";
                 }
                 else
                 {
-                    ((DataGridView)dgv_MonVolt)[9, i].Value = "0%";
+                    dgv_MonVolt[9, i].Value = "0%";
                 }
                 if (online && this.DS3900H.DS3900HPresent())
                 {
@@ -167,15 +167,15 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 sData = (short)((data[1] << 8) + data[0]);
                 decimal OVFault = sData / 1000M;
-                ((DataGridView)dgv_MonVolt)[10, i].ToolTipText = sData.ToString("X4") + "h";
-                ((DataGridView)dgv_MonVolt)[10, i].Value = OVFault.ToString("F3");
+                dgv_MonVolt[10, i].ToolTipText = sData.ToString("X4") + "h";
+                dgv_MonVolt[10, i].Value = OVFault.ToString("F3");
                 if (nominalVoltage != 0)
                 {
-                    ((DataGridView)dgv_MonVolt)[11, i].Value = (((OVFault / nominalVoltage) - 1M) * 100M).ToString("F0") + "%";
+                    dgv_MonVolt[11, i].Value = (((OVFault / nominalVoltage) - 1M) * 100M).ToString("F0") + "%";
                 }
                 else
                 {
-                    ((DataGridView)dgv_MonVolt)[11, i].Value = "0%";
+                    dgv_MonVolt[11, i].Value = "0%";
                 }
 
                 CompareValues(dgv_MonVolt, "OV Fault", "OV Warn", 10, 8, i);
@@ -190,15 +190,15 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 sData = (short)((data[1] << 8) + data[0]);
                 decimal PGFault = sData / 1000M;
-                ((DataGridView)dgv_MonVolt)[12, i].ToolTipText = sData.ToString("X4") + "h";
-                ((DataGridView)dgv_MonVolt)[12, i].Value = PGFault.ToString("F3");
+                dgv_MonVolt[12, i].ToolTipText = sData.ToString("X4") + "h";
+                dgv_MonVolt[12, i].Value = PGFault.ToString("F3");
                 if (nominalVoltage != 0)
                 {
-                    ((DataGridView)dgv_MonVolt)[13, i].Value = (((PGFault / nominalVoltage) - 1M) * 100M).ToString("F0") + "%";
+                    dgv_MonVolt[13, i].Value = (((PGFault / nominalVoltage) - 1M) * 100M).ToString("F0") + "%";
                 }
                 else
                 {
-                    ((DataGridView)dgv_MonVolt)[13, i].Value = "0%";
+                    dgv_MonVolt[13, i].Value = "0%";
                 }
                 if (online && this.DS3900H.DS3900HPresent())
                 {
@@ -210,15 +210,15 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 sData = (short)((data[1] << 8) + data[0]);
                 decimal PGWarning = sData / 1000M;
-                ((DataGridView)dgv_MonVolt)[14, i].ToolTipText = sData.ToString("X4") + "h";
-                ((DataGridView)dgv_MonVolt)[14, i].Value = PGWarning.ToString("F3");
+                dgv_MonVolt[14, i].ToolTipText = sData.ToString("X4") + "h";
+                dgv_MonVolt[14, i].Value = PGWarning.ToString("F3");
                 if (nominalVoltage != 0)
                 {
-                    ((DataGridView)dgv_MonVolt)[15, i].Value = (((PGWarning / nominalVoltage) - 1M) * 100M).ToString("F0") + "%";
+                    dgv_MonVolt[15, i].Value = (((PGWarning / nominalVoltage) - 1M) * 100M).ToString("F0") + "%";
                 }
                 else
                 {
-                    ((DataGridView)dgv_MonVolt)[15, i].Value = "0%";
+                    dgv_MonVolt[15, i].Value = "0%";
                 }
 
                 CompareValues(dgv_MonVolt, "PG On", "PG Off", 12, 14, i);
@@ -232,26 +232,26 @@ namespace MAX34450_60_61_EV_Kit_Software
                     error |= offline.ReadOfflineData(cb_Device.SelectedIndex, (byte)i, 0xD9, ref data);
                 }
                 sData = (short)((data[1] << 8) + data[0]);
-                ((DataGridView)dgv_MonVolt)[16, i].ToolTipText = sData.ToString("X4") + "h";
-                ((DataGridView)dgv_MonVolt)[17, i].ToolTipText = sData.ToString("X4") + "h";
-                ((DataGridView)dgv_MonVolt)[18, i].ToolTipText = sData.ToString("X4") + "h";
+                dgv_MonVolt[16, i].ToolTipText = sData.ToString("X4") + "h";
+                dgv_MonVolt[17, i].ToolTipText = sData.ToString("X4") + "h";
+                dgv_MonVolt[18, i].ToolTipText = sData.ToString("X4") + "h";
                 // Either bit 6 or bit 7 of the low byte being set marks column 16 as checked.
                 if ((data[0] & 0xC0) != 0)
                 {
-                    ((DataGridView)dgv_MonVolt)[16, i].Value = true;
+                    dgv_MonVolt[16, i].Value = true;
                 }
                 else
                 {
-                    ((DataGridView)dgv_MonVolt)[16, i].Value = false;
+                    dgv_MonVolt[16, i].Value = false;
                 }
-                ((DataGridView)dgv_MonVolt)[17, i].Value = faultResponse((byte)(data[0] & 0x03));
+                dgv_MonVolt[17, i].Value = faultResponse((byte)(data[0] & 0x03));
                 if ((data[1] & 0x80) != 0)
                 {
-                    ((DataGridView)dgv_MonVolt)[18, i].Value = true;
+                    dgv_MonVolt[18, i].Value = true;
                 }
                 else
                 {
-                    ((DataGridView)dgv_MonVolt)[18, i].Value = false;
+                    dgv_MonVolt[18, i].Value = false;
                 }
 
                 // One failed transfer ends the whole read immediately. Later channels, the current
@@ -264,9 +264,9 @@ namespace MAX34450_60_61_EV_Kit_Software
                     // fault-response columns 16 to 18 are not included.
                     for (int j = 2; j < 16; j++)
                     {
-                        if (((DataGridView)dgv_MonVolt)[j, i].ErrorText != String.Empty)
+                        if (dgv_MonVolt[j, i].ErrorText != String.Empty)
                         {
-                            ((DataGridView)dgv_MonVolt)[j, i].ErrorText = String.Empty;
+                            dgv_MonVolt[j, i].ErrorText = String.Empty;
                         }
                     }
                 }
@@ -325,8 +325,8 @@ namespace MAX34450_60_61_EV_Kit_Software
                     error |= offline.ReadOfflineData(cb_Device.SelectedIndex, 12, 0x38, ref data);
                 }
                 sData = (short)((data[1] << 8) + data[0]);
-                ((DataGridView)dgv_MonCurrent)[1, 0].ToolTipText = sData.ToString("X4") + "h";
-                ((DataGridView)dgv_MonCurrent)[1, 0].Value = (sData / 1000M).ToString("F3");
+                dgv_MonCurrent[1, 0].ToolTipText = sData.ToString("X4") + "h";
+                dgv_MonCurrent[1, 0].Value = (sData / 1000M).ToString("F3");
                 if (online && this.DS3900H.DS3900HPresent())
                 {
                     error |= !DS3900H.I2CPacketRead(slaveAddress, 2, 0x46, ref data);
@@ -336,8 +336,8 @@ namespace MAX34450_60_61_EV_Kit_Software
                     error |= offline.ReadOfflineData(cb_Device.SelectedIndex, 12, 0x46, ref data);
                 }
                 sData = (short)((data[1] << 8) + data[0]);
-                ((DataGridView)dgv_MonCurrent)[3, 0].ToolTipText = sData.ToString("X4") + "h";
-                ((DataGridView)dgv_MonCurrent)[3, 0].Value = (sData / 1000M).ToString("F3");
+                dgv_MonCurrent[3, 0].ToolTipText = sData.ToString("X4") + "h";
+                dgv_MonCurrent[3, 0].Value = (sData / 1000M).ToString("F3");
                 if (online && this.DS3900H.DS3900HPresent())
                 {
                     error |= !DS3900H.I2CPacketRead(slaveAddress, 2, 0x4A, ref data);
@@ -347,23 +347,23 @@ namespace MAX34450_60_61_EV_Kit_Software
                     error |= offline.ReadOfflineData(cb_Device.SelectedIndex, 12, 0x4A, ref data);
                 }
                 sData = (short)((data[1] << 8) + data[0]);
-                ((DataGridView)dgv_MonCurrent)[4, 0].ToolTipText = sData.ToString("X4") + "h";
-                ((DataGridView)dgv_MonCurrent)[2, 0].ToolTipText = sData.ToString("X4") + "h";
-                ((DataGridView)dgv_MonCurrent)[4, 0].Value = (sData / 1000M).ToString("F3");
+                dgv_MonCurrent[4, 0].ToolTipText = sData.ToString("X4") + "h";
+                dgv_MonCurrent[2, 0].ToolTipText = sData.ToString("X4") + "h";
+                dgv_MonCurrent[4, 0].Value = (sData / 1000M).ToString("F3");
                 // A negative raw limit is shown as the enable box cleared and the limit cell
                 // greyed and locked. A zero or positive limit sets the box and unlocks and
                 // ungreys the cell.
                 if (sData < 0)
                 {
-                    ((DataGridView)dgv_MonCurrent)[2, 0].Value = false;
-                    ((DataGridView)dgv_MonCurrent)[4, 0].Style.BackColor = Color.Gainsboro;
-                    ((DataGridView)dgv_MonCurrent)[4, 0].ReadOnly = true;
+                    dgv_MonCurrent[2, 0].Value = false;
+                    dgv_MonCurrent[4, 0].Style.BackColor = Color.Gainsboro;
+                    dgv_MonCurrent[4, 0].ReadOnly = true;
                 }
                 else
                 {
-                    ((DataGridView)dgv_MonCurrent)[2, 0].Value = true;
-                    ((DataGridView)dgv_MonCurrent)[4, 0].Style.BackColor = Color.Empty;
-                    ((DataGridView)dgv_MonCurrent)[4, 0].ReadOnly = false;
+                    dgv_MonCurrent[2, 0].Value = true;
+                    dgv_MonCurrent[4, 0].Style.BackColor = Color.Empty;
+                    dgv_MonCurrent[4, 0].ReadOnly = false;
                 }
 
                 CompareValues(dgv_MonCurrent, "OC Fault", "OC Warn", 4, 3, 0);
@@ -376,15 +376,15 @@ namespace MAX34450_60_61_EV_Kit_Software
                     error |= offline.ReadOfflineData(cb_Device.SelectedIndex, 12, 0xD9, ref data);
                 }
                 sData = (short)((data[1] << 8) + data[0]);
-                ((DataGridView)dgv_MonCurrent)[5, 0].ToolTipText = sData.ToString("X4") + "h";
-                ((DataGridView)dgv_MonCurrent)[5, 0].Value = faultResponse((byte)(data[1] & 0x03));
+                dgv_MonCurrent[5, 0].ToolTipText = sData.ToString("X4") + "h";
+                dgv_MonCurrent[5, 0].Value = faultResponse((byte)(data[1] & 0x03));
                 if (!error)
                 {
                     for (int i = 1; i < 5; i++)
                     {
-                        if (((DataGridView)dgv_MonCurrent)[i, 0].ErrorText != String.Empty)
+                        if (dgv_MonCurrent[i, 0].ErrorText != String.Empty)
                         {
-                            ((DataGridView)dgv_MonCurrent)[i, 0].ErrorText = String.Empty;
+                            dgv_MonCurrent[i, 0].ErrorText = String.Empty;
                         }
                     }
                 }
@@ -424,19 +424,19 @@ namespace MAX34450_60_61_EV_Kit_Software
                     error |= offline.ReadOfflineData(cb_Device.SelectedIndex, tempNum, 0xF0, ref data);
                 }
                 sData = (short)((data[1] << 8) + data[0]);
-                ((DataGridView)dgv_MonTemp)[1, i].ToolTipText = sData.ToString("X4") + "h";
+                dgv_MonTemp[1, i].ToolTipText = sData.ToString("X4") + "h";
                 // The top bit of the high byte decides whether the sensor row counts as enabled.
                 // The row's check box, its graph selector and the graph series are all kept in
                 // step with that bit.
                 if ((data[1] & 0x80) == 0)
                 {
-                    ((DataGridView)dgv_MonTemp)[1, i].Value = false;
+                    dgv_MonTemp[1, i].Value = false;
                     dgv_DataGraphTemp[0, i].Value = false;
                     ccScrollingGraph1.DataSets[1].Series[i].Visible = false;
                 }
                 else
                 {
-                    ((DataGridView)dgv_MonTemp)[1, i].Value = true;
+                    dgv_MonTemp[1, i].Value = true;
                     dgv_DataGraphTemp[0, i].Value = true;
                     ccScrollingGraph1.DataSets[1].Series[i].Visible = true;
                 }
@@ -450,8 +450,8 @@ namespace MAX34450_60_61_EV_Kit_Software
                     error |= offline.ReadOfflineData(cb_Device.SelectedIndex, tempNum, 0x51, ref data);
                 }
                 sData = (short)((data[1] << 8) + data[0]);
-                ((DataGridView)dgv_MonTemp)[2, i].ToolTipText = sData.ToString("X4") + "h";
-                ((DataGridView)dgv_MonTemp)[2, i].Value = (sData / 100M).ToString("F2");
+                dgv_MonTemp[2, i].ToolTipText = sData.ToString("X4") + "h";
+                dgv_MonTemp[2, i].Value = (sData / 100M).ToString("F2");
                 if (online && this.DS3900H.DS3900HPresent())
                 {
                     error |= !DS3900H.I2CPacketRead(slaveAddress, 2, 0x4F, ref data);
@@ -461,8 +461,8 @@ namespace MAX34450_60_61_EV_Kit_Software
                     error |= offline.ReadOfflineData(cb_Device.SelectedIndex, tempNum, 0x4F, ref data);
                 }
                 sData = (short)((data[1] << 8) + data[0]);
-                ((DataGridView)dgv_MonTemp)[3, i].ToolTipText = sData.ToString("X4") + "h";
-                ((DataGridView)dgv_MonTemp)[3, i].Value = (sData / 100M).ToString("F2");
+                dgv_MonTemp[3, i].ToolTipText = sData.ToString("X4") + "h";
+                dgv_MonTemp[3, i].Value = (sData / 100M).ToString("F2");
 
                 CompareValues(dgv_MonTemp, "OT Fault", "OT Warn", 3, 2, i);
 
@@ -470,9 +470,9 @@ namespace MAX34450_60_61_EV_Kit_Software
                 {
                     for (int j = 2; j < 4; j++)
                     {
-                        if (((DataGridView)dgv_MonTemp)[j, i].ErrorText != String.Empty)
+                        if (dgv_MonTemp[j, i].ErrorText != String.Empty)
                         {
-                            ((DataGridView)dgv_MonTemp)[j, i].ErrorText = String.Empty;
+                            dgv_MonTemp[j, i].ErrorText = String.Empty;
                         }
                     }
                 }
