@@ -189,12 +189,12 @@ namespace MAX34450_60_61_EV_Kit_Software
                     error |= offline.ReadOfflineData(cb_Device.SelectedIndex, (byte)i, 0x5E, ref data);
                 }
                 sData = (short)((data[1] << 8) + data[0]);
-                decimal PGFault = sData / 1000M;
+                decimal pgOn = sData / 1000M;
                 dgv_MonVolt[12, i].ToolTipText = sData.ToString("X4") + "h";
-                dgv_MonVolt[12, i].Value = PGFault.ToString("F3");
+                dgv_MonVolt[12, i].Value = pgOn.ToString("F3");
                 if (nominalVoltage != 0)
                 {
-                    dgv_MonVolt[13, i].Value = (((PGFault / nominalVoltage) - 1M) * 100M).ToString("F0") + "%";
+                    dgv_MonVolt[13, i].Value = (((pgOn / nominalVoltage) - 1M) * 100M).ToString("F0") + "%";
                 }
                 else
                 {
@@ -209,12 +209,12 @@ namespace MAX34450_60_61_EV_Kit_Software
                     error |= offline.ReadOfflineData(cb_Device.SelectedIndex, (byte)i, 0x5F, ref data);
                 }
                 sData = (short)((data[1] << 8) + data[0]);
-                decimal PGWarning = sData / 1000M;
+                decimal pgOff = sData / 1000M;
                 dgv_MonVolt[14, i].ToolTipText = sData.ToString("X4") + "h";
-                dgv_MonVolt[14, i].Value = PGWarning.ToString("F3");
+                dgv_MonVolt[14, i].Value = pgOff.ToString("F3");
                 if (nominalVoltage != 0)
                 {
-                    dgv_MonVolt[15, i].Value = (((PGWarning / nominalVoltage) - 1M) * 100M).ToString("F0") + "%";
+                    dgv_MonVolt[15, i].Value = (((pgOff / nominalVoltage) - 1M) * 100M).ToString("F0") + "%";
                 }
                 else
                 {
