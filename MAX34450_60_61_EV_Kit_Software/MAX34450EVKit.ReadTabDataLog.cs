@@ -61,16 +61,16 @@ namespace MAX34450_60_61_EV_Kit_Software
                         if (online && DS3900H.DS3900HPresent())
                         {
                             error |= (!DS3900H.I2CPacketWrite(slaveAddress,
-                                    (UInt16)1, (UInt16)0, dataByte));
+                                    1, 0, dataByte));
                             // dataByte is reused for every transfer in the loop. After each read
                             // only the bytes that read wrote can be trusted.
                             error |= (!DS3900H.I2CPacketRead(slaveAddress,
-                                    (UInt16)1, (UInt16)1, ref dataByte));
+                                    1, 1, ref dataByte));
                         }
                         else
                         {
-                            error |= offline.ReadOfflineData((int)cb_Device.SelectedIndex,
-                                    (byte)i, (byte)1, ref dataByte);
+                            error |= offline.ReadOfflineData(cb_Device.SelectedIndex,
+                                    (byte)i, 1, ref dataByte);
                         }
                         dgv_MarginVolt[1, i].ToolTipText = dataByte[0].ToString("X2") + 'h';
                         // Only these four byte values get a label. Any other value, including
@@ -98,12 +98,12 @@ namespace MAX34450_60_61_EV_Kit_Software
                         if (online && DS3900H.DS3900HPresent())
                         {
                             error |= (!DS3900H.I2CPacketRead(slaveAddress,
-                                    (UInt16)2, (UInt16)223, ref dataByte));
+                                    2, 223, ref dataByte));
                         }
                         else
                         {
-                            error |= offline.ReadOfflineData((int)cb_Device.SelectedIndex,
-                                    (byte)i, (byte)223, ref dataByte);
+                            error |= offline.ReadOfflineData(cb_Device.SelectedIndex,
+                                    (byte)i, 223, ref dataByte);
                         }
                         // Bytes arrive low byte first. Casting to short makes values of 8000h and
                         // above negative, so readings that count as volts can come out below zero.
@@ -144,12 +144,12 @@ namespace MAX34450_60_61_EV_Kit_Software
                         if (online && DS3900H.DS3900HPresent())
                         {
                             error |= (!DS3900H.I2CPacketRead(slaveAddress,
-                                (UInt16)2, (UInt16)38, ref dataByte));
+                                2, 38, ref dataByte));
                         }
                         else
                         {
-                            error |= offline.ReadOfflineData((int)cb_Device.SelectedIndex,
-                                    (byte)i, (byte)38, ref dataByte);
+                            error |= offline.ReadOfflineData(cb_Device.SelectedIndex,
+                                    (byte)i, 38, ref dataByte);
                         }
                         data = (short)((dataByte[1] << 8) + dataByte[0]);
                         // Raw voltage counts are millivolts. For example, 0x0CE4 (3300) becomes
@@ -161,12 +161,12 @@ namespace MAX34450_60_61_EV_Kit_Software
                         if (online && DS3900H.DS3900HPresent())
                         {
                             error |= (!DS3900H.I2CPacketRead(slaveAddress,
-                                    (UInt16)2, (UInt16)234, ref dataByte));
+                                    2, 234, ref dataByte));
                         }
                         else
                         {
-                            error |= offline.ReadOfflineData((int)cb_Device.SelectedIndex,
-                                    (byte)i, (byte)234, ref dataByte);
+                            error |= offline.ReadOfflineData(cb_Device.SelectedIndex,
+                                    (byte)i, 234, ref dataByte);
                         }
                         data = (short)((dataByte[1] << 8) + dataByte[0]);
                         // The monitored voltage also fills the Monitoring grid. It is kept in
@@ -188,12 +188,12 @@ namespace MAX34450_60_61_EV_Kit_Software
                         if (online && DS3900H.DS3900HPresent())
                         {
                             error |= (!DS3900H.I2CPacketRead(slaveAddress,
-                                    (UInt16)2, (UInt16)37, ref dataByte));
+                                    2, 37, ref dataByte));
                         }
                         else
                         {
-                            error |= offline.ReadOfflineData((int)cb_Device.SelectedIndex,
-                                    (byte)i, (byte)37, ref dataByte);
+                            error |= offline.ReadOfflineData(cb_Device.SelectedIndex,
+                                    (byte)i, 37, ref dataByte);
                         }
                         data = (short)((dataByte[1] << 8) + dataByte[0]);
                         spec = data / 1000m;
@@ -264,15 +264,15 @@ namespace MAX34450_60_61_EV_Kit_Software
                     reading = true;
                     // Channel 0 is selected before reading command 216. Only that channel's
                     // settings drive the fault log controls.
-                    dataByte[0] = (byte)0;
+                    dataByte[0] = 0;
                     if (online)
                     {
                         if (DS3900H.DS3900HPresent())
                         {
                             error |= (!DS3900H.I2CPacketWrite(slaveAddress,
-                                    (UInt16)1, (UInt16)0, dataByte));
+                                    1, 0, dataByte));
                             error |= (!DS3900H.I2CPacketRead(slaveAddress,
-                                    (UInt16)2, (UInt16)216, ref dataByte));
+                                    2, 216, ref dataByte));
                         }
                         else
                         {
@@ -283,8 +283,8 @@ namespace MAX34450_60_61_EV_Kit_Software
                     }
                     else
                     {
-                        error |= offline.ReadOfflineData((int)cb_Device.SelectedIndex,
-                                    (byte)0, (byte)216, ref dataByte);
+                        error |= offline.ReadOfflineData(cb_Device.SelectedIndex,
+                                    0, 216, ref dataByte);
                     }
                     // Log depth is a 2-bit field built from bit 8 (high) and bit 7 (low) of the
                     // 16-bit word. For example, bytes 80h and 01h give (1<<1)+1 = 3. The range
@@ -712,11 +712,11 @@ namespace MAX34450_60_61_EV_Kit_Software
                if (DS3900H.DS3900HPresent())
                 {
                     returnValue |= (!DS3900H.I2CPacketWrite(slaveAddress,
-                            (UInt16)1, (UInt16)0, dataByte));
+                            1, 0, dataByte));
                     if (DS3900H.DS3900HPresent())
                     {
                         returnValue |= (!DS3900H.I2CPacketRead(slaveAddress,
-                                (UInt16)2, (UInt16)139, ref dataByte));
+                                2, 139, ref dataByte));
                     }
                 }
                 else
@@ -743,7 +743,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 {
                     return (true);
                 }
-                ccScrollingGraph1.AddPoint(0, (int)i, (double)time, (double)data);
+                ccScrollingGraph1.AddPoint(0, i, time, (double)data);
 
                 if (data < minVolt[i])
                 {
@@ -769,9 +769,9 @@ namespace MAX34450_60_61_EV_Kit_Software
                 if (DS3900H.DS3900HPresent())
                 {
                     returnValue |= (!DS3900H.I2CPacketWrite(slaveAddress,
-                            (UInt16)1, (UInt16)0, dataByte));
+                            1, 0, dataByte));
                     returnValue |= (!DS3900H.I2CPacketRead(slaveAddress,
-                            (UInt16)2, (UInt16)140, ref dataByte));
+                            2, 140, ref dataByte));
                 }
                 else
                 {
@@ -791,7 +791,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 {
                     time = pollCount / 10.0;
                 }
-                ccScrollingGraph1.AddPoint(2, 0, (double)time, (double)data);
+                ccScrollingGraph1.AddPoint(2, 0, time, (double)data);
                 ccScrollingGraph1.AdvanceGraph(2, time);
 
                 if (data < minCurrent)
@@ -810,7 +810,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 if (DS3900H.DS3900HPresent())
                 {
                     returnValue |= (!DS3900H.I2CPacketRead(slaveAddress,
-                            (UInt16)2, (UInt16)150, ref dataByte));
+                            2, 150, ref dataByte));
                 }
                 else
                 {
@@ -831,7 +831,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 {
                     time = pollCount / 10.0;
                 }
-                ccScrollingGraph1.AddPoint(3, 0, (double)time, (double)data);
+                ccScrollingGraph1.AddPoint(3, 0, time, (double)data);
                 ccScrollingGraph1.AdvanceGraph(3, time);
 
                 if (data < minPower)
@@ -871,11 +871,11 @@ namespace MAX34450_60_61_EV_Kit_Software
                 if (DS3900H.DS3900HPresent())
                 {
                     returnValue |= (!DS3900H.I2CPacketWrite(slaveAddress,
-                            (UInt16)1, (UInt16)0, dataByte));
+                            1, 0, dataByte));
                     if (DS3900H.DS3900HPresent())
                     {
                         returnValue |= (!DS3900H.I2CPacketRead(slaveAddress,
-                                (UInt16)2, (UInt16)141, ref dataByte));
+                                2, 141, ref dataByte));
                     }
                 }
                 else
@@ -896,7 +896,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 {
                     time = pollCount / 10.0;
                 }
-                ccScrollingGraph1.AddPoint(1, i, (double)time, (double)data);
+                ccScrollingGraph1.AddPoint(1, i, time, (double)data);
 
                 if (data < minTemp[i])
                 {
@@ -1059,7 +1059,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                     return;
                 }
 
-                if ((stream = (Stream)saveFileDialog1.OpenFile()) != null)
+                if ((stream = saveFileDialog1.OpenFile()) != null)
                 {
                     sw = new StreamWriter(stream, Encoding.Default);
                     if (cb_Device.SelectedIndex == 0)
