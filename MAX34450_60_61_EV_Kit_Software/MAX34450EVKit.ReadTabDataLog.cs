@@ -24,8 +24,8 @@ namespace MAX34450_60_61_EV_Kit_Software
             bool error = false;
             byte[] dataByte = new byte[2];
             short data;
-            decimal tempValue;
-            decimal spec;
+            decimal nominalVoltage;
+            decimal marginVoltage;
             int i;
 
             reading = true;
@@ -154,9 +154,9 @@ namespace MAX34450_60_61_EV_Kit_Software
                         data = (short)((dataByte[1] << 8) + dataByte[0]);
                         // Raw voltage counts are millivolts. For example, 0x0CE4 (3300) becomes
                         // 3.300.
-                        spec = data / 1000m;
+                        marginVoltage = data / 1000m;
                         dgv_MarginVolt[5, i].ToolTipText = data.ToString("X4") + 'h';
-                        dgv_MarginVolt[5, i].Value = spec.ToString("F3");
+                        dgv_MarginVolt[5, i].Value = marginVoltage.ToString("F3");
 
                         if (online && DS3900H.DS3900HPresent())
                         {
@@ -169,16 +169,16 @@ namespace MAX34450_60_61_EV_Kit_Software
                                     (byte)i, 234, ref dataByte);
                         }
                         data = (short)((dataByte[1] << 8) + dataByte[0]);
-                        // The monitored voltage also fills the Monitoring grid. It is kept in
-                        // tempValue as the reference for both margin percentages below.
-                        tempValue = data / 1000m;
-                        dgv_MonVolt[2, i].Value = tempValue.ToString("F3");
+                        // The nominal voltage (EAh) also fills the Monitoring grid. It is kept in
+                        // nominalVoltage as the reference for both margin percentages below.
+                        nominalVoltage = data / 1000m;
+                        dgv_MonVolt[2, i].Value = nominalVoltage.ToString("F3");
                         // Percent offset of the margin setting from the reference, rounded to
                         // whole percent. For example, a margin of 3.465 against 3.300 gives (1.05
                         // - 1) * 100 = 5%. A zero reference shows 0% rather than dividing by zero.
-                        if (tempValue != 0)
+                        if (nominalVoltage != 0)
                         {
-                            dgv_MarginVolt[6, i].Value = ((spec / tempValue - 1m)*100).ToString("F0") + '%';
+                            dgv_MarginVolt[6, i].Value = ((marginVoltage / nominalVoltage - 1m)*100).ToString("F0") + '%';
                         }
                         else
                         {
@@ -196,13 +196,13 @@ namespace MAX34450_60_61_EV_Kit_Software
                                     (byte)i, 37, ref dataByte);
                         }
                         data = (short)((dataByte[1] << 8) + dataByte[0]);
-                        spec = data / 1000m;
+                        marginVoltage = data / 1000m;
                         dgv_MarginVolt[7, i].ToolTipText = data.ToString("X4") + 'h';
-                        dgv_MarginVolt[7, i].Value = spec.ToString("F3");
+                        dgv_MarginVolt[7, i].Value = marginVoltage.ToString("F3");
 
-                        if (tempValue != 0)
+                        if (nominalVoltage != 0)
                         {
-                            dgv_MarginVolt[8, i].Value = ((spec / tempValue - 1m) * 100).ToString("F0") + '%';
+                            dgv_MarginVolt[8, i].Value = ((marginVoltage / nominalVoltage - 1m) * 100).ToString("F0") + '%';
                         }
                         else
                         {
