@@ -14,7 +14,7 @@ namespace MAX34450_60_61_EV_Kit_Software
         /// </summary>
         private void MAX34450EVKit_Load(object sender, EventArgs e)
         {
-            int loop;
+            int firmwareVersion;
             bool error = false;
             bool MUXIN4 = false;
          
@@ -49,9 +49,9 @@ namespace MAX34450_60_61_EV_Kit_Software
              else
              {
                 online = true;
-                  loop = DS3900H.GetDS3900HFirmwareVersion();
+                  firmwareVersion = DS3900H.GetDS3900HFirmwareVersion();
 
-                  if (loop == -1)
+                  if (firmwareVersion == -1)
                       txt_Status.Text += "EV Kit detected, but error reading version!\r\n";
                   else
                       lbl_EVKitStatus.Text = string.Format("EV Kit Hardware Connected");
@@ -99,13 +99,13 @@ namespace MAX34450_60_61_EV_Kit_Software
                                    if (tsm_SlaveAddresses[i].Enabled)
                                    {
                                        string[] addressSplit = tsm_SlaveAddresses[i].Text.Split(' ', 'h');
-                                       byte tempFound = (byte)(Int16.Parse(addressSplit[1], System.Globalization.NumberStyles.HexNumber));
+                                       byte foundAddress = (byte)(Int16.Parse(addressSplit[1], System.Globalization.NumberStyles.HexNumber));
 
                                        for (int k = 0; k < KnownSlaves.Count<byte>(); k++)
                                        {
-                                           if (tempFound == KnownSlaves[k])
+                                           if (foundAddress == KnownSlaves[k])
                                            {
-                                               slaveAddress = tempFound;
+                                               slaveAddress = foundAddress;
                                                tsm_SlaveAddresses[i].Checked = true;
                                                txt_Status.Text += "Slave Address changed to " + slaveAddress.ToString("X2") + "h\r\n";
                                                ReadModelNumber();
@@ -144,8 +144,8 @@ namespace MAX34450_60_61_EV_Kit_Software
             byte[] data = new byte[2];
             byte addr = 0;
             byte channel = (byte)e.channelSpecs.channelNumber;
-            int command = 0;
-            string rString = "";
+            int value = 0;
+            string registerName = "";
             byte count = 2;
 
             if (online)
@@ -174,9 +174,9 @@ namespace MAX34450_60_61_EV_Kit_Software
                     // value would carry into the upper bits.
                     data[0] &=0xF0;
                     data[0] +=(byte)(e.channelSpecs.slotNumber);
-                    command = data[0];
+                    value = data[0];
                     addr = 0xD3;
-                    rString = "SEQ_TIMESLOT(D3h)";
+                    registerName = "SEQ_TIMESLOT(D3h)";
                     // D3h is written as a single byte, so count is 1. That also makes the status
                     // message print the value with two hex digits instead of four.
                     count = 1;
@@ -185,34 +185,34 @@ namespace MAX34450_60_61_EV_Kit_Software
 
                     // 16-bit delays are sent low byte first: data[0] holds bits 0 to 7 and data[1]
                     // bits 8 to 15. For example, 0x01F4 is sent as F4h and then 01h.
-                    command = (int)e.channelSpecs.tOffDelay;
-                    data[1] = (byte)(command >> 8);
-                    data[0] = (byte)(command >> 0);
+                    value = e.channelSpecs.tOffDelay;
+                    data[1] = (byte)(value >> 8);
+                    data[0] = (byte)(value >> 0);
                     addr = 0x64;
-                    rString = "TOFF Delay(64h)";
+                    registerName = "TOFF Delay(64h)";
                     break;
 
                 case CustomClasses.CCGraph._CCGraphSequenceTimeBased.eChannelSpecChange.eChange_tOnDelay:
-                    command = (int)e.channelSpecs.tOnDelay;
-                    data[1] = (byte)(command >> 8);
-                    data[0] = (byte)(command >> 0);
+                    value = e.channelSpecs.tOnDelay;
+                    data[1] = (byte)(value >> 8);
+                    data[0] = (byte)(value >> 0);
                     addr = 0x60;
-                    rString = "TON Delay(60h)";
+                    registerName = "TON Delay(60h)";
                     break;
 
                 case CustomClasses.CCGraph._CCGraphSequenceTimeBased.eChannelSpecChange.eChange_tOnMax:
-                    command = (int)e.channelSpecs.tOnMax;
-                    data[1] = (byte)(command >> 8);
-                    data[0] = (byte)(command >> 0);
+                    value = e.channelSpecs.tOnMax;
+                    data[1] = (byte)(value >> 8);
+                    data[0] = (byte)(value >> 0);
                     addr = 0x62;
-                    rString = "TON MAX(62h)";
+                    registerName = "TON MAX(62h)";
                     break;
             }
 
             if (online && DS3900H.DS3900HPresent())
                 error |= !DS3900H.I2CPacketWrite(slaveAddress, count, addr, data);
             else
-                error |= offline.SaveToOffline(cb_Device.SelectedIndex, ref channel, addr, command);
+                error |= offline.SaveToOffline(cb_Device.SelectedIndex, ref channel, addr, value);
 
             // The prefix is added before the result line so offline writes stay distinguishable
             // from hardware writes in the log.
@@ -220,9 +220,9 @@ namespace MAX34450_60_61_EV_Kit_Software
                 txt_Status.Text += "OFFLINE: ";
 
             if (error)
-                txt_Status.Text += string.Format("Write to {0} failed\r\n", rString);
+                txt_Status.Text += string.Format("Write to {0} failed\r\n", registerName);
             else
-                txt_Status.Text += string.Format("{0:X}h written to {1} for RS{2}\r\n", command.ToString("X" + (count * 2)), rString, channel);
+                txt_Status.Text += string.Format("{0:X}h written to {1} for RS{2}\r\n", value.ToString("X" + (count * 2)), registerName, channel);
 
         }
 
@@ -288,8 +288,7 @@ namespace MAX34450_60_61_EV_Kit_Software
 
                     // Bytes are reassembled low byte first and cast to Int16. A value of 8000h or
                     // higher therefore becomes negative.
-                    Int16 packedData = (Int16)((data[1] << 8) + data[0]);
-                    ccSequenceMainFrame1.ChannelSpecsList[i].tOnMax = packedData;
+                    ccSequenceMainFrame1.ChannelSpecsList[i].tOnMax = (Int16)((data[1] << 8) + data[0]);
                     // A channel counts as enabled when its grid row's column 5 is editable, not
                     // from a device register.
                     ccSequenceMainFrame1.ChannelSpecsList[i].enable = !dgv_Seq[5, i].ReadOnly;
@@ -412,7 +411,7 @@ namespace MAX34450_60_61_EV_Kit_Software
         internal void OnDeviceChange(Message m)
         {
             bool error = false;
-            int loop;
+            int firmwareVersion;
             bool MUXIN4 = false;
 
             if (!DS3900H.OpenDS3900H())
@@ -432,9 +431,9 @@ namespace MAX34450_60_61_EV_Kit_Software
                 return;
 
             online = true;
-            loop = DS3900H.GetDS3900HFirmwareVersion();
+            firmwareVersion = DS3900H.GetDS3900HFirmwareVersion();
 
-            if (loop == -1)
+            if (firmwareVersion == -1)
                 txt_Status.Text += "EV Kit detected, but error reading version!\r\n";
             else
                 lbl_EVKitStatus.Text = string.Format("EV Kit Hardware Connected");
@@ -492,13 +491,13 @@ namespace MAX34450_60_61_EV_Kit_Software
                             if (tsm_SlaveAddresses[i].Enabled)
                             {
                                 string[] addressSplit = tsm_SlaveAddresses[i].Text.Split(' ', 'h');
-                                byte tempFound = (byte)(Int16.Parse(addressSplit[1], System.Globalization.NumberStyles.HexNumber));
+                                byte foundAddress = (byte)(Int16.Parse(addressSplit[1], System.Globalization.NumberStyles.HexNumber));
 
                                 for (int k = 0; k < KnownSlaves.Count<byte>(); k++)
                                 {
-                                    if (tempFound == KnownSlaves[k])
+                                    if (foundAddress == KnownSlaves[k])
                                     {
-                                        slaveAddress = tempFound;
+                                        slaveAddress = foundAddress;
                                         tsm_SlaveAddresses[i].Checked = true;
                                         txt_Status.Text += "Slave Address changed to " + slaveAddress.ToString("X2") + "h\r\n";
                                         ReadModelNumber();
