@@ -584,7 +584,7 @@ namespace MAX34450_60_61_EV_Kit_Software
             long value = 0;
             byte[] buffer = new byte[8];
             bool i2cerr = false;
-            byte device = 0xFF;
+            byte page = 0xFF;
             byte command = 0x9C;
             byte maxLength = 0x08;
 
@@ -665,7 +665,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 {
                     // Offline writes go to the stored data with the full parsed value, not the
                     // merged buffer that the device would receive.
-                    i2cerr |= offline.SaveToOffline(cb_Device.SelectedIndex, ref device, command, value);
+                    i2cerr |= offline.SaveToOffline(cb_Device.SelectedIndex, ref page, command, value);
                 }
                 // Report success or failure
                 if (!online)
@@ -734,7 +734,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 // Type Commands
                 if (DS3900H.DS3900HPresent())
                 {
-                    // 19h REVISION
+                    // 19h CAPABILITY
                     i2cerr |= (!DS3900H.I2CPacketRead(slaveAddress, 0x01, 0x19, ref buffer));
                     dgv_IDCommands[1, 0].Value = buffer[0].ToString("X2");
                     // 20h VOUT_MODE
@@ -793,7 +793,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 fieldValue += ((long)buffer[i]) << (8 * i);
             }
             dgv_IDCommands[1, 7].Value = fieldValue.ToString("X16");
-            // MFR_SPECIFIC
+            // MFR_SERIAL
             if (online && DS3900H.DS3900HPresent())
             {
                 i2cerr |= (!DS3900H.I2CPacketRead(slaveAddress, 0x08, 0x9E, ref buffer));
