@@ -25,7 +25,7 @@ namespace MAX34450_60_61_EV_Kit_Software
         /* Variable to handle Number of Slave Addresses will be present in final device */
         private int slaveCount;
 
-        /* Debug variable */
+        /* Number of polls since the last data log reset */
         private int pollCount;
 
         /* Variable to handle polling option of software. */
