@@ -3,102 +3,94 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-
 namespace CustomClasses
 {
     namespace CCGraph
     {
-
-        public partial class NumberInput
+        public partial class NumberInput : Form
         {
-            /// <summary>
-            /// Clean up any resources being used.
-            /// </summary>
-            /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-            protected override void Dispose(bool disposing)
+            private System.ComponentModel.IContainer components = null;
+
+            private System.Windows.Forms.Button okBtn;
+            private System.Windows.Forms.TextBox textBox1;
+            private System.Windows.Forms.Button cancelBtn;
+            private System.Windows.Forms.Label label1;
+            public bool isOk = false;
+            public Point location = new Point();
+            public NumberInput()
             {
-                // InitializeComponent never assigns components, so it stays null and this branch
-                // is skipped; the buttons, text box and label are disposed through base.Dispose as
-                // child controls.
-                if (disposing && (components != null))
+                InitializeComponent();
+                textBox1.Focus();
+                textBox1.SelectionStart = 0;
+            }
+            public void SetText(string text)
+            {
+
+                textBox1.Text = text;
+                textBox1.SelectionStart = 0;
+                textBox1.Focus();
+            }
+            public void SetPosition(System.Drawing.Point pt)
+            {
+                location = pt;
+            }
+            private void cancelBtn_Click(object sender, EventArgs e)
+            {
+                Close();
+            }
+            private void okBtn_Click(object sender, EventArgs e)
+            {
+                if (ValidateInput())
                 {
-                    components.Dispose();
+                    isOk = true;
+                    Close();
                 }
-                base.Dispose(disposing);
             }
-
-            #region Windows Form Designer generated code
-
-            /// <summary>
-            /// Required method for Designer support - do not modify
-            /// the contents of this method with the code editor.
-            /// </summary>
-            private void InitializeComponent()
+            /// <returns>true if the text parses as a number, otherwise false</returns>
+            public Boolean ConvertNumber(out decimal value)
             {
-                this.okBtn = new System.Windows.Forms.Button();
-                this.textBox1 = new System.Windows.Forms.TextBox();
-                this.cancelBtn = new System.Windows.Forms.Button();
-                this.label1 = new System.Windows.Forms.Label();
-                this.SuspendLayout();
-    // 
-    // okBtn
-    // 
-                this.okBtn.Location = new System.Drawing.Point(71, 53);
-                this.okBtn.Name = "okBtn";
-                this.okBtn.Size = new System.Drawing.Size(53, 23);
-                this.okBtn.TabIndex = 0;
-                this.okBtn.Text = "Ok";
-                this.okBtn.UseVisualStyleBackColor = true;
-                this.okBtn.Click += new System.EventHandler(this.okBtn_Click);
-    // 
-    // textBox1
-    // 
-                this.textBox1.Location = new System.Drawing.Point(12, 27);
-                this.textBox1.Name = "textBox1";
-                this.textBox1.Size = new System.Drawing.Size(112, 20);
-                this.textBox1.TabIndex = 1;
-                this.textBox1.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-                this.textBox1.KeyUp += new System.Windows.Forms.KeyEventHandler(this.textBox1_KeyUp);
-    // 
-    // cancelBtn
-    // 
-                this.cancelBtn.Location = new System.Drawing.Point(12, 53);
-                this.cancelBtn.Name = "cancelBtn";
-                this.cancelBtn.Size = new System.Drawing.Size(53, 23);
-                this.cancelBtn.TabIndex = 2;
-                this.cancelBtn.Text = "Cancel";
-                this.cancelBtn.UseVisualStyleBackColor = true;
-                this.cancelBtn.Click += new System.EventHandler(this.cancelBtn_Click);
-    // 
-    // label1
-    // 
-                this.label1.AutoSize = true;
-                this.label1.Location = new System.Drawing.Point(13, 13);
-                this.label1.Name = "label1";
-                this.label1.Size = new System.Drawing.Size(28, 13);
-                this.label1.TabIndex = 3;
-                this.label1.Text = "(mS)";
-    // 
-    // NumberInput
-    // 
-                this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-                this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-                this.ClientSize = new System.Drawing.Size(137, 94);
-                this.ControlBox = false;
-                this.Controls.Add(this.textBox1);
-                this.Controls.Add(this.label1);
-                this.Controls.Add(this.cancelBtn);
-                this.Controls.Add(this.okBtn);
-                this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-                this.Name = "NumberInput";
-                this.Text = "NumberInput";
-                this.Load += new System.EventHandler(this.NumberInput_Load);
-                this.ResumeLayout(false);
-                this.PerformLayout();
+                decimal parsedValue;
+                if (Decimal.TryParse(this.textBox1.Text, out parsedValue))
+                {
+                    value = parsedValue;
+                    return true;
+                }
+                else
+                {
+                    value = new decimal(0);
+                    return false;
+                }
+            }
+            /// <returns>true if the text parses as a number</returns>
+            public Boolean ValidateInput()
+            {
+                decimal value;
+                if (ConvertNumber(out value))
+                {
+                    return true;
+                }
 
+                return false;
+            }
+            public decimal GetNumber()
+            {
+                decimal value;
+                ConvertNumber(out value);
+                return value;
             }
 
-            #endregion
+            private void NumberInput_Load(object sender, EventArgs e)
+            {
+                this.Location = location;
+            }
+
+            private void textBox1_KeyUp(object sender, KeyEventArgs e)
+            {
+                if (e.KeyCode == Keys.Enter)
+                {
+                    okBtn_Click(null, null);
+                }
+            }
         }
     }
 }
