@@ -18,8 +18,8 @@ namespace MAX34450_60_61_EV_Kit_Software
         {
             bool flag = false;
             byte[] buffer = new byte[2];
-            short num2 = 0;
-            byte num3 = 0xff;
+            short mfrMode = 0;
+            byte currentChannel = 0xff;
             // Index 0 means the non-timeslot mode. Every channel's timeslot (D3h) is forced to 0
             // so that no stale slot values stay in effect when the column becomes read-only.
             if (this.cb_SeqMode.SelectedIndex == 0)
@@ -43,11 +43,11 @@ namespace MAX34450_60_61_EV_Kit_Software
                         else
                         {
                             buffer[0] = 0;
-                            // The offline store is keyed by channel through num3. After this loop,
-                            // num3 holds the last channel index rather than FFh, and the later D1h
-                            // offline read and save use that value.
-                            num3 = (byte) i;
-                            flag |= this.offline.SaveToOffline(this.cb_Device.SelectedIndex, ref num3, 0xd3, buffer[0]);
+                            // The offline store is keyed by channel through currentChannel. After
+                            // this loop, currentChannel holds the last channel index rather than
+                            // FFh, and the later D1h offline read and save use that value.
+                            currentChannel = (byte) i;
+                            flag |= this.offline.SaveToOffline(this.cb_Device.SelectedIndex, ref currentChannel, 0xd3, buffer[0]);
                         }
                         // The grid shows 0 even when the write failed. The status line is the only
                         // failure indication.
@@ -101,7 +101,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 else
                 {
-                    flag |= this.offline.ReadOfflineData(this.cb_Device.SelectedIndex, num3, 0xd1, ref buffer);
+                    flag |= this.offline.ReadOfflineData(this.cb_Device.SelectedIndex, currentChannel, 0xd1, ref buffer);
                 }
                 if (this.cb_SeqMode.SelectedIndex == 0)
                 {
@@ -115,7 +115,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 // Packs the little-endian pair into one word for the offline store. For example,
                 // bytes [34h, 12h] give 1234h.
-                num2 = ((short) ((buffer[1] << 8) + buffer[0]));
+                mfrMode = ((short) ((buffer[1] << 8) + buffer[0]));
                 // Presence is checked again here, so a board lost between the read and the write
                 // falls back to the offline store without any further message.
                 if (this.online && DS3900H.DS3900HPresent())
@@ -124,7 +124,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 else
                 {
-                    flag |= this.offline.SaveToOffline(this.cb_Device.SelectedIndex, ref num3, 0xd1, num2);
+                    flag |= this.offline.SaveToOffline(this.cb_Device.SelectedIndex, ref currentChannel, 0xd1, mfrMode);
                 }
                 if (!this.online)
                 {
@@ -222,17 +222,17 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 // The decimal-to-short cast truncates, so 12.45 becomes 62 rather than 62.25. A
                 // spinner value above 6553.4 overflows the cast and throws.
-                short num2 = (short) (this.ud_RetryTime.Value * 5M);
+                short faultRetry = (short) (this.ud_RetryTime.Value * 5M);
                 // The word is sent low byte first, as in every other 2-byte write in this file.
-                buffer[1] = (byte) (num2 >> 8);
-                buffer[0] = (byte) num2;
+                buffer[1] = (byte) (faultRetry >> 8);
+                buffer[0] = (byte) faultRetry;
                 if (this.online && DS3900H.DS3900HPresent())
                 {
                     flag |= !DS3900H.I2CPacketWrite(this.slaveAddress, 2, 0xda, buffer);
                 }
                 else
                 {
-                    flag |= this.offline.SaveToOffline(this.cb_Device.SelectedIndex, ref currentChannel, 0xda, num2);
+                    flag |= this.offline.SaveToOffline(this.cb_Device.SelectedIndex, ref currentChannel, 0xda, faultRetry);
                 }
                 if (!this.online)
                 {
@@ -244,9 +244,9 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 else
                 {
-                    // num2 is already formatted as a string by ToString("X4"), so the {0:X}
-                    // specifier has no effect on it.
-                    this.txt_Status.Text = this.txt_Status.Text + string.Format("{0:X}h written to Fault Retry(DAh)\r\n", num2.ToString("X4"));
+                    // faultRetry is already formatted as a string by ToString("X4"), so the
+                    // {0:X} specifier has no effect on it.
+                    this.txt_Status.Text = this.txt_Status.Text + string.Format("{0:X}h written to Fault Retry(DAh)\r\n", faultRetry.ToString("X4"));
                 }
             }
         }
@@ -257,12 +257,12 @@ namespace MAX34450_60_61_EV_Kit_Software
         /// </summary>
         private void dgv_MarginVolt_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            decimal num;
+            decimal dacValue;
             string columnText = "0.00";
-            string str2 = columnText;
+            string resultString;
             bool flag = false;
             byte[] buffer = new byte[2];
-            string s = "message";
+            string bitValue = "message";
             // Channel key for the offline store. The page is set to the same row below when the
             // board is online.
             byte currentChannel = (byte) e.RowIndex;
@@ -290,7 +290,7 @@ namespace MAX34450_60_61_EV_Kit_Software
             }
             else
             {
-                short num2;
+                short marginConfig;
                 if (this.dgv_MarginVolt.Columns[e.ColumnIndex].HeaderText == "Margin")
                 {
                     // Operation (01h) is only sent to live hardware. Offline, the margin choice
@@ -299,30 +299,30 @@ namespace MAX34450_60_61_EV_Kit_Software
                     {
                         return;
                     }
-                    string str3;
+                    string marginText = this.dgv_MarginVolt[e.ColumnIndex, e.RowIndex].Value.ToString();
                     // An unrecognised text leaves buffer[0] at 0, and 00h is still written to
                     // Operation.
-                    if ((str3 = this.dgv_MarginVolt[e.ColumnIndex, e.RowIndex].Value.ToString()) != null)
+                    if (marginText != null)
                     {
-                        if (str3 == "Margin Off")
+                        if (marginText == "Margin Off")
                         {
                             // The five Operation codes used here must match the decoding table in
                             // cb_AllMargins_SelectedIndexChanged.
                             buffer[0] = 0x80;
                         }
-                        else if (str3 == "Low - Act on Faults")
+                        else if (marginText == "Low - Act on Faults")
                         {
                             buffer[0] = 0x98;
                         }
-                        else if (str3 == "High - Act on Faults")
+                        else if (marginText == "High - Act on Faults")
                         {
                             buffer[0] = 0xa8;
                         }
-                        else if (str3 == "Low - Ignore Faults")
+                        else if (marginText == "Low - Ignore Faults")
                         {
                             buffer[0] = 0x94;
                         }
-                        else if (str3 == "High - Ignore Faults")
+                        else if (marginText == "High - Ignore Faults")
                         {
                             buffer[0] = 0xa4;
                         }
@@ -348,29 +348,29 @@ namespace MAX34450_60_61_EV_Kit_Software
                     {
                         flag |= this.offline.ReadOfflineData(this.cb_Device.SelectedIndex, currentChannel, 0xdf, ref buffer);
                     }
-                    string str4;
-                    if ((str4 = this.dgv_MarginVolt[e.ColumnIndex, e.RowIndex].Value.ToString()) != null)
+                    string slopeText = this.dgv_MarginVolt[e.ColumnIndex, e.RowIndex].Value.ToString();
+                    if (slopeText != null)
                     {
-                        if (str4 == "NEG")
+                        if (slopeText == "NEG")
                         {
                             // Bit 15 is bit 7 of the high byte. NEG clears it and POS sets it.
                             buffer[1] = (byte) (buffer[1] & 0x7f);
-                            s = "0";
+                            bitValue = "0";
                         }
-                        else if (str4 == "POS")
+                        else if (slopeText == "POS")
                         {
                             buffer[1] = (byte) (buffer[1] | 0x80);
-                            s = "1";
+                            bitValue = "1";
                         }
                     }
-                    num2 = ((short) ((buffer[1] << 8) + buffer[0]));
+                    marginConfig = ((short) ((buffer[1] << 8) + buffer[0]));
                     if (this.online && DS3900H.DS3900HPresent())
                     {
                         flag |= !DS3900H.I2CPacketWrite(this.slaveAddress, 2, 0xdf, buffer);
                     }
                     else
                     {
-                        flag |= this.offline.SaveToOffline(this.cb_Device.SelectedIndex, ref currentChannel, 0xdf, num2);
+                        flag |= this.offline.SaveToOffline(this.cb_Device.SelectedIndex, ref currentChannel, 0xdf, marginConfig);
                     }
                     if (!this.online)
                     {
@@ -382,12 +382,12 @@ namespace MAX34450_60_61_EV_Kit_Software
                     }
                     else
                     {
-                        this.dgv_MarginVolt[e.ColumnIndex, e.RowIndex].ToolTipText = num2.ToString("X4") + "h";
+                        this.dgv_MarginVolt[e.ColumnIndex, e.RowIndex].ToolTipText = marginConfig.ToString("X4") + "h";
                         // Columns 3 and 4 hold other fields of the same DFh word, so their
                         // tooltips are refreshed to the new raw value too.
-                        this.dgv_MarginVolt[3, e.RowIndex].ToolTipText = num2.ToString("X4") + "h";
-                        this.dgv_MarginVolt[4, e.RowIndex].ToolTipText = num2.ToString("X4") + "h";
-                        this.txt_Status.Text = this.txt_Status.Text + string.Format("Margin Config(DFh) Bit15 = {0} for RS{1}\r\n", s, e.RowIndex);
+                        this.dgv_MarginVolt[3, e.RowIndex].ToolTipText = marginConfig.ToString("X4") + "h";
+                        this.dgv_MarginVolt[4, e.RowIndex].ToolTipText = marginConfig.ToString("X4") + "h";
+                        this.txt_Status.Text = this.txt_Status.Text + string.Format("Margin Config(DFh) Bit15 = {0} for RS{1}\r\n", bitValue, e.RowIndex);
                     }
                 }
                 else if (this.dgv_MarginVolt.Columns[e.ColumnIndex].HeaderText == "Open Loop")
@@ -406,21 +406,21 @@ namespace MAX34450_60_61_EV_Kit_Software
                     {
                         // Bit 14 is bit 6 of the high byte. 40h sets it and BFh clears it.
                         buffer[1] = (byte) (buffer[1] | 0x40);
-                        s = "1";
+                        bitValue = "1";
                     }
                     else
                     {
                         buffer[1] = (byte) (buffer[1] & 0xbf);
-                        s = "0";
+                        bitValue = "0";
                     }
-                    num2 = ((short) ((buffer[1] << 8) + buffer[0]));
+                    marginConfig = ((short) ((buffer[1] << 8) + buffer[0]));
                     if (this.online && DS3900H.DS3900HPresent())
                     {
                         flag |= !DS3900H.I2CPacketWrite(this.slaveAddress, 2, 0xdf, buffer);
                     }
                     else
                     {
-                        flag |= this.offline.SaveToOffline(this.cb_Device.SelectedIndex, ref currentChannel, 0xdf, num2);
+                        flag |= this.offline.SaveToOffline(this.cb_Device.SelectedIndex, ref currentChannel, 0xdf, marginConfig);
                     }
                     if (!this.online)
                     {
@@ -432,8 +432,8 @@ namespace MAX34450_60_61_EV_Kit_Software
                     }
                     else
                     {
-                        this.dgv_MarginVolt[e.ColumnIndex, e.RowIndex].ToolTipText = num2.ToString("X4") + "h";
-                        this.txt_Status.Text = this.txt_Status.Text + string.Format("Margin Config(DFh) Bit14 = {0} for RS{1}\r\n", s, e.RowIndex);
+                        this.dgv_MarginVolt[e.ColumnIndex, e.RowIndex].ToolTipText = marginConfig.ToString("X4") + "h";
+                        this.txt_Status.Text = this.txt_Status.Text + string.Format("Margin Config(DFh) Bit14 = {0} for RS{1}\r\n", bitValue, e.RowIndex);
                     }
                 }
                 else if (this.dgv_MarginVolt.Columns[e.ColumnIndex].HeaderText == "DAC Value")
@@ -449,34 +449,34 @@ namespace MAX34450_60_61_EV_Kit_Software
                     columnText = (string) this.dgv_MarginVolt[e.ColumnIndex, e.RowIndex].Value;
                     // ValidateData returns the literal "Valid" on success. Any other string is
                     // treated as the error text and shown on the cell.
-                    str2 = ValidateData(columnText, "seed");
-                    if (str2 == "Valid")
+                    resultString = ValidateData(columnText, "seed");
+                    if (resultString == "Valid")
                     {
                         if (this.dgv_MarginVolt[e.ColumnIndex, e.RowIndex].ErrorText != string.Empty)
                         {
                             this.dgv_MarginVolt[e.ColumnIndex, e.RowIndex].ErrorText = string.Empty;
                         }
-                        num = Convert.ToDecimal(columnText);
+                        dacValue = Convert.ToDecimal(columnText);
                         // The cell is rewritten as a whole number so the display matches what is
                         // stored. For example, "64.6" shows as "65", because F0 rounds.
-                        this.dgv_MarginVolt[e.ColumnIndex, e.RowIndex].Value = num.ToString("F0");
+                        this.dgv_MarginVolt[e.ColumnIndex, e.RowIndex].Value = dacValue.ToString("F0");
                         // The cast truncates, so the stored value can be one below the displayed
                         // one. For example, 64.6 shows 65 but stores 64.
-                        short num3 = (short) num;
-                        buffer[0] = (byte) num3;
+                        short seed = (short) dacValue;
+                        buffer[0] = (byte) seed;
                         // Only bits 6:0 carry the seed, so the value wraps modulo 128 (130 becomes
                         // 02h), and bit 7 of the low byte is always cleared.
                         buffer[0] = (byte) (buffer[0] & 0x7f);
                         // The high byte comes from the DFh read above, so the slope and open-loop
                         // bits are kept.
-                        num2 = ((short) ((buffer[1] << 8) + buffer[0]));
+                        marginConfig = ((short) ((buffer[1] << 8) + buffer[0]));
                         if (this.online && DS3900H.DS3900HPresent())
                         {
                             flag |= !DS3900H.I2CPacketWrite(this.slaveAddress, 2, 0xdf, buffer);
                         }
                         else
                         {
-                            flag |= this.offline.SaveToOffline(this.cb_Device.SelectedIndex, ref currentChannel, 0xdf, num2);
+                            flag |= this.offline.SaveToOffline(this.cb_Device.SelectedIndex, ref currentChannel, 0xdf, marginConfig);
                         }
                         if (!this.online)
                         {
@@ -488,13 +488,13 @@ namespace MAX34450_60_61_EV_Kit_Software
                         }
                         else
                         {
-                            this.dgv_MarginVolt[e.ColumnIndex, e.RowIndex].ToolTipText = num2.ToString("X4") + "h";
+                            this.dgv_MarginVolt[e.ColumnIndex, e.RowIndex].ToolTipText = marginConfig.ToString("X4") + "h";
                             this.txt_Status.Text = this.txt_Status.Text + string.Format("Margin Config(DFh) B[6:0] = {0:X}h for RS{1}\r\n", buffer[0].ToString("X2"), e.RowIndex);
                         }
                     }
                     else
                     {
-                        this.dgv_MarginVolt[e.ColumnIndex, e.RowIndex].ErrorText = str2;
+                        this.dgv_MarginVolt[e.ColumnIndex, e.RowIndex].ErrorText = resultString;
                         this.dgv_MarginVolt[e.ColumnIndex, e.RowIndex].ToolTipText = string.Empty;
                     }
                 }
@@ -575,28 +575,28 @@ namespace MAX34450_60_61_EV_Kit_Software
             {
                 buffer[0] = 0xff;
                 flag |= !DS3900H.I2CPacketWrite(this.slaveAddress, 1, 0, buffer);
-                string str;
+                string marginText = this.cb_AllMargins.SelectedItem.ToString();
                 // An unrecognised item leaves buffer[0] at FFh, the page byte, and FFh is then
                 // written to Operation.
-                if ((str = this.cb_AllMargins.SelectedItem.ToString()) != null)
+                if (marginText != null)
                 {
-                    if (str == "Margin Off")
+                    if (marginText == "Margin Off")
                     {
                         buffer[0] = 0x80;
                     }
-                    else if (str == "Low - Act on Faults")
+                    else if (marginText == "Low - Act on Faults")
                     {
                         buffer[0] = 0x98;
                     }
-                    else if (str == "High - Act on Faults")
+                    else if (marginText == "High - Act on Faults")
                     {
                         buffer[0] = 0xa8;
                     }
-                    else if (str == "Low - Ignore Faults")
+                    else if (marginText == "Low - Ignore Faults")
                     {
                         buffer[0] = 0x94;
                     }
-                    else if (str == "High - Ignore Faults")
+                    else if (marginText == "High - Ignore Faults")
                     {
                         buffer[0] = 0xa4;
                     }
@@ -673,7 +673,7 @@ namespace MAX34450_60_61_EV_Kit_Software
         {
             bool localStatus = false;
             byte[] buffer = new byte[2];
-            decimal num2 = 0M;
+            decimal vout = 0M;
             for (int i = 0; i < this.numChannels; i++)
             {
                 buffer[0] = (byte) i;
@@ -689,10 +689,10 @@ namespace MAX34450_60_61_EV_Kit_Software
                 // Converts the little-endian word with a fixed 1 mV per count. For example, 0CE4h
                 // = 3300 gives 3.300 V. The cast to short makes values at or above 8000h read as
                 // negative.
-                short num3 = (short) ((buffer[1] << 8) + buffer[0]);
-                num2 = 0.001M * num3;
-                this.dgv_MarginVolt[10, i].ToolTipText = num3.ToString("X4") + "h";
-                this.dgv_MarginVolt[10, i].Value = num2.ToString("F3");
+                short voutWord = (short) ((buffer[1] << 8) + buffer[0]);
+                vout = 0.001M * voutWord;
+                this.dgv_MarginVolt[10, i].ToolTipText = voutWord.ToString("X4") + "h";
+                this.dgv_MarginVolt[10, i].Value = vout.ToString("F3");
                 if (localStatus)
                 {
                     return true;
@@ -785,8 +785,8 @@ namespace MAX34450_60_61_EV_Kit_Software
         {
             if (this.rb_PWMorDAC.Checked)
             {
-                decimal num5;
-                decimal num6;
+                decimal feedbackCurrent;
+                decimal r3;
                 this.ud_NominalVDD.Enabled = true;
                 this.ud_VFB.Enabled = true;
                 // R1 and R2 are entered in kΩ, so their sum is the divider resistance in kΩ and
@@ -795,13 +795,13 @@ namespace MAX34450_60_61_EV_Kit_Software
                 {
                     // This is the feedback divider current in amps. For example, 3.3 V across 10k
                     // + 23k gives 100 µA.
-                    num5 = this.ud_Vout.Value / ((this.ud_R1.Value * 1000M) + (this.ud_R2.Value * 1000M));
+                    feedbackCurrent = this.ud_Vout.Value / ((this.ud_R1.Value * 1000M) + (this.ud_R2.Value * 1000M));
                     // R3 in ohms: (VFB - 0.3) divided by the margin current, which is IFB × range%
                     // × 1.2. For example, VFB 0.8 with 100 µA and 10% gives 0.5 / 12 µA, about
                     // 41.67 kΩ.
-                    num6 = (this.ud_VFB.Value - 0.3M) / ((num5 * (this.ud_MarginRange.Value / 100M)) * 1.2M);
-                    this.txt_R3.Text = (num6 / 1000M).ToString("F2");
-                    this.txt_IFB.Text = (num5 * 1000000M).ToString("F2");
+                    r3 = (this.ud_VFB.Value - 0.3M) / ((feedbackCurrent * (this.ud_MarginRange.Value / 100M)) * 1.2M);
+                    this.txt_R3.Text = (r3 / 1000M).ToString("F2");
+                    this.txt_IFB.Text = (feedbackCurrent * 1000000M).ToString("F2");
                 }
                 else
                 {
@@ -809,8 +809,8 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 // The PWM seed scales VFB/VDD to 128 counts, matching the 7-bit DAC field. For
                 // example, 0.8/3.3 gives 31.
-                decimal num7 = 128M * (this.ud_VFB.Value / this.ud_NominalVDD.Value);
-                this.txt_Seed.Text = num7.ToString("F0");
+                decimal seed = 128M * (this.ud_VFB.Value / this.ud_NominalVDD.Value);
+                this.txt_Seed.Text = seed.ToString("F0");
                 this.txt_Rfs.Text = "--";
                 this.txt_Rfs.BackColor = SystemColors.Control;
                 this.txt_Range.Text = "--";
@@ -822,42 +822,42 @@ namespace MAX34450_60_61_EV_Kit_Software
                 this.ud_VFB.Enabled = false;
                 this.txt_R3.Text = "--";
                 this.txt_Seed.Text = "--";
-                decimal num = 0M;
-                decimal num2 = 0M;
-                decimal num3 = 0M;
-                decimal num4 = 0M;
+                decimal feedbackCurrent = 0M;
+                decimal rfs = 0M;
+                decimal range = 0M;
+                decimal stepSize = 0M;
                 if ((this.ud_R1.Value + this.ud_R2.Value) != 0M)
                 {
-                    num = this.ud_Vout.Value / ((this.ud_R1.Value * 1000M) + (this.ud_R2.Value * 1000M));
+                    feedbackCurrent = this.ud_Vout.Value / ((this.ud_R1.Value * 1000M) + (this.ud_R2.Value * 1000M));
                     // RFS is the ohms value for which 7.75 V divided by RFS equals the needed
                     // margin current.
-                    num2 = 7.75M / ((num * this.ud_MarginRange.Value) / 100M);
+                    rfs = 7.75M / ((feedbackCurrent * this.ud_MarginRange.Value) / 100M);
                     // Values outside 40k–160k are clamped to the limit. The cell turns red so the
                     // user knows the other outputs were computed from the clamped value.
-                    if (num2 > 160000M)
+                    if (rfs > 160000M)
                     {
                         this.txt_Status.Text = this.txt_Status.Text + "RFS must be less than 160KΩ\r\n";
                         this.txt_Rfs.BackColor = Color.LightCoral;
-                        num2 = 160000M;
+                        rfs = 160000M;
                     }
-                    else if (num2 < 40000M)
+                    else if (rfs < 40000M)
                     {
                         this.txt_Status.Text = this.txt_Status.Text + "RFS must be greater than 40KΩ\r\n";
                         this.txt_Rfs.BackColor = Color.LightCoral;
-                        num2 = 40000M;
+                        rfs = 40000M;
                     }
                     else
                     {
                         this.txt_Rfs.BackColor = SystemColors.Control;
                     }
-                    this.txt_Rfs.Text = (num2 / 1000M).ToString("F2");
-                    this.txt_IFB.Text = (num * 1000000M).ToString("F2");
+                    this.txt_Rfs.Text = (rfs / 1000M).ToString("F2");
+                    this.txt_IFB.Text = (feedbackCurrent * 1000000M).ToString("F2");
                     // Range in amps is 123.952 / (16 × RFS). For example, RFS = 77.47k gives 100
                     // µA. StepSize divides that range into 64 steps.
-                    num3 = 123.952M / (16M * num2);
-                    this.txt_Range.Text = (num3 * 1000000M).ToString("F2");
-                    num4 = (num3 * 1000000M) / 64M;
-                    this.txt_StepSize.Text = num4.ToString("F2");
+                    range = 123.952M / (16M * rfs);
+                    this.txt_Range.Text = (range * 1000000M).ToString("F2");
+                    stepSize = (range * 1000000M) / 64M;
+                    this.txt_StepSize.Text = stepSize.ToString("F2");
                 }
                 else
                 {
@@ -956,14 +956,14 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 // Row 0's converted text is parsed back to get the log index. FFh means no entries
                 // have been stored.
-                int num3 = Convert.ToInt32((string) this.dgv_FaultLog[3, 0].Value);
-                if (num3 == 0xff)
+                int logIndex = Convert.ToInt32((string) this.dgv_FaultLog[3, 0].Value);
+                if (logIndex == 0xff)
                 {
                     this.txt_LogCount.Text = "Log Empty";
                 }
                 else
                 {
-                    this.txt_LogCount.Text = "Log " + num3.ToString();
+                    this.txt_LogCount.Text = "Log " + logIndex.ToString();
                 }
                 this.btn_RDFaultLog.Enabled = true;
             }
@@ -983,8 +983,8 @@ namespace MAX34450_60_61_EV_Kit_Software
             if (rowCount == 0)
             {
                 // Only the low byte of row 0 is shown as its count.
-                byte num = (byte) twoByteValue;
-                this.dgv_FaultLog[3, rowCount].Value = num.ToString();
+                byte lowByte = (byte) twoByteValue;
+                this.dgv_FaultLog[3, rowCount].Value = lowByte.ToString();
             }
             else if (rowCount < 3)
             {
@@ -1004,14 +1004,14 @@ namespace MAX34450_60_61_EV_Kit_Software
                 {
                     // This row is read as signed hundredths of a degree. For example, 09C4h = 2500
                     // shows 25.00°C.
-                    decimal num2 = ((short) twoByteValue) / 100M;
-                    this.dgv_FaultLog[3, rowCount].Value = num2.ToString("F2") + "°C";
+                    decimal celsius = ((short) twoByteValue) / 100M;
+                    this.dgv_FaultLog[3, rowCount].Value = celsius.ToString("F2") + "°C";
                 }
                 else
                 {
                     // Signed millivolts. For example, 0CE4h shows 3.300V.
-                    decimal num = ((short) twoByteValue) / 1000M;
-                    this.dgv_FaultLog[3, rowCount].Value = num.ToString("F3") + "V";
+                    decimal volts = ((short) twoByteValue) / 1000M;
+                    this.dgv_FaultLog[3, rowCount].Value = volts.ToString("F3") + "V";
                 }
             }
             else if ((rowCount > 0x6e) && (rowCount < 0x7e))
@@ -1022,8 +1022,8 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 else
                 {
-                    decimal num3 = ((short) twoByteValue) / 100M;
-                    this.dgv_FaultLog[3, rowCount].Value = num3.ToString("F2") + "°C";
+                    decimal celsius = ((short) twoByteValue) / 100M;
+                    this.dgv_FaultLog[3, rowCount].Value = celsius.ToString("F2") + "°C";
                 }
             }
             else
