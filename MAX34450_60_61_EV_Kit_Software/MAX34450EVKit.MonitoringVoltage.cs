@@ -60,7 +60,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 case "Nominal (V)":
                     value = (String)dgv_MonVolt[e.ColumnIndex, e.RowIndex].Value;
 
-                    resultString = ValidateData(value, (String)"scaleVolts");
+                    resultString = ValidateData(value, "scaleVolts");
                     if (resultString == "Valid")
                     {
                         if (dgv_MonVolt[e.ColumnIndex, e.RowIndex].ErrorText != String.Empty)
@@ -97,7 +97,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                             valueError |= !DS3900H.I2CPacketWrite(slaveAddress, 2, 0xEA, i2cPackets);
                         }
                         else {
-                            valueError |= offline.SaveToOffline(cb_Device.SelectedIndex, ref rowIndex, (byte)0xEA, tempNominal);
+                            valueError |= offline.SaveToOffline(cb_Device.SelectedIndex, ref rowIndex, 0xEA, tempNominal);
                         }
 
                         // Offline, the status line is prefixed so the message that follows is
@@ -122,7 +122,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                     break;
                 case "Resistive Ratio":
                     value = (String)dgv_MonVolt[e.ColumnIndex, e.RowIndex].Value;
-                    resultString = ValidateData(value, (String)"resistiveDiv");
+                    resultString = ValidateData(value, "resistiveDiv");
                     if (resultString == "Valid")
                     {
                         if (dgv_MonVolt[e.ColumnIndex, e.RowIndex].ErrorText != String.Empty)
@@ -142,7 +142,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                             valueError |= !DS3900H.I2CPacketWrite(slaveAddress, 2, 0x2A, i2cPackets);
                         }
                         else {
-                            valueError |= offline.SaveToOffline(cb_Device.SelectedIndex, ref rowIndex, (byte)0x2A, tempNominal);
+                            valueError |= offline.SaveToOffline(cb_Device.SelectedIndex, ref rowIndex, 0x2A, tempNominal);
                         }
                         if (!online) { txt_Status.Text += "OFFLINE: "; }
                         if (valueError)
@@ -168,14 +168,14 @@ namespace MAX34450_60_61_EV_Kit_Software
                         valueError |= !DS3900H.I2CPacketRead(slaveAddress, 2, 0xD9, ref i2cPackets);
                     }
                     else {
-                        valueError |= offline.ReadOfflineData(cb_Device.SelectedIndex, rowIndex, (byte)0xD9, ref i2cPackets);
+                        valueError |= offline.ReadOfflineData(cb_Device.SelectedIndex, rowIndex, 0xD9, ref i2cPackets);
                     }
                     // Bits 7:6 of D9h hold the OT response. When the checkbox is set, the choice
                     // in the Fault Response column (17) is copied there. When it is cleared, the
                     // bits become 00.
                     if ((Boolean)dgv_MonVolt[e.ColumnIndex, e.RowIndex].Value)
                     {
-                        switch ((String)dgv_MonVolt[17, e.RowIndex].Value.ToString())
+                        switch (dgv_MonVolt[17, e.RowIndex].Value.ToString())
                         {
                             case "No Action":
                                 i2cPackets[0] &= 0x3F;
@@ -214,7 +214,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                         valueError |= !DS3900H.I2CPacketWrite(slaveAddress, 2, 0xD9, i2cPackets);
                     }
                     else {
-                        valueError |= offline.SaveToOffline(cb_Device.SelectedIndex, ref rowIndex, (byte)0xD9, regValue);
+                        valueError |= offline.SaveToOffline(cb_Device.SelectedIndex, ref rowIndex, 0xD9, regValue);
                     }
                     if (!online) { txt_Status.Text += "OFFLINE: "; }
                     if (valueError)
@@ -233,13 +233,13 @@ namespace MAX34450_60_61_EV_Kit_Software
                         valueError |= !DS3900H.I2CPacketRead(slaveAddress, 2, 0xD9, ref i2cPackets);
                     }
                     else {
-                        valueError |= offline.ReadOfflineData(cb_Device.SelectedIndex, rowIndex, (byte)0xD9, ref i2cPackets);
+                        valueError |= offline.ReadOfflineData(cb_Device.SelectedIndex, rowIndex, 0xD9, ref i2cPackets);
                     }
                     // The voltage fault responses are held as two 2-bit fields in bits 3:0, and
                     // both always get the same code. "Shut Down" gives 0101b and "Retry" gives
                     // 1010b. When the OT checkbox (column 16) is set, bits 7:6 are set to the same
                     // code so they stay in step.
-                    switch ((String)dgv_MonVolt[e.ColumnIndex, e.RowIndex].Value.ToString())
+                    switch (dgv_MonVolt[e.ColumnIndex, e.RowIndex].Value.ToString())
                     {
                         case "No Action":
                             i2cPackets[0] &= 0xF0;
@@ -276,7 +276,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                         valueError |= !DS3900H.I2CPacketWrite(slaveAddress, 2, 0xD9, i2cPackets);
                     }
                     else { 
-                        valueError |= offline.SaveToOffline(cb_Device.SelectedIndex, ref rowIndex, (byte)0xD9, regValue);
+                        valueError |= offline.SaveToOffline(cb_Device.SelectedIndex, ref rowIndex, 0xD9, regValue);
                     }
                     if (!online) { txt_Status.Text += "OFFLINE: "; }
                     if (valueError)
@@ -298,7 +298,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                     }
                     else
                     {
-                        valueError |= offline.ReadOfflineData(cb_Device.SelectedIndex, rowIndex, (byte)0xD9, ref i2cPackets);
+                        valueError |= offline.ReadOfflineData(cb_Device.SelectedIndex, rowIndex, 0xD9, ref i2cPackets);
                     }
                     // Bit 15 of D9h, the top bit of the high byte, turns fault logging on or off.
                     if ((Boolean)dgv_MonVolt[e.ColumnIndex, e.RowIndex].Value)
@@ -317,7 +317,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                         valueError |= !DS3900H.I2CPacketWrite(slaveAddress, 2, 0xD9, i2cPackets);
                     }
                     else { 
-                        valueError |= offline.SaveToOffline(cb_Device.SelectedIndex, ref rowIndex, (byte)0xD9, regValue);
+                        valueError |= offline.SaveToOffline(cb_Device.SelectedIndex, ref rowIndex, 0xD9, regValue);
                     }
                     if (!online) { txt_Status.Text += "OFFLINE: "; }
                     if (valueError)
@@ -423,7 +423,7 @@ namespace MAX34450_60_61_EV_Kit_Software
             byte rowIndex = (byte)row;
 
             String value = (String)VoltCell.Value;
-            String resultString = ValidateData(value, (String)"volts");
+            String resultString = ValidateData(value, "volts");
             if (resultString == "Valid")
             {
                 if (VoltCell.ErrorText != String.Empty)
