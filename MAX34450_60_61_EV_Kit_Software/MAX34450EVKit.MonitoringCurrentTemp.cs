@@ -28,7 +28,7 @@ namespace MAX34450_60_61_EV_Kit_Software
             string rbuf = "current";
 
             Int16 config16;
-            Byte page = 0;
+            Byte command = 0;
             Byte offlinePage = (Byte)MAX34450.CURRENT_SENSOR;
 
             // PAGE must be written before any paged register so the following write reaches the
@@ -106,9 +106,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                     dgv_MonCurrent[(int)MON_CURRENT.OC_FAULT, (int)MON_CURRENT.SR].ReadOnly = false;
                     dgv_MonCurrent[(int)MON_CURRENT.OC_FAULT, (int)MON_CURRENT.SR].Style.BackColor = Color.Empty;
 
-                    // Column 4 of row 0 is written by raw index here. Elsewhere the same cell is
-                    // addressed as OC_FAULT,SR, so the two must stay the same cell.
-                    dgv_MonCurrent[4, 0].Value = (0x7FFF * 0.001m).ToString("F3");
+                    dgv_MonCurrent[(int)MON_CURRENT.OC_FAULT, (int)MON_CURRENT.SR].Value = (0x7FFF * 0.001m).ToString("F3");
 
                     data[1] = (Byte)(0x7FFF >> 8);
                     data[0] = unchecked((Byte)(0x7FFF));
@@ -131,7 +129,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                     }
                     else
                     {
-                        dgv_MonCurrent[(int)MON_CURRENT.OC_FAULT, 0].ToolTipText = hexValue.ToString("X4") + "h";
+                        dgv_MonCurrent[(int)MON_CURRENT.OC_FAULT, (int)MON_CURRENT.SR].ToolTipText = hexValue.ToString("X4") + "h";
 
                         dgv_MonCurrent[e.ColumnIndex, e.RowIndex].ToolTipText = hexValue.ToString("X4") + "h";
 
@@ -166,7 +164,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                     }
                     else
                     {
-                        dgv_MonCurrent[(int)MON_CURRENT.OC_FAULT, 0].ToolTipText = "FFFFh";
+                        dgv_MonCurrent[(int)MON_CURRENT.OC_FAULT, (int)MON_CURRENT.SR].ToolTipText = "FFFFh";
 
                         dgv_MonCurrent[e.ColumnIndex, e.RowIndex].ToolTipText = "FFFFh";
 
@@ -264,13 +262,11 @@ namespace MAX34450_60_61_EV_Kit_Software
                     switch (e.ColumnIndex)
                     {
                         case (int)MON_CURRENT.OC_WARN:
-                            // The variable 'page' holds a register command code here, not a PMBus
-                            // page number.
-                            page = (Byte)MAX34450.IOUT_OC_WARN_LIMIT;
+                            command = (Byte)MAX34450.IOUT_OC_WARN_LIMIT;
                             rbuf = "OC Warn(46h)";
                             break;
                         case (int)MON_CURRENT.OC_FAULT:
-                            page = (Byte)MAX34450.IOUT_OC_FAULT_LIMIT;
+                            command = (Byte)MAX34450.IOUT_OC_FAULT_LIMIT;
                             rbuf = "OC Fault(4A)";
                             break;
                     }//end switch
@@ -281,11 +277,11 @@ namespace MAX34450_60_61_EV_Kit_Software
 
                     if (online && DS3900H.DS3900HPresent())
                     {
-                        failed |= !DS3900H.I2CPacketWrite( slaveAddress, 2, page, data);
+                        failed |= !DS3900H.I2CPacketWrite( slaveAddress, 2, command, data);
                     }
                     else
                     {
-                        failed |= offline.SaveToOffline(cb_Device.SelectedIndex, ref offlinePage, page, hexValue);
+                        failed |= offline.SaveToOffline(cb_Device.SelectedIndex, ref offlinePage, command, hexValue);
                     }
 
                     if (!online) txt_Status.Text += "OFFLINE: ";
@@ -347,7 +343,7 @@ namespace MAX34450_60_61_EV_Kit_Software
             string rbuf = "Temperature";
 
             Int16 config16;
-            Byte page = 0;
+            Byte command = 0;
             Byte offlinePage = 0;
 
             // Device index 2 numbers its temperature pages from a different base than the other
@@ -451,11 +447,11 @@ namespace MAX34450_60_61_EV_Kit_Software
                     switch (e.ColumnIndex)
                     {
                         case (int)MON_TEMP.OT_WARN:
-                            page = (Byte)MAX34450.OT_WARN_LIMIT;
+                            command = (Byte)MAX34450.OT_WARN_LIMIT;
                             rbuf = "OT Warn(51h)";
                             break;
                         case (int)MON_TEMP.OT_FAULT:
-                            page = (Byte)MAX34450.OT_FAULT_LIMIT;
+                            command = (Byte)MAX34450.OT_FAULT_LIMIT;
                             rbuf = "OT Fault(4Fh)";
                             break;
                     }//end switch
@@ -464,11 +460,11 @@ namespace MAX34450_60_61_EV_Kit_Software
 
                     if (online && DS3900H.DS3900HPresent())
                     {
-                        failed |= !DS3900H.I2CPacketWrite( slaveAddress, 2, page, data);
+                        failed |= !DS3900H.I2CPacketWrite( slaveAddress, 2, command, data);
                     }
                     else
                     {
-                        failed |= offline.SaveToOffline(cb_Device.SelectedIndex, ref offlinePage, page, hexValue);
+                        failed |= offline.SaveToOffline(cb_Device.SelectedIndex, ref offlinePage, command, hexValue);
                     }
 
                     if (!online) txt_Status.Text += "OFFLINE: ";
