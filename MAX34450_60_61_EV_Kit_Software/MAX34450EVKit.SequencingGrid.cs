@@ -23,7 +23,7 @@ namespace MAX34450_60_61_EV_Kit_Software
             string inputText = "0.00", error;
             int cellValue;
             decimal value;
-            short value1;
+            short regValue;
             // Collects failures from every bus and offline call with |=. One failed step makes the
             // whole edit report failure, and the tooltips are then left unchanged.
             bool writeCom = false;
@@ -31,8 +31,8 @@ namespace MAX34450_60_61_EV_Kit_Software
             string rsText = "Temperature";
             // Passed by ref to SaveToOffline, so the helper may change it. It is rebuilt from the
             // row on each edit.
-            byte deviceIndex = (byte)e.RowIndex;
-            byte rsIndex = 0;
+            byte offlinePage = (byte)e.RowIndex;
+            byte command = 0;
 
             #region Check connection
             if (online)
@@ -47,7 +47,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 data[0] = (byte)e.RowIndex;
                 // Register 00h takes the row index as the page select, so the D2h, D3h, D9h and
                 // 60h–64h accesses below reach this row's rail. Offline calls get the same row
-                // through deviceIndex instead.
+                // through offlinePage instead.
                 writeCom |= !(DS3900H.I2CPacketWrite(slaveAddress, 1, 0, data));
             }
             #endregion
@@ -83,7 +83,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                         // largest positive short. 32767 / 5 gives the 6553.4 ms shown in the grid.
                         data[1] = 0x7F;
                         data[0] = 0xFF;
-                        value1 = 32767;
+                        regValue = 32767;
                         dgv_Seq[6, e.RowIndex].Value = 6553.4m.ToString("F1");
 
                         if (online && DS3900H.DS3900HPresent())
@@ -97,16 +97,16 @@ namespace MAX34450_60_61_EV_Kit_Software
                             // The Output Type cell is refreshed from the new D2h byte so the grid
                             // matches the register.
                             dgv_Seq[2, e.RowIndex].Value = PSENConfig(data[0]);
-                            writeCom |= !(DS3900H.I2CPacketWrite(slaveAddress, 2, 0x62, new byte[] { (byte)value1, (byte)(value1 >> 8) }));
+                            writeCom |= !(DS3900H.I2CPacketWrite(slaveAddress, 2, 0x62, new byte[] { (byte)regValue, (byte)(regValue >> 8) }));
                         }
                         else
                         {
                             // Offline helpers are or'ed in without negation, unlike the I2C calls,
                             // so they are treated as returning true on failure.
-                            writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref deviceIndex, 0x62, value1);
-                            writeCom |= offline.ReadOfflineData(cb_Device.SelectedIndex, deviceIndex, 0xD2, ref data);
+                            writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref offlinePage, 0x62, regValue);
+                            writeCom |= offline.ReadOfflineData(cb_Device.SelectedIndex, offlinePage, 0xD2, ref data);
                             data[0] &= 0x7E;
-                            writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref deviceIndex, 0xD2, data[0]);
+                            writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref offlinePage, 0xD2, data[0]);
                             dgv_Seq[2, e.RowIndex].Value = PSENConfig(data[0]);
                         }
 
@@ -119,15 +119,15 @@ namespace MAX34450_60_61_EV_Kit_Software
                             txt_Status.Text += "Write to TON MAX(62h) to enable power supply failed!\r\n";
                             return;
                         }
-                        dgv_Seq[e.ColumnIndex, e.RowIndex].ToolTipText = value1.ToString("X4") + "h";
-                        dgv_Seq[6, e.RowIndex].ToolTipText = value1.ToString("X4") + "h";
+                        dgv_Seq[e.ColumnIndex, e.RowIndex].ToolTipText = regValue.ToString("X4") + "h";
+                        dgv_Seq[6, e.RowIndex].ToolTipText = regValue.ToString("X4") + "h";
                         txt_Status.Text += string.Format("{0:X}h written to PSEN Config(D2h) for RS{1}\r\n", data[0].ToString("X2"), e.RowIndex);
 
                         if (!online)
                         {
                             txt_Status.Text += "OFFLINE: ";
                         }
-                        txt_Status.Text += string.Format("{0:X}h written to TON MAX(62h) for RS{1}\r\n", value1.ToString("X4"), e.RowIndex);
+                        txt_Status.Text += string.Format("{0:X}h written to TON MAX(62h) for RS{1}\r\n", regValue.ToString("X4"), e.RowIndex);
                         return;
                     }
                 }
@@ -142,7 +142,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                     data[1] = 0xFF;
                     data[0] = 0xFF;
                     // -1 as a short formats as "FFFF" with X4, which the tooltips show.
-                    value1 = -1;
+                    regValue = -1;
 
                     if (online && DS3900H.DS3900HPresent())
                     {
@@ -152,14 +152,14 @@ namespace MAX34450_60_61_EV_Kit_Software
                         data[0] |= 0x81;
                         writeCom |= !(DS3900H.I2CPacketWrite(slaveAddress, 1, 0xD2, data));
                         dgv_Seq[2, e.RowIndex].Value = PSENConfig(data[0]);
-                        writeCom |= !(DS3900H.I2CPacketWrite(slaveAddress, 2, 0x62, new byte[] { (byte)value1, (byte)(value1 >> 8) }));
+                        writeCom |= !(DS3900H.I2CPacketWrite(slaveAddress, 2, 0x62, new byte[] { (byte)regValue, (byte)(regValue >> 8) }));
                     }
                     else
                     {
-                        writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref deviceIndex, 0x62, value1);
-                        writeCom |= offline.ReadOfflineData(cb_Device.SelectedIndex, deviceIndex, 0xD2, ref data);
+                        writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref offlinePage, 0x62, regValue);
+                        writeCom |= offline.ReadOfflineData(cb_Device.SelectedIndex, offlinePage, 0xD2, ref data);
                         data[0] |= 0x81;
-                        writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref deviceIndex, 0xD2, data[0]);
+                        writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref offlinePage, 0xD2, data[0]);
                         dgv_Seq[2, e.RowIndex].Value = PSENConfig(data[0]);
                     }
 
@@ -172,8 +172,8 @@ namespace MAX34450_60_61_EV_Kit_Software
                         txt_Status.Text += "Write to TON MAX(62h) to disable power supply failed!\r\n";
                         return;
                     }
-                    dgv_Seq[e.ColumnIndex, e.RowIndex].ToolTipText = value1.ToString("X4") + "h";
-                    dgv_Seq[6, e.RowIndex].ToolTipText = value1.ToString("X4") + "h";
+                    dgv_Seq[e.ColumnIndex, e.RowIndex].ToolTipText = regValue.ToString("X4") + "h";
+                    dgv_Seq[6, e.RowIndex].ToolTipText = regValue.ToString("X4") + "h";
                     txt_Status.Text += string.Format("{0:X}h written to PSEN Config(D2h) for RS{1}\r\n", data[0].ToString("X2"), e.RowIndex);
 
                     if (!online)
@@ -238,7 +238,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 else
                 {
-                    writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref deviceIndex, 0xD2, data[0]);
+                    writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref offlinePage, 0xD2, data[0]);
                 }
                 #endregion
 
@@ -263,7 +263,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 else
                 {
-                    writeCom |= offline.ReadOfflineData(cb_Device.SelectedIndex, deviceIndex, 0xD3, ref data);
+                    writeCom |= offline.ReadOfflineData(cb_Device.SelectedIndex, offlinePage, 0xD3, ref data);
                 }
 
                 // The timeslot goes in the low nibble of D3h. The += below only acts as a bitwise
@@ -284,7 +284,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 else
                 {
-                    writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref deviceIndex, 0xD3, data[0]);
+                    writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref offlinePage, 0xD3, data[0]);
                 }
                 #endregion
 
@@ -315,7 +315,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 else
                 {
-                    writeCom |= offline.ReadOfflineData(cb_Device.SelectedIndex, deviceIndex, 0xD3, ref data);
+                    writeCom |= offline.ReadOfflineData(cb_Device.SelectedIndex, offlinePage, 0xD3, ref data);
                 }
                 if ((string)dgv_Seq[e.ColumnIndex, e.RowIndex].Value == "Secondary")
                 {
@@ -335,7 +335,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 else
                 {
-                    writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref deviceIndex, 0xD3, data[0]);
+                    writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref offlinePage, 0xD3, data[0]);
                 }
                 #endregion
 
@@ -367,7 +367,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 else
                 {
-                    writeCom |= offline.ReadOfflineData(cb_Device.SelectedIndex, deviceIndex, 0xD9, ref data);
+                    writeCom |= offline.ReadOfflineData(cb_Device.SelectedIndex, offlinePage, 0xD9, ref data);
                 }
 
                 // The alarm setting is bits 11:8 of D9h, which is the low nibble of data[1]. Each
@@ -458,7 +458,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 // data[0] is the low byte: data[1] = 4Ah and data[0] = 10h give 4A10h. Values of
                 // 8000h and up become negative shorts, but X4 still prints four hex digits.
-                value1 = (short)((data[1] << 8) + data[0]);
+                regValue = (short)((data[1] << 8) + data[0]);
 
                 #region Write to device
                 if (online && DS3900H.DS3900HPresent())
@@ -467,7 +467,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 else
                 {
-                    writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref deviceIndex, 0xD9, value1);
+                    writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref offlinePage, 0xD9, regValue);
                 }
                 #endregion
 
@@ -483,9 +483,9 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 // Columns 8, 9 and 10 all live in D9h, so each edit refreshes the other two
                 // tooltips with the new word.
-                dgv_Seq[e.ColumnIndex, e.RowIndex].ToolTipText = value1.ToString("X4") + "h";
-                dgv_Seq[8, e.RowIndex].ToolTipText = value1.ToString("X4") + "h";
-                dgv_Seq[10, e.RowIndex].ToolTipText = value1.ToString("X4") + "h";
+                dgv_Seq[e.ColumnIndex, e.RowIndex].ToolTipText = regValue.ToString("X4") + "h";
+                dgv_Seq[8, e.RowIndex].ToolTipText = regValue.ToString("X4") + "h";
+                dgv_Seq[10, e.RowIndex].ToolTipText = regValue.ToString("X4") + "h";
                 txt_Status.Text += string.Format("Fault Response(D9h) B[11:8] = {0} for RS{1}\r\n", rsText, e.RowIndex);
             }
             //Global checkbox
@@ -497,7 +497,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 else
                 {
-                    writeCom |= offline.ReadOfflineData(cb_Device.SelectedIndex, deviceIndex, 0xD9, ref data);
+                    writeCom |= offline.ReadOfflineData(cb_Device.SelectedIndex, offlinePage, 0xD9, ref data);
                 }
 
                 if ((bool)dgv_Seq[e.ColumnIndex, e.RowIndex].Value)
@@ -512,7 +512,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                     data[1] &= 0xBF;
                     rsText = "0";
                 }
-                value1 = (short)((data[1] << 8) + data[0]);
+                regValue = (short)((data[1] << 8) + data[0]);
 
 
                 #region Write to device
@@ -522,7 +522,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 else
                 {
-                    writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref deviceIndex, 0xD9, value1);
+                    writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref offlinePage, 0xD9, regValue);
                 }
                 #endregion
 
@@ -536,9 +536,9 @@ namespace MAX34450_60_61_EV_Kit_Software
                     txt_Status.Text += "Write to Fault Response(D9h) Failed!\r\n";
                     return;
                 }
-                dgv_Seq[e.ColumnIndex, e.RowIndex].ToolTipText = value1.ToString("X4") + "h";
-                dgv_Seq[9, e.RowIndex].ToolTipText = value1.ToString("X4") + "h";
-                dgv_Seq[10, e.RowIndex].ToolTipText = value1.ToString("X4") + "h";
+                dgv_Seq[e.ColumnIndex, e.RowIndex].ToolTipText = regValue.ToString("X4") + "h";
+                dgv_Seq[9, e.RowIndex].ToolTipText = regValue.ToString("X4") + "h";
+                dgv_Seq[10, e.RowIndex].ToolTipText = regValue.ToString("X4") + "h";
                 txt_Status.Text += string.Format("Fault Response(D9h) B[14] = {0} for RS{1}\r\n", rsText, e.RowIndex);
             }
             //Fault response combo
@@ -550,7 +550,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 else
                 {
-                    writeCom |= offline.ReadOfflineData(cb_Device.SelectedIndex, deviceIndex, 0xD9, ref data);
+                    writeCom |= offline.ReadOfflineData(cb_Device.SelectedIndex, offlinePage, 0xD9, ref data);
                 }
 
                 // Fault Response is bits 5:4 of the low byte. "Shut Down" sets 10h and clears 20h;
@@ -576,7 +576,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                         rsText = "10";
                         break;
                 }
-                value1 = (short)((data[1] << 8) + data[0]);
+                regValue = (short)((data[1] << 8) + data[0]);
 
                 #region Write to device
                 if (online && DS3900H.DS3900HPresent())
@@ -585,7 +585,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 else
                 {
-                    writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref deviceIndex, 0xD9, value1);
+                    writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref offlinePage, 0xD9, regValue);
                 }
                 #endregion
 
@@ -599,9 +599,9 @@ namespace MAX34450_60_61_EV_Kit_Software
                     txt_Status.Text += "Write to Fault Response(D9h) Failed!\r\n";
                     return;
                 }
-                dgv_Seq[e.ColumnIndex, e.RowIndex].ToolTipText = value1.ToString("X4") + "h";
-                dgv_Seq[8, e.RowIndex].ToolTipText = value1.ToString("X4") + "h";
-                dgv_Seq[9, e.RowIndex].ToolTipText = value1.ToString("X4") + "h";
+                dgv_Seq[e.ColumnIndex, e.RowIndex].ToolTipText = regValue.ToString("X4") + "h";
+                dgv_Seq[8, e.RowIndex].ToolTipText = regValue.ToString("X4") + "h";
+                dgv_Seq[9, e.RowIndex].ToolTipText = regValue.ToString("X4") + "h";
                 txt_Status.Text += string.Format("Fault Response(D9h) B[5:4] = {0} for RS{1}\r\n", rsText, e.RowIndex);
             }
             //Log Faults checkbox
@@ -613,7 +613,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 else
                 {
-                    writeCom |= offline.ReadOfflineData(cb_Device.SelectedIndex, deviceIndex, 0xD9, ref data);
+                    writeCom |= offline.ReadOfflineData(cb_Device.SelectedIndex, offlinePage, 0xD9, ref data);
                 }
                 if ((bool)dgv_Seq[e.ColumnIndex, e.RowIndex].Value)
                 {
@@ -626,7 +626,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                     data[1] &= 0x7F;
                     rsText = "0";
                 }
-                value1 = (short)((data[1] << 8) + data[0]);
+                regValue = (short)((data[1] << 8) + data[0]);
 
                 #region Write to device
                 if (online && DS3900H.DS3900HPresent())
@@ -635,7 +635,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 else
                 {
-                    writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref deviceIndex, 0xD9, value1);
+                    writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref offlinePage, 0xD9, regValue);
                 }
                 #endregion
 
@@ -649,7 +649,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                     txt_Status.Text += "Write to Fault Response(D9h) failed!\r\n";
                     return;
                 }
-                dgv_Seq[e.ColumnIndex, e.RowIndex].ToolTipText = value1.ToString("X4") + "h";
+                dgv_Seq[e.ColumnIndex, e.RowIndex].ToolTipText = regValue.ToString("X4") + "h";
                 txt_Status.Text += string.Format("MFR Fault Response(D9h) Bit15 = {0} for RS{1}\r\n", rsText, e.RowIndex);
             }
 
@@ -658,7 +658,7 @@ namespace MAX34450_60_61_EV_Kit_Software
             {
                 inputText = (string)dgv_Seq[e.ColumnIndex, e.RowIndex].Value;
 
-                // Only the delay columns 5, 6 and 7 reach here. For any other column rsIndex stays
+                // Only the delay columns 5, 6 and 7 reach here. For any other column command stays
                 // 0, so the write below would target register 00h.
                 error = ValidateData(inputText, "millisecs");
 
@@ -678,21 +678,21 @@ namespace MAX34450_60_61_EV_Kit_Software
                     // Delays are stored in 0.2 ms steps: 10.0 ms becomes 50 (0032h), and 6553.4 ms
                     // becomes 32767 (7FFFh). The explicit decimal-to-short cast throws
                     // OverflowException if the product falls outside the short range.
-                    value1 = (short)((value) * 5);
+                    regValue = (short)((value) * 5);
 
                     #region Write to device
                     switch (e.ColumnIndex)
                     {
                         case 5: //TON Delay
-                            rsIndex = 0x60;
+                            command = 0x60;
                             rsText = "TON Delay(60h)";
                             break;
                         case 6: //TON MAX
-                            rsIndex = 0x62;
+                            command = 0x62;
                             rsText = "TON Max(62h)";
                             // A positive TON MAX implies the rail is enabled. The Enable box and
                             // PSEN Config are brought in line before TON MAX itself is written.
-                            if (value1 > 0)
+                            if (regValue > 0)
                             {
                                 dgv_Seq[1, e.RowIndex].Value = true;
                                 dgv_Seq[e.ColumnIndex, e.RowIndex].Style.BackColor = Color.Empty;
@@ -711,9 +711,9 @@ namespace MAX34450_60_61_EV_Kit_Software
                                 }
                                 else
                                 {
-                                    writeCom |= offline.ReadOfflineData(cb_Device.SelectedIndex, deviceIndex, 0xD2, ref data);
+                                    writeCom |= offline.ReadOfflineData(cb_Device.SelectedIndex, offlinePage, 0xD2, ref data);
                                     data[0] &= 0x7E;
-                                    writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref deviceIndex, 0xD2, data[0]);
+                                    writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref offlinePage, 0xD2, data[0]);
                                     dgv_Seq[2, e.RowIndex].Value = PSENConfig(data[0]);
                                     if (!writeCom)
                                     {
@@ -723,22 +723,22 @@ namespace MAX34450_60_61_EV_Kit_Software
                             }
                             break;
                         case 7: //TOFF Delay
-                            rsIndex = 0x64;
+                            command = 0x64;
                             rsText = "TOFF Delay(64h)";
                             break;
                     }
                     // Split little-endian for the 2-byte I2C write. The offline model takes the
                     // whole short instead.
-                    data[1] = (byte)(value1 >> 8);
-                    data[0] = (byte)value1;
+                    data[1] = (byte)(regValue >> 8);
+                    data[0] = (byte)regValue;
 
                     if (online && DS3900H.DS3900HPresent())
                     {
-                        writeCom |= !(DS3900H.I2CPacketWrite(slaveAddress, 2, rsIndex, data));
+                        writeCom |= !(DS3900H.I2CPacketWrite(slaveAddress, 2, command, data));
                     }
                     else
                     {
-                        writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref deviceIndex, rsIndex, value1);
+                        writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref offlinePage, command, regValue);
                     }
                     #endregion
 
@@ -752,8 +752,8 @@ namespace MAX34450_60_61_EV_Kit_Software
                         txt_Status.Text += string.Format("Write to {0} failed\r\n", rsText);
                         return;
                     }
-                    dgv_Seq[e.ColumnIndex, e.RowIndex].ToolTipText = value1.ToString("X4") + "h";
-                    txt_Status.Text += string.Format("{0:X}h written to {1} for RS{2}\r\n", value1.ToString("X4"), rsText, e.RowIndex);
+                    dgv_Seq[e.ColumnIndex, e.RowIndex].ToolTipText = regValue.ToString("X4") + "h";
+                    txt_Status.Text += string.Format("{0:X}h written to {1} for RS{2}\r\n", regValue.ToString("X4"), rsText, e.RowIndex);
                 }
                 else
                 {
@@ -774,7 +774,7 @@ namespace MAX34450_60_61_EV_Kit_Software
         {
             bool writeCom = false;
             byte[] data = new byte[2];
-            byte deviceIndex = (byte)rowIndex;
+            byte offlinePage = (byte)rowIndex;
 
             //Output type is set to type GPO
             if (on)
@@ -785,7 +785,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 else
                 {
-                    writeCom |= offline.ReadOfflineData(cb_Device.SelectedIndex, deviceIndex, 0xD3, ref data);
+                    writeCom |= offline.ReadOfflineData(cb_Device.SelectedIndex, offlinePage, 0xD3, ref data);
                 }
 
                 // Keeps the upper bits, including the group bit 5, and zeroes only the timeslot
@@ -798,7 +798,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 else
                 {
-                    writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref deviceIndex, 0xD3, data[0]);
+                    writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref offlinePage, 0xD3, data[0]);
                 }
                     
                 if (!writeCom)
@@ -821,7 +821,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 else
                 {
-                    writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref deviceIndex, 0x62, 0x0000);
+                    writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref offlinePage, 0x62, 0x0000);
                 }
                 if (!writeCom)
                 {
@@ -845,12 +845,12 @@ namespace MAX34450_60_61_EV_Kit_Software
                     // read-only, and sequencing mode index 0 keeps Timeslot read-only.
                     if(i == 4 && rb_Single.Checked)
                     {
-                        dgv_Seq[4, deviceIndex].ReadOnly = true;
+                        dgv_Seq[4, offlinePage].ReadOnly = true;
                     }
 
                     if(i == 3 && cb_SeqMode.SelectedIndex == 0)
                     {
-                        dgv_Seq[3, deviceIndex].ReadOnly = true;
+                        dgv_Seq[3, offlinePage].ReadOnly = true;
                     }
                 }
             }
@@ -901,12 +901,12 @@ namespace MAX34450_60_61_EV_Kit_Software
             byte[] data = new byte[2];
             // Each rail's D3h goes through its own buffer, so that data keeps MFR_MODE (D1h).
             byte[] railData = new byte[2];
-            short value1;
+            short mfrMode;
             // FFh marks the device-wide MFR_MODE register in the offline model rather than a
             // single rail.
-            byte deviceIndex = 0xFF;
+            byte offlinePage = 0xFF;
             string checkString = "0";
-            string randomString;
+            string outputType;
 
 
             #region Set the grid
@@ -926,11 +926,11 @@ namespace MAX34450_60_61_EV_Kit_Software
                 for (int i = 0; i < numChannels; i++)
                 {
                     dgv_Seq[4, i].ToolTipText = string.Empty;
-                    randomString = (string)dgv_Seq[2, i].Value;
+                    outputType = (string)dgv_Seq[2, i].Value;
                     // Keeps the first three characters to test for the "GPO" output types. This
                     // throws if the cell text is shorter than three characters.
-                    randomString = randomString.Remove(3);
-                    if (randomString == "GPO")
+                    outputType = outputType.Remove(3);
+                    if (outputType == "GPO")
                     {
                         dgv_Seq[4, i].ReadOnly = true;
                     }
@@ -957,7 +957,7 @@ namespace MAX34450_60_61_EV_Kit_Software
             #endregion
             else
             {
-                writeCom |= offline.ReadOfflineData(cb_Device.SelectedIndex, deviceIndex, 0xD1, ref data);
+                writeCom |= offline.ReadOfflineData(cb_Device.SelectedIndex, offlinePage, 0xD1, ref data);
             }
             
             if (rb_Single.Checked)
@@ -1012,7 +1012,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 checkString = "1";
             }
             // Packs the two bytes as data[1]:data[0] for the offline word write.
-            value1 = (short)((data[1] << 8) + data[0]);
+            mfrMode = (short)((data[1] << 8) + data[0]);
 
             #region Set the MFR device
             if (online && DS3900H.DS3900HPresent())
@@ -1021,7 +1021,7 @@ namespace MAX34450_60_61_EV_Kit_Software
             }
             else
             {
-                writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref deviceIndex, 0xD1, value1);
+                writeCom |= offline.SaveToOffline(cb_Device.SelectedIndex, ref offlinePage, 0xD1, mfrMode);
             }
             #endregion
 
