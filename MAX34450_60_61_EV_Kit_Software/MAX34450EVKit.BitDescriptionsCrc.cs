@@ -715,12 +715,12 @@ namespace MAX34450_60_61_EV_Kit_Software
         private void rb_PowerUp_CheckedChanged(object sender, EventArgs e)
         {
             bool b = false;
-            byte[] nv_log = new byte[2];
+            byte[] mfrMode = new byte[2];
 
             if (online)
             {
                 if (DS3900H.DS3900HPresent())
-                    b |= !DS3900H.I2CPacketRead(slaveAddress, 2, 0xD1, ref nv_log);
+                    b |= !DS3900H.I2CPacketRead(slaveAddress, 2, 0xD1, ref mfrMode);
                 else
                 {
                     txt_Status.Text += "Device not found.\r\n";
@@ -728,7 +728,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
             }
             else
-                b |= offline.ReadOfflineData(cb_Device.SelectedIndex, 0, 0xD1, ref nv_log);
+                b |= offline.ReadOfflineData(cb_Device.SelectedIndex, 0, 0xD1, ref mfrMode);
             if (rb_PowerUp.Checked)
             {
                 if (b)
@@ -738,7 +738,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 // Tests bit 12 of the word, since the high byte holds bits 15:8. The bit table
                 // labels bit 12 of D1h "SEQ: 0 = PMBus, 1 = Event".
-                if ((nv_log[1] & 0x10) != 0) //NV_LOG_TO_CONFIG
+                if ((mfrMode[1] & 0x10) != 0)
                     ccSequenceMainFrame1.ChangeGraphMode(CustomClasses.CCGraph._CCGraphSequenceTimeBased.eChannelMode.eTimeSlot);
                 else
                     ccSequenceMainFrame1.ChangeGraphMode(CustomClasses.CCGraph._CCGraphSequenceTimeBased.eChannelMode.eTimeBased_PowerUp);
