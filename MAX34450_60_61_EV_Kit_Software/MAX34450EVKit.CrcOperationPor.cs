@@ -57,13 +57,13 @@ namespace MAX34450_60_61_EV_Kit_Software
             bData[6] = (Byte)iCRC;
             // Packs the block for the offline store with bData[0] as the lowest byte, matching the
             // array order sent over I2C. CRC ABCDh over zeros gives ABCD000000000000h.
-            lData = (long)((long)bData[7] << 56) +
-                  (long)((long)bData[6] << 48) +
-                  (long)((long)bData[5] << 40) +
-                  (long)((long)bData[4] << 32) +
-                  (long)((long)bData[3] << 24) +
-                  (long)((long)bData[2] << 16) +
-                  (long)((long)bData[1] << 8) +
+            lData = ((long)bData[7] << 56) +
+                  ((long)bData[6] << 48) +
+                  ((long)bData[5] << 40) +
+                  ((long)bData[4] << 32) +
+                  ((long)bData[3] << 24) +
+                  ((long)bData[2] << 16) +
+                  ((long)bData[1] << 8) +
                   (long)bData[0];
             // Nothing is written after a failed CRC or MFR_DATE read.
             if (!bError && online && DS3900H.DS3900HPresent())
