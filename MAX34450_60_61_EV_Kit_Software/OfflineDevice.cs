@@ -407,13 +407,13 @@ namespace MAX34450_60_61_EV_Kit_Software
                     break;
                 case (byte)PMBusCmdCode.MFR_LOCATION:
                     // The 64-bit fields take data unchanged, with no truncation.
-                    MFR_LOCATION = (long)data;
+                    MFR_LOCATION = data;
                     break;
                 case (byte)PMBusCmdCode.MFR_DATE:
-                    MFR_DATE = (long)data;
+                    MFR_DATE = data;
                     break;
                 case (byte)PMBusCmdCode.MFR_SERIAL:
-                    MFR_SERIAL = (long)data;
+                    MFR_SERIAL = data;
                     break;
                 case (byte)PMBusCmdCode.MFR_MODE:
                     MFR_MODE = (short)data;
