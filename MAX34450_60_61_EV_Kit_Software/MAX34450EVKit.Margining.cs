@@ -16,7 +16,7 @@ namespace MAX34450_60_61_EV_Kit_Software
         /// </summary>
         private void cb_SeqMode_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool flag = false;
+            bool error = false;
             byte[] buffer = new byte[2];
             short mfrMode = 0;
             byte currentChannel = 0xff;
@@ -36,9 +36,9 @@ namespace MAX34450_60_61_EV_Kit_Software
                             // Register 00h is the page select. Each channel's index is written
                             // there before D3h so that the D3h write lands on that channel.
                             buffer[0] = (byte) i;
-                            flag |= !DS3900H.I2CPacketWrite(this.slaveAddress, 1, 0, buffer);
+                            error |= !DS3900H.I2CPacketWrite(this.slaveAddress, 1, 0, buffer);
                             buffer[0] = 0;
-                            flag |= !DS3900H.I2CPacketWrite(this.slaveAddress, 1, 0xd3, buffer);
+                            error |= !DS3900H.I2CPacketWrite(this.slaveAddress, 1, 0xd3, buffer);
                         }
                         else
                         {
@@ -47,7 +47,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                             // this loop, currentChannel holds the last channel index rather than
                             // FFh, and the later D1h offline read and save use that value.
                             currentChannel = (byte) i;
-                            flag |= this.offline.SaveToOffline(this.cb_Device.SelectedIndex, ref currentChannel, 0xd3, buffer[0]);
+                            error |= this.offline.SaveToOffline(this.cb_Device.SelectedIndex, ref currentChannel, 0xd3, buffer[0]);
                         }
                         // The grid shows 0 even when the write failed. The status line is the only
                         // failure indication.
@@ -57,7 +57,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                     {
                         this.txt_Status.Text = this.txt_Status.Text + "OFFLINE: ";
                     }
-                    if (flag)
+                    if (error)
                     {
                         this.txt_Status.Text = this.txt_Status.Text + "Write to Timeslots failed\r\n";
                     }
@@ -94,14 +94,14 @@ namespace MAX34450_60_61_EV_Kit_Software
                     // Page FFh addresses all channels at once, so a single D1h read-modify-write
                     // covers the whole device.
                     buffer[0] = 0xff;
-                    flag |= !DS3900H.I2CPacketWrite(this.slaveAddress, 1, 0, buffer);
+                    error |= !DS3900H.I2CPacketWrite(this.slaveAddress, 1, 0, buffer);
                     // D1h is read first so that only bit 12 changes and the other mode bits are
                     // kept.
-                    flag |= !DS3900H.I2CPacketRead(this.slaveAddress, 2, 0xd1, ref buffer);
+                    error |= !DS3900H.I2CPacketRead(this.slaveAddress, 2, 0xd1, ref buffer);
                 }
                 else
                 {
-                    flag |= this.offline.ReadOfflineData(this.cb_Device.SelectedIndex, currentChannel, 0xd1, ref buffer);
+                    error |= this.offline.ReadOfflineData(this.cb_Device.SelectedIndex, currentChannel, 0xd1, ref buffer);
                 }
                 if (this.cb_SeqMode.SelectedIndex == 0)
                 {
@@ -120,17 +120,17 @@ namespace MAX34450_60_61_EV_Kit_Software
                 // falls back to the offline store without any further message.
                 if (this.online && DS3900H.DS3900HPresent())
                 {
-                    flag |= !DS3900H.I2CPacketWrite(this.slaveAddress, 2, 0xd1, buffer);
+                    error |= !DS3900H.I2CPacketWrite(this.slaveAddress, 2, 0xd1, buffer);
                 }
                 else
                 {
-                    flag |= this.offline.SaveToOffline(this.cb_Device.SelectedIndex, ref currentChannel, 0xd1, mfrMode);
+                    error |= this.offline.SaveToOffline(this.cb_Device.SelectedIndex, ref currentChannel, 0xd1, mfrMode);
                 }
                 if (!this.online)
                 {
                     this.txt_Status.Text = this.txt_Status.Text + "OFFLINE: ";
                 }
-                if (flag)
+                if (error)
                 {
                     this.txt_Status.Text = this.txt_Status.Text + "Write to MFR Mode(D1h) Failed!\r\n";
                 }
@@ -147,7 +147,7 @@ namespace MAX34450_60_61_EV_Kit_Software
         /// </summary>
         private void cb_PowerDown_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool flag = false;
+            bool error = false;
             byte[] buffer = new byte[2];
             byte currentChannel = 0xff;
             if (!this.reading)
@@ -160,13 +160,13 @@ namespace MAX34450_60_61_EV_Kit_Software
                         return;
                     }
                     buffer[0] = currentChannel;
-                    flag |= !DS3900H.I2CPacketWrite(this.slaveAddress, 1, 0, buffer);
-                    flag |= !DS3900H.I2CPacketRead(this.slaveAddress, 1, 2, ref buffer);
+                    error |= !DS3900H.I2CPacketWrite(this.slaveAddress, 1, 0, buffer);
+                    error |= !DS3900H.I2CPacketRead(this.slaveAddress, 1, 2, ref buffer);
                 }
                 else
                 {
                     // The offline store also uses FFh as the channel key for all-channel settings.
-                    flag |= this.offline.ReadOfflineData(this.cb_Device.SelectedIndex, currentChannel, 2, ref buffer);
+                    error |= this.offline.ReadOfflineData(this.cb_Device.SelectedIndex, currentChannel, 2, ref buffer);
                 }
                 if (this.cb_PowerDown.SelectedIndex == 0)
                 {
@@ -178,17 +178,17 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 if (this.online && DS3900H.DS3900HPresent())
                 {
-                    flag |= !DS3900H.I2CPacketWrite(this.slaveAddress, 1, 2, buffer);
+                    error |= !DS3900H.I2CPacketWrite(this.slaveAddress, 1, 2, buffer);
                 }
                 else
                 {
-                    flag |= this.offline.SaveToOffline(this.cb_Device.SelectedIndex, ref currentChannel, 2, buffer[0]);
+                    error |= this.offline.SaveToOffline(this.cb_Device.SelectedIndex, ref currentChannel, 2, buffer[0]);
                 }
                 if (!this.online)
                 {
                     this.txt_Status.Text = this.txt_Status.Text + "OFFLINE: ";
                 }
-                if (flag)
+                if (error)
                 {
                     this.txt_Status.Text = this.txt_Status.Text + "Write to ON OFF Config(02h) Failed!\r\n";
                 }
@@ -205,7 +205,7 @@ namespace MAX34450_60_61_EV_Kit_Software
         /// </summary>
         private void ud_RetryTime_ValueChanged(object sender, EventArgs e)
         {
-            bool flag = false;
+            bool error = false;
             byte[] buffer = new byte[2];
             byte currentChannel = 0xff;
             if (!this.reading)
@@ -218,7 +218,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                         return;
                     }
                     buffer[0] = currentChannel;
-                    flag |= !DS3900H.I2CPacketWrite(this.slaveAddress, 1, 0, buffer);
+                    error |= !DS3900H.I2CPacketWrite(this.slaveAddress, 1, 0, buffer);
                 }
                 // The decimal-to-short cast truncates, so 12.45 becomes 62 rather than 62.25. A
                 // spinner value above 6553.4 overflows the cast and throws.
@@ -228,17 +228,17 @@ namespace MAX34450_60_61_EV_Kit_Software
                 buffer[0] = (byte) faultRetry;
                 if (this.online && DS3900H.DS3900HPresent())
                 {
-                    flag |= !DS3900H.I2CPacketWrite(this.slaveAddress, 2, 0xda, buffer);
+                    error |= !DS3900H.I2CPacketWrite(this.slaveAddress, 2, 0xda, buffer);
                 }
                 else
                 {
-                    flag |= this.offline.SaveToOffline(this.cb_Device.SelectedIndex, ref currentChannel, 0xda, faultRetry);
+                    error |= this.offline.SaveToOffline(this.cb_Device.SelectedIndex, ref currentChannel, 0xda, faultRetry);
                 }
                 if (!this.online)
                 {
                     this.txt_Status.Text = this.txt_Status.Text + "OFFLINE: ";
                 }
-                if (flag)
+                if (error)
                 {
                     this.txt_Status.Text = this.txt_Status.Text + "Write to Fault Retry(DAh) Failed!\r\n";
                 }
@@ -260,7 +260,7 @@ namespace MAX34450_60_61_EV_Kit_Software
             decimal dacValue;
             string columnText = "0.00";
             string resultString;
-            bool flag = false;
+            bool error = false;
             byte[] buffer = new byte[2];
             string bitValue = "message";
             // Channel key for the offline store. The page is set to the same row below when the
@@ -274,7 +274,7 @@ namespace MAX34450_60_61_EV_Kit_Software
                     return;
                 }
                 buffer[0] = (byte) e.RowIndex;
-                flag |= !DS3900H.I2CPacketWrite(this.slaveAddress, 1, 0, buffer);
+                error |= !DS3900H.I2CPacketWrite(this.slaveAddress, 1, 0, buffer);
             }
             if (this.dgv_MarginVolt.Columns[e.ColumnIndex].HeaderText == "Channel")
             {
@@ -327,8 +327,8 @@ namespace MAX34450_60_61_EV_Kit_Software
                             buffer[0] = 0xa4;
                         }
                     }
-                    flag |= !DS3900H.I2CPacketWrite(this.slaveAddress, 1, 1, buffer);
-                    if (flag)
+                    error |= !DS3900H.I2CPacketWrite(this.slaveAddress, 1, 1, buffer);
+                    if (error)
                     {
                         this.txt_Status.Text = this.txt_Status.Text + "Write to Operation(01h) Failed!\r\n";
                         return;
@@ -342,11 +342,11 @@ namespace MAX34450_60_61_EV_Kit_Software
                     {
                         // Bit 15 of Margin Config (DFh) changes with a read-modify-write, so the
                         // DAC seed in the low byte and bit 14 are kept.
-                        flag |= !DS3900H.I2CPacketRead(this.slaveAddress, 2, 0xdf, ref buffer);
+                        error |= !DS3900H.I2CPacketRead(this.slaveAddress, 2, 0xdf, ref buffer);
                     }
                     else
                     {
-                        flag |= this.offline.ReadOfflineData(this.cb_Device.SelectedIndex, currentChannel, 0xdf, ref buffer);
+                        error |= this.offline.ReadOfflineData(this.cb_Device.SelectedIndex, currentChannel, 0xdf, ref buffer);
                     }
                     string slopeText = this.dgv_MarginVolt[e.ColumnIndex, e.RowIndex].Value.ToString();
                     if (slopeText != null)
@@ -366,17 +366,17 @@ namespace MAX34450_60_61_EV_Kit_Software
                     marginConfig = ((short) ((buffer[1] << 8) + buffer[0]));
                     if (this.online && DS3900H.DS3900HPresent())
                     {
-                        flag |= !DS3900H.I2CPacketWrite(this.slaveAddress, 2, 0xdf, buffer);
+                        error |= !DS3900H.I2CPacketWrite(this.slaveAddress, 2, 0xdf, buffer);
                     }
                     else
                     {
-                        flag |= this.offline.SaveToOffline(this.cb_Device.SelectedIndex, ref currentChannel, 0xdf, marginConfig);
+                        error |= this.offline.SaveToOffline(this.cb_Device.SelectedIndex, ref currentChannel, 0xdf, marginConfig);
                     }
                     if (!this.online)
                     {
                         this.txt_Status.Text = this.txt_Status.Text + "OFFLINE: ";
                     }
-                    if (flag)
+                    if (error)
                     {
                         this.txt_Status.Text = this.txt_Status.Text + "Write to Margin Config(DFh) Failed!\r\n";
                     }
@@ -394,11 +394,11 @@ namespace MAX34450_60_61_EV_Kit_Software
                 {
                     if (this.online && DS3900H.DS3900HPresent())
                     {
-                        flag |= !DS3900H.I2CPacketRead(this.slaveAddress, 2, 0xdf, ref buffer);
+                        error |= !DS3900H.I2CPacketRead(this.slaveAddress, 2, 0xdf, ref buffer);
                     }
                     else
                     {
-                        flag |= this.offline.ReadOfflineData(this.cb_Device.SelectedIndex, currentChannel, 0xdf, ref buffer);
+                        error |= this.offline.ReadOfflineData(this.cb_Device.SelectedIndex, currentChannel, 0xdf, ref buffer);
                     }
                     // Column 3 is read directly as a checkbox value. A null value there would
                     // throw on the cast.
@@ -416,17 +416,17 @@ namespace MAX34450_60_61_EV_Kit_Software
                     marginConfig = ((short) ((buffer[1] << 8) + buffer[0]));
                     if (this.online && DS3900H.DS3900HPresent())
                     {
-                        flag |= !DS3900H.I2CPacketWrite(this.slaveAddress, 2, 0xdf, buffer);
+                        error |= !DS3900H.I2CPacketWrite(this.slaveAddress, 2, 0xdf, buffer);
                     }
                     else
                     {
-                        flag |= this.offline.SaveToOffline(this.cb_Device.SelectedIndex, ref currentChannel, 0xdf, marginConfig);
+                        error |= this.offline.SaveToOffline(this.cb_Device.SelectedIndex, ref currentChannel, 0xdf, marginConfig);
                     }
                     if (!this.online)
                     {
                         this.txt_Status.Text = this.txt_Status.Text + "OFFLINE: ";
                     }
-                    if (flag)
+                    if (error)
                     {
                         this.txt_Status.Text = this.txt_Status.Text + "Write to Margin Config(DFh) Failed!\r\n";
                     }
@@ -440,11 +440,11 @@ namespace MAX34450_60_61_EV_Kit_Software
                 {
                     if (this.online && DS3900H.DS3900HPresent())
                     {
-                        flag |= !DS3900H.I2CPacketRead(this.slaveAddress, 2, 0xdf, ref buffer);
+                        error |= !DS3900H.I2CPacketRead(this.slaveAddress, 2, 0xdf, ref buffer);
                     }
                     else
                     {
-                        flag |= this.offline.ReadOfflineData(this.cb_Device.SelectedIndex, currentChannel, 0xdf, ref buffer);
+                        error |= this.offline.ReadOfflineData(this.cb_Device.SelectedIndex, currentChannel, 0xdf, ref buffer);
                     }
                     columnText = (string) this.dgv_MarginVolt[e.ColumnIndex, e.RowIndex].Value;
                     // ValidateData returns the literal "Valid" on success. Any other string is
@@ -472,17 +472,17 @@ namespace MAX34450_60_61_EV_Kit_Software
                         marginConfig = ((short) ((buffer[1] << 8) + buffer[0]));
                         if (this.online && DS3900H.DS3900HPresent())
                         {
-                            flag |= !DS3900H.I2CPacketWrite(this.slaveAddress, 2, 0xdf, buffer);
+                            error |= !DS3900H.I2CPacketWrite(this.slaveAddress, 2, 0xdf, buffer);
                         }
                         else
                         {
-                            flag |= this.offline.SaveToOffline(this.cb_Device.SelectedIndex, ref currentChannel, 0xdf, marginConfig);
+                            error |= this.offline.SaveToOffline(this.cb_Device.SelectedIndex, ref currentChannel, 0xdf, marginConfig);
                         }
                         if (!this.online)
                         {
                             this.txt_Status.Text = this.txt_Status.Text + "OFFLINE: ";
                         }
-                        if (flag)
+                        if (error)
                         {
                             this.txt_Status.Text = this.txt_Status.Text + "Write to Margin Config(DFh) Failed!\r\n";
                         }
@@ -502,8 +502,8 @@ namespace MAX34450_60_61_EV_Kit_Software
                 {
                     // Each voltage column is followed by its percent column, so ColumnIndex+1 is
                     // the matching percent cell.
-                    flag |= this.ValidateVolts(0x26, "Margin Low(26h)", e.RowIndex, this.dgv_MarginVolt[e.ColumnIndex + 1, e.RowIndex], this.dgv_MarginVolt[e.ColumnIndex, e.RowIndex]);
-                    if (!flag)
+                    error |= this.ValidateVolts(0x26, "Margin Low(26h)", e.RowIndex, this.dgv_MarginVolt[e.ColumnIndex + 1, e.RowIndex], this.dgv_MarginVolt[e.ColumnIndex, e.RowIndex]);
+                    if (!error)
                     {
                         // Columns 7 and 5 are passed for the high/low comparison after every
                         // successful margin edit.
@@ -512,8 +512,8 @@ namespace MAX34450_60_61_EV_Kit_Software
                 }
                 else if (this.dgv_MarginVolt.Columns[e.ColumnIndex].HeaderText == "Margin High (V)")
                 {
-                    flag |= this.ValidateVolts(0x25, "Margin High(25h)", e.RowIndex, this.dgv_MarginVolt[e.ColumnIndex + 1, e.RowIndex], this.dgv_MarginVolt[e.ColumnIndex, e.RowIndex]);
-                    if (!flag)
+                    error |= this.ValidateVolts(0x25, "Margin High(25h)", e.RowIndex, this.dgv_MarginVolt[e.ColumnIndex + 1, e.RowIndex], this.dgv_MarginVolt[e.ColumnIndex, e.RowIndex]);
+                    if (!error)
                     {
                         this.CompareValues(this.dgv_MarginVolt, "Margin High", "Margin Low", 7, 5, e.RowIndex);
                     }
@@ -522,13 +522,13 @@ namespace MAX34450_60_61_EV_Kit_Software
                 {
                     // Each percent column comes right after its voltage column, so ColumnIndex-1
                     // is the matching volts cell.
-                    flag |= this.ValidatePercent(0x26, "Margin Low(26h)", e.RowIndex, this.dgv_MarginVolt[e.ColumnIndex, e.RowIndex], this.dgv_MarginVolt[e.ColumnIndex - 1, e.RowIndex]);
-                    if (!flag)
+                    error |= this.ValidatePercent(0x26, "Margin Low(26h)", e.RowIndex, this.dgv_MarginVolt[e.ColumnIndex, e.RowIndex], this.dgv_MarginVolt[e.ColumnIndex - 1, e.RowIndex]);
+                    if (!error)
                     {
                         this.CompareValues(this.dgv_MarginVolt, "Margin High", "Margin Low", 7, 5, e.RowIndex);
                     }
                 }
-                else if (((this.dgv_MarginVolt.Columns[e.ColumnIndex].HeaderText == "MH %")) && (!(flag |= this.ValidatePercent(0x25, "Margin High(25h)", e.RowIndex, this.dgv_MarginVolt[e.ColumnIndex, e.RowIndex], this.dgv_MarginVolt[e.ColumnIndex - 1, e.RowIndex]))))
+                else if (((this.dgv_MarginVolt.Columns[e.ColumnIndex].HeaderText == "MH %")) && (!(error |= this.ValidatePercent(0x25, "Margin High(25h)", e.RowIndex, this.dgv_MarginVolt[e.ColumnIndex, e.RowIndex], this.dgv_MarginVolt[e.ColumnIndex - 1, e.RowIndex]))))
                 {
                     this.CompareValues(this.dgv_MarginVolt, "Margin High", "Margin Low", 7, 5, e.RowIndex);
                 }
@@ -565,7 +565,7 @@ namespace MAX34450_60_61_EV_Kit_Software
         /// </summary>
         private void cb_AllMargins_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool flag = false;
+            bool error = false;
             byte[] buffer = new byte[1];
             if (!DS3900H.DS3900HPresent())
             {
@@ -574,7 +574,7 @@ namespace MAX34450_60_61_EV_Kit_Software
             else
             {
                 buffer[0] = 0xff;
-                flag |= !DS3900H.I2CPacketWrite(this.slaveAddress, 1, 0, buffer);
+                error |= !DS3900H.I2CPacketWrite(this.slaveAddress, 1, 0, buffer);
                 string marginText = this.cb_AllMargins.SelectedItem.ToString();
                 // An unrecognised item leaves buffer[0] at FFh, the page byte, and FFh is then
                 // written to Operation.
@@ -601,8 +601,8 @@ namespace MAX34450_60_61_EV_Kit_Software
                         buffer[0] = 0xa4;
                     }
                 }
-                flag |= !DS3900H.I2CPacketWrite(this.slaveAddress, 1, 1, buffer);
-                if (flag)
+                error |= !DS3900H.I2CPacketWrite(this.slaveAddress, 1, 1, buffer);
+                if (error)
                 {
                     this.txt_Status.Text = this.txt_Status.Text + "Write to Operation(01h) Failed!\r\n";
                 }
@@ -614,8 +614,8 @@ namespace MAX34450_60_61_EV_Kit_Software
                         // The same one-byte buffer is used for the page select and the read
                         // result, so the page must be written before each read overwrites it.
                         buffer[0] = (byte) i;
-                        flag |= !DS3900H.I2CPacketWrite(this.slaveAddress, 1, 0, buffer);
-                        flag |= !DS3900H.I2CPacketRead(this.slaveAddress, 1, 1, ref buffer);
+                        error |= !DS3900H.I2CPacketWrite(this.slaveAddress, 1, 0, buffer);
+                        error |= !DS3900H.I2CPacketRead(this.slaveAddress, 1, 1, ref buffer);
                         // Codes not in this table leave the cell unchanged.
                         switch (buffer[0])
                         {
