@@ -220,31 +220,31 @@ namespace CustomClasses.CCGraph
             return _CCGraphSequence1.GetDeviceManager.GetNumberOfDevices();
         }
 
-        public void PopoutWindowVisible(bool p)
+        public void PopoutWindowVisible(bool visible)
         {
-            _CCGraphSequence1.PopoutWindowButtonVisible(p);
+            _CCGraphSequence1.PopoutWindowButtonVisible(visible);
         }
 
-        public bool GetDeviceVisibility(int p)
+        public bool GetDeviceVisibility(int deviceNumber)
         {
-            return _CCGraphSequence1.GetDeviceVisibility(p);
+            return _CCGraphSequence1.GetDeviceVisibility(deviceNumber);
         }
 
-        public void SetDeviceVisibility(int p, bool p_2)
+        public void SetDeviceVisibility(int deviceNumber, bool visible)
         {
-            _CCGraphSequence1.SetDeviceVisibility(p, p_2);
+            _CCGraphSequence1.SetDeviceVisibility(deviceNumber, visible);
             // Re-sizes and refreshes so the layout reflects the changed visibility.
             this.ForceUpdate();
         }
 
-        public void SortByDeviceBtnVisible(bool p)
+        public void SortByDeviceBtnVisible(bool visible)
         {
-            _CCGraphSequence1.SortByDeviceBtnVisible(p);
+            _CCGraphSequence1.SortByDeviceBtnVisible(visible);
         }
 
-        public void SortByTimeBtnVisible(bool p)
+        public void SortByTimeBtnVisible(bool visible)
         {
-            _CCGraphSequence1.SortByTimeBtnVisible(p);
+            _CCGraphSequence1.SortByTimeBtnVisible(visible);
         }
     }
 }
