@@ -69,7 +69,7 @@ namespace CustomClasses.CCGraph
             if (!loaded) return;
 
             //calculate size
-            string sx;
+            string rowText;
             Size size;
             int maxWidth = -1, maxHeight = -1;
             // Index 0 is the title and the rest are the strings. The widest of all sets the width,
@@ -78,13 +78,13 @@ namespace CustomClasses.CCGraph
             {
                 if (t == 0)
                 {
-                    sx = title;
+                    rowText = title;
                 }
                 else
                 {
-                    sx = strArray[t - 1];
+                    rowText = strArray[t - 1];
                 }
-                size = g.MeasureString(sx, this.Font).ToSize();
+                size = g.MeasureString(rowText, this.Font).ToSize();
                 if (size.Width > maxWidth)
                     maxWidth = size.Width;
                 maxHeight = size.Height;
@@ -98,10 +98,10 @@ namespace CustomClasses.CCGraph
             this.Parent.Width = this.Parent.Size.Width;
             this.Parent.Height = this.Parent.Size.Height;
 
-            Rectangle rr = this.ClientRectangle;
+            Rectangle rowRect = this.ClientRectangle;
             using (var brush = new SolidBrush(Color.FromArgb(224, 237, 250)))
             {
-                g.FillRectangle(brush, rr);
+                g.FillRectangle(brush, rowRect);
             }
 
             //params
@@ -110,29 +110,29 @@ namespace CustomClasses.CCGraph
             stringFormat.LineAlignment = StringAlignment.Center;
 
             //setup rect
-            rr = new Rectangle(0, 0, this.Width, maxHeight);
+            rowRect = new Rectangle(0, 0, this.Width, maxHeight);
             // Rows start 2 px down, and the title gets a further 5 px.
-            rr.Offset(0, 2);
+            rowRect.Offset(0, 2);
 
             //draw all rows
             for (int t = 0; t < strArray.Length + 1; t++)
             {
                 if (t == 0)
                 {
-                    sx = title;
+                    rowText = title;
 
                     //redefine first label
                     //larger label for first by 5
-                    rr.Offset(0, 5);
+                    rowRect.Offset(0, 5);
                 }
                 else
                 {
-                    sx = strArray[t - 1];
+                    rowText = strArray[t - 1];
                 }
                 using (var brush = new SolidBrush(Color.Black))
                 {
-                    g.DrawString(sx, this.Font, brush, rr, stringFormat);
-                    rr.Offset(0, maxHeight);
+                    g.DrawString(rowText, this.Font, brush, rowRect, stringFormat);
+                    rowRect.Offset(0, maxHeight);
                 }
             }
         }
