@@ -16,13 +16,12 @@ namespace CustomClasses.CCGraph
     public class CCControlToolTipDelegate: UserControl
     {
         public SGNode sgNode;
-        int height;
         bool loaded = false;
         string[] strArray;
         string title;
-        CustomClasses.CCGraph.CCControlToolTipDelegate.ToolTip_Delegate loadHandlers;
-        CustomClasses.CCGraph.CCControlToolTipDelegate.ToolTip_Delegate paintHandlers;
-        private IContainer components = new System.ComponentModel.Container();
+        ToolTip_Delegate loadHandlers;
+        ToolTip_Delegate paintHandlers;
+        private IContainer components = new Container();
    
         protected override void Dispose(bool disposing)
         {
