@@ -1531,19 +1531,16 @@ namespace CustomClasses.CCGraph
                 this.axisAutoZoomMinX = channelInfo.valueXMin;
                 this.axisAutoZoomMaxX = channelInfo.valueXMax;
                 float width = graphRect.Width;
-                float height = graphRect.Height;
-                float left = graphRect.X;
-                float top = graphRect.Y;
-                float num5 = this.axisAutoZoomMinX;
-                float num6 = this.axisAutoZoomMaxX;
-                float num7 = num6 - num5;
-                float num8 = width / num7;
+                float autoMinX = this.axisAutoZoomMinX;
+                float autoMaxX = this.axisAutoZoomMaxX;
+                float axisSpan = autoMaxX - autoMinX;
+                float pixelsPerUnit = width / axisSpan;
                 // Widens the auto range by 40 pixels' worth of axis units on each side. Example:
                 // values 0..1000 over 500 px give 2 units per pixel, so the range becomes
-                // -80..1080. When all channels share one time, num7 is 0, num8 is infinite and the
-                // padding is 0.
-                this.axisAutoZoomMinX -= (int) ((1f / num8) * 40f);
-                this.axisAutoZoomMaxX += (int) ((1f / num8) * 40f);
+                // -80..1080. When all channels share one time, axisSpan is 0, pixelsPerUnit is
+                // infinite and the padding is 0.
+                this.axisAutoZoomMinX -= (int) ((1f / pixelsPerUnit) * 40f);
+                this.axisAutoZoomMaxX += (int) ((1f / pixelsPerUnit) * 40f);
             }
 
             internal void ZoomIn()
@@ -1935,20 +1932,20 @@ namespace CustomClasses.CCGraph
                 this.mouseDraggingObjectTarget.objectType = _CCGraphSequenceTimeBased.eMouseIn_Area.eMouseIn_Unknown;
                 if (this.IsMouseDraggingObject)
                 {
-                    int num = -1;
+                    int hitIndex = -1;
                     foreach (_CCGraphSequenceTimeBased.MouseChannelRow row in this.mouseChannelRowList)
                     {
                         // A drop target is searched for only in the row the drag started in, so a
                         // channel can only change slot within its own row. Moving outside that row
                         // leaves the target Unknown and the drop does nothing.
-                        if (((num = row.IsMouseContained(point)) != -1) && (this.mouseDraggingObject.channelRow == row.rowNumber))
+                        if (((hitIndex = row.IsMouseContained(point)) != -1) && (this.mouseDraggingObject.channelRow == row.rowNumber))
                         {
-                            num = row.MouseInTimeslot(point);
-                            if (num != -1)
+                            hitIndex = row.MouseInTimeslot(point);
+                            if (hitIndex != -1)
                             {
                                 this.mouseDraggingObjectTarget.objectType = _CCGraphSequenceTimeBased.eMouseIn_Area.eMouseIn_TimeSlot;
                                 this.mouseDraggingObjectTarget.rect = row.timeslotRect;
-                                this.mouseDraggingObjectTarget.timeSlotNumber = num;
+                                this.mouseDraggingObjectTarget.timeSlotNumber = hitIndex;
                                 break;
                             }
                         }
@@ -1960,7 +1957,7 @@ namespace CustomClasses.CCGraph
             {
                 _CCGraphSequenceTimeBased.MouseArea area = new _CCGraphSequenceTimeBased.MouseArea();
                 _CCGraphSequenceTimeBased.eMouseIn_Area areaType = _CCGraphSequenceTimeBased.eMouseIn_Area.eMouseIn_Unknown;
-                int num = -1;
+                int hitIndex = -1;
                 foreach (_CCGraphSequenceTimeBased.MouseChannelRow row in this.mouseChannelRowList)
                 {
                     // Rows of disabled channels are skipped. Rows whose channel is still null are
@@ -1969,10 +1966,10 @@ namespace CustomClasses.CCGraph
                     {
                         continue;
                     }
-                    if ((num = row.IsMouseContained(point)) != -1)
+                    if ((hitIndex = row.IsMouseContained(point)) != -1)
                     {
                         area.channel = row.channel;
-                        area.rect = row.rects[num];
+                        area.rect = row.rects[hitIndex];
                         areaType = _CCGraphSequenceTimeBased.eMouseIn_Area.eMouseIn_ChannelRow;
                         // As a side effect mouseInObject records the hovered row, and in timeslot
                         // mode the hovered slot. BeginDragging copies that state.
@@ -1981,12 +1978,12 @@ namespace CustomClasses.CCGraph
                         this.mouseInObject.rect = row.rects[0];
                         if (channelMode == _CCGraphSequenceTimeBased.eChannelMode.eTimeSlot)
                         {
-                            num = row.MouseInTimeslot(point);
-                            if (num != -1)
+                            hitIndex = row.MouseInTimeslot(point);
+                            if (hitIndex != -1)
                             {
                                 area.rect = row.rects[0];
                                 areaType = _CCGraphSequenceTimeBased.eMouseIn_Area.eMouseIn_TimeSlot;
-                                this.mouseInObject.timeSlotNumber = num;
+                                this.mouseInObject.timeSlotNumber = hitIndex;
                                 this.mouseInObject.rect = row.timeslotRect;
                             }
                         }
@@ -1996,10 +1993,10 @@ namespace CustomClasses.CCGraph
                         // mode.
                         foreach (_CCGraphSequenceTimeBased.MouseGrabChannelControlPoint point2 in this.mouseGrabChannelControlPointList)
                         {
-                            if ((num = point2.IsMouseContained(point)) != -1)
+                            if ((hitIndex = point2.IsMouseContained(point)) != -1)
                             {
-                                area.rect = point2.rects[num];
-                                switch (num)
+                                area.rect = point2.rects[hitIndex];
+                                switch (hitIndex)
                                 {
                                     case 0:
                                         if ((channelMode == _CCGraphSequenceTimeBased.eChannelMode.eTimeBased_PowerUp) || (channelMode == _CCGraphSequenceTimeBased.eChannelMode.eTimeSlot))
@@ -2127,43 +2124,37 @@ namespace CustomClasses.CCGraph
             private void CalculateManualZoom(Rectangle graphRect, _CCGraphSequenceTimeBased.AxisInfo axisInfo)
             {
                 float width = graphRect.Width;
-                float height = graphRect.Height;
                 float left = graphRect.X;
-                float top = graphRect.Y;
-                float num5 = axisInfo.AxisXMin;
-                float num6 = axisInfo.AxisXMax;
-                float num7 = num6 - num5;
-                float num8 = (this.mouseCurrentX < this.mouseDownXStart) ? this.mouseCurrentX : this.mouseDownXStart;
-                float num9 = (this.mouseCurrentX > this.mouseDownXStart) ? this.mouseCurrentX : this.mouseDownXStart;
-                float num10 = Math.Abs(this.mouseCurrentX - this.mouseDownXStart);
-                Rectangle rect = new Rectangle((int) num8, (int) top, (int) num10, (int) height);
-                float num11 = num8 - left;
-                float num12 = num9 - left;
-                float num13 = width / num7;
+                float axisMin = axisInfo.AxisXMin;
+                float axisMax = axisInfo.AxisXMax;
+                float axisSpan = axisMax - axisMin;
+                float dragLeftX = (this.mouseCurrentX < this.mouseDownXStart) ? this.mouseCurrentX : this.mouseDownXStart;
+                float dragRightX = (this.mouseCurrentX > this.mouseDownXStart) ? this.mouseCurrentX : this.mouseDownXStart;
+                float leftOffset = dragLeftX - left;
+                float rightOffset = dragRightX - left;
+                float pixelsPerUnit = width / axisSpan;
                 // Maps the dragged pixel span back to axis units within the current range.
                 // Example: graph X 0 and width 500 over 0..1000 is 2 units per pixel, so a drag
                 // from 100 to 200 zooms to 200..400. The start and end are ordered first, so
                 // dragging right to left works the same. If the button is released at the start X,
                 // min equals max.
-                int axisManualZoomMinX = (int) ((num11 * (1f / num13)) + axisInfo.AxisXMin);
-                int axisManualZoomMaxX = (int) ((num12 * (1f / num13)) + axisInfo.AxisXMin);
+                int axisManualZoomMinX = (int) ((leftOffset * (1f / pixelsPerUnit)) + axisInfo.AxisXMin);
+                int axisManualZoomMaxX = (int) ((rightOffset * (1f / pixelsPerUnit)) + axisInfo.AxisXMin);
                 axisInfo.SetManualZoomParameters(axisManualZoomMinX, axisManualZoomMaxX);
             }
 
             private Rectangle CalculateDragRectangle(Rectangle graphRect, _CCGraphSequenceTimeBased.AxisInfo axisInfo)
             {
-                float width = graphRect.Width;
                 float height = graphRect.Height;
-                float left = graphRect.X;
                 float top = graphRect.Y;
-                float num5 = axisInfo.AxisXMin;
-                float num6 = axisInfo.AxisXMax;
-                float num7 = num6 - num5;
-                float num8 = this.mouseDownXStart;
-                float num9 = this.mouseCurrentX;
-                float num10 = Math.Abs((int) (num8 - num9));
-                float num11 = (num8 < num9) ? num8 : num9;
-                Rectangle rectangle = new Rectangle((int) num11, (int) top, (int) num10, (int) height);
+                // The getters also refresh the range that AxisXSpan reads.
+                float axisMin = axisInfo.AxisXMin;
+                float axisMax = axisInfo.AxisXMax;
+                float startX = this.mouseDownXStart;
+                float currentX = this.mouseCurrentX;
+                float dragWidth = Math.Abs((int) (startX - currentX));
+                float dragLeftX = (startX < currentX) ? startX : currentX;
+                Rectangle rectangle = new Rectangle((int) dragLeftX, (int) top, (int) dragWidth, (int) height);
                 return rectangle;
             }
 
