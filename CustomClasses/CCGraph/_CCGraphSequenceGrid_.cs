@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Microsoft.Win32.SafeHandles;
 
 
 
@@ -421,8 +420,6 @@ namespace CustomClasses.CCGraph
             Rectangle columnHeaderReact = new Rectangle(0, 0, graphRect.Width, (int)(graphRect.Height - (rowHeight * numberOfChannels)));
             DrawGridRowHeader(graphics, columnHeaderReact);
 
-            Rectangle channelRect = new Rectangle(0, columnHeaderReact.Height, columnHeaderReact.Width, graphRect.Height - columnHeaderReact.Height);
-
 
         }
 
@@ -636,8 +633,6 @@ namespace CustomClasses.CCGraph
 
                 float xStart = drawRect.X;
 
-                int overalWidth = 0;
-
                 for (int i = 0; i < columns; i++)
                 {
 
@@ -650,8 +645,6 @@ namespace CustomClasses.CCGraph
                     }
 
                     cellRect = new Rectangle((int)xStart, drawRect.Y + 20, cellWidth, (drawRect.Height) - 1);
-
-                    overalWidth += (int)cellWidthFloat;
 
                     StringFormat stringFormat = new StringFormat();
                     stringFormat.Alignment = StringAlignment.Near;
