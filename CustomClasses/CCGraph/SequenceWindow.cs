@@ -9,8 +9,6 @@ namespace CustomClasses.CCGraph
         {
             InitializeComponent();
 
-            string[] deviceNames = {"Device 0","Device 1","Device 2"};
-            int[] sizeArray = {16,16,16};
             _CCGraphSequenceTagTimeBased1 .bailOut = true;
             _CCGraphSequenceTagTimeBased1.parentControl = null;
 
