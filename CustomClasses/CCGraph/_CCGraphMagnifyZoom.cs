@@ -661,8 +661,6 @@ namespace CustomClasses.CCGraph
                 bg.DrawString(s, axisFont, sb, -(objSize.Width / 2),-(objSize.Height/2));
 
 
-                // Useful for region selection.
-                Rectangle prcbnd = new Rectangle(-rect.Width / 2, -rect.Height / 2, rect.Width, rect.Height);
                 sf.Dispose();
             }
             bg.Dispose();

@@ -501,8 +501,6 @@ namespace CustomClasses.CCGraph
                 g.DrawLine(pen, new Point(0, Bounds.Height / 2), new Point(Bounds.Width, Bounds.Height / 2));
             }
 
-            decimal gNodeWidth = (decimal) ((float) gwidth / Normalize(30.0F));
-
             //determine lines to put down
             List<decimal> lines = new List<decimal>();
             decimal startAxis = axisInfo.axisXMin;
@@ -641,7 +639,7 @@ namespace CustomClasses.CCGraph
                 sf.Alignment = StringAlignment.Center;
                 sf.LineAlignment = StringAlignment.Center;
 
-                string str = $"{((float) value * 1F):0.0}mS";
+                string str = $"{(float) value:0.0}mS";
                 // Translating to the centre before rotating keeps the text centred whatever its
                 // length.
                 g.TranslateTransform(rect.Width / 2, rect.Height / 2);
@@ -649,7 +647,6 @@ namespace CustomClasses.CCGraph
                 SizeF size = g.MeasureString(str, axisFont);
 
                 g.DrawString(str, axisFont, brush, -size.Width / 2, -size.Height / 2);
-                Rectangle stringRect = new Rectangle(-rect.Width / 2, -rect.Height / 2, rect.Width, rect.Height);
                 sf.Dispose();
             }
             g.Dispose();
